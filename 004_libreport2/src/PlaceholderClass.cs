@@ -1,0 +1,6 @@
+namespace lib_report2
+{
+    public class PlaceholderClass
+    {
+    }
+}

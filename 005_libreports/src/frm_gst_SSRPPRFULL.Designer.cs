@@ -1,0 +1,348 @@
+namespace lib_reports
+{
+    partial class frm_gst_SSRPPRFULL
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private System.Windows.Forms.Button btn_tab;
+        private System.Windows.Forms.Button btn_exit;
+        private System.Windows.Forms.Button btn_print;
+        private System.Windows.Forms.GroupBox gb_date;
+        private System.Windows.Forms.DateTimePicker dtp_todate;
+        private System.Windows.Forms.DateTimePicker dtp_fromdate;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.DataGridView dataGridView_stocksumy;
+        private System.Windows.Forms.Button button5;
+        private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn col_name;
+        private System.Windows.Forms.DataGridViewTextBoxColumn col_rate;
+        private System.Windows.Forms.DataGridViewTextBoxColumn col_igst;
+        private System.Windows.Forms.DataGridViewTextBoxColumn col_cgst;
+        private System.Windows.Forms.DataGridViewTextBoxColumn col_sgst;
+        private System.Windows.Forms.DataGridViewTextBoxColumn cell_Taxper;
+        private System.Windows.Forms.DataGridViewTextBoxColumn cell_taxamnt;
+        private System.Windows.Forms.DataGridViewTextBoxColumn col_tax;
+        private System.Windows.Forms.DataGridViewTextBoxColumn cell_cess;
+        private System.Windows.Forms.DataGridViewTextBoxColumn cell_cessnet;
+        
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frm_gst_SSRPPRFULL));
+            this.btn_tab = new System.Windows.Forms.Button();
+            this.gb_date = new System.Windows.Forms.GroupBox();
+            this.button5 = new System.Windows.Forms.Button();
+            this.button1 = new System.Windows.Forms.Button();
+            this.dtp_todate = new System.Windows.Forms.DateTimePicker();
+            this.btn_exit = new System.Windows.Forms.Button();
+            this.dtp_fromdate = new System.Windows.Forms.DateTimePicker();
+            this.btn_print = new System.Windows.Forms.Button();
+            this.label2 = new System.Windows.Forms.Label();
+            this.label1 = new System.Windows.Forms.Label();
+            this.dataGridView_stocksumy = new System.Windows.Forms.DataGridView();
+            this.folderBrowserDialog1 = new System.Windows.Forms.FolderBrowserDialog();
+            this.col_name = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.col_rate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.col_igst = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.col_cgst = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.col_sgst = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.cell_Taxper = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.cell_taxamnt = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.col_tax = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.cell_cess = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.cell_cessnet = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.gb_date.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView_stocksumy)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // btn_tab
+            // 
+            this.btn_tab.Location = new System.Drawing.Point(122, -23);
+            this.btn_tab.Name = "btn_tab";
+            this.btn_tab.Size = new System.Drawing.Size(75, 23);
+            this.btn_tab.TabIndex = 27;
+            this.btn_tab.TabStop = false;
+            this.btn_tab.Text = "button1";
+            this.btn_tab.UseVisualStyleBackColor = true;
+            this.btn_tab.Click += new System.EventHandler(this.btn_tab_Click);
+            // 
+            // gb_date
+            // 
+            this.gb_date.Controls.Add(this.button5);
+            this.gb_date.Controls.Add(this.button1);
+            this.gb_date.Controls.Add(this.dtp_todate);
+            this.gb_date.Controls.Add(this.btn_exit);
+            this.gb_date.Controls.Add(this.dtp_fromdate);
+            this.gb_date.Controls.Add(this.btn_print);
+            this.gb_date.Controls.Add(this.label2);
+            this.gb_date.Controls.Add(this.label1);
+            this.gb_date.Dock = System.Windows.Forms.DockStyle.Top;
+            this.gb_date.ForeColor = System.Drawing.Color.White;
+            this.gb_date.Location = new System.Drawing.Point(0, 0);
+            this.gb_date.Name = "gb_date";
+            this.gb_date.Size = new System.Drawing.Size(1008, 70);
+            this.gb_date.TabIndex = 21;
+            this.gb_date.TabStop = false;
+            this.gb_date.Enter += new System.EventHandler(this.gb_date_Enter);
+            // 
+            // button5
+            // 
+            this.button5.BackColor = System.Drawing.Color.LightBlue;
+            this.button5.ForeColor = System.Drawing.Color.Black;
+            this.button5.Image = global::lib_reports.Properties.Resources.page_white_excel;
+            this.button5.Location = new System.Drawing.Point(687, 18);
+            this.button5.Name = "button5";
+            this.button5.Size = new System.Drawing.Size(82, 35);
+            this.button5.TabIndex = 63;
+            this.button5.Text = "&Export";
+            this.button5.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            this.button5.UseVisualStyleBackColor = false;
+            this.button5.Click += new System.EventHandler(this.button5_Click);
+            // 
+            // button1
+            // 
+            this.button1.BackColor = System.Drawing.Color.LightBlue;
+            this.button1.ForeColor = System.Drawing.Color.Black;
+            this.button1.Image = global::lib_reports.Properties.Resources.search_grey;
+            this.button1.Location = new System.Drawing.Point(507, 18);
+            this.button1.Name = "button1";
+            this.button1.Size = new System.Drawing.Size(82, 35);
+            this.button1.TabIndex = 27;
+            this.button1.Text = "&Search";
+            this.button1.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            this.button1.UseVisualStyleBackColor = false;
+            this.button1.Click += new System.EventHandler(this.button1_Click);
+            // 
+            // dtp_todate
+            // 
+            this.dtp_todate.CustomFormat = "dd-MM-yyyy HH:mm:ss";
+            this.dtp_todate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dtp_todate.Location = new System.Drawing.Point(330, 24);
+            this.dtp_todate.Name = "dtp_todate";
+            this.dtp_todate.ShowUpDown = true;
+            this.dtp_todate.Size = new System.Drawing.Size(125, 20);
+            this.dtp_todate.TabIndex = 8;
+            this.dtp_todate.ValueChanged += new System.EventHandler(this.dtp_todate_ValueChanged);
+            this.dtp_todate.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dtp_todate_MouseDown);
+            // 
+            // btn_exit
+            // 
+            this.btn_exit.BackColor = System.Drawing.Color.LightBlue;
+            this.btn_exit.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+            this.btn_exit.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btn_exit.ForeColor = System.Drawing.Color.Black;
+            this.btn_exit.Image = global::lib_reports.Properties.Resources.Cancel1;
+            this.btn_exit.Location = new System.Drawing.Point(778, 18);
+            this.btn_exit.Name = "btn_exit";
+            this.btn_exit.Size = new System.Drawing.Size(82, 35);
+            this.btn_exit.TabIndex = 26;
+            this.btn_exit.TabStop = false;
+            this.btn_exit.Text = "&Exit";
+            this.btn_exit.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            this.btn_exit.UseVisualStyleBackColor = false;
+            this.btn_exit.Click += new System.EventHandler(this.btn_exit_Click);
+            // 
+            // dtp_fromdate
+            // 
+            this.dtp_fromdate.CustomFormat = "dd-MM-yyyy HH:mm:ss";
+            this.dtp_fromdate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dtp_fromdate.Location = new System.Drawing.Point(112, 24);
+            this.dtp_fromdate.Name = "dtp_fromdate";
+            this.dtp_fromdate.ShowUpDown = true;
+            this.dtp_fromdate.Size = new System.Drawing.Size(125, 20);
+            this.dtp_fromdate.TabIndex = 7;
+            this.dtp_fromdate.ValueChanged += new System.EventHandler(this.dtp_fromdate_ValueChanged);
+            this.dtp_fromdate.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dtp_fromdate_MouseDown);
+            // 
+            // btn_print
+            // 
+            this.btn_print.BackColor = System.Drawing.Color.LightBlue;
+            this.btn_print.ForeColor = System.Drawing.Color.Black;
+            this.btn_print.Image = global::lib_reports.Properties.Resources.Print;
+            this.btn_print.Location = new System.Drawing.Point(597, 18);
+            this.btn_print.Name = "btn_print";
+            this.btn_print.Size = new System.Drawing.Size(82, 35);
+            this.btn_print.TabIndex = 25;
+            this.btn_print.Text = "&Print";
+            this.btn_print.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            this.btn_print.UseVisualStyleBackColor = false;
+            this.btn_print.Click += new System.EventHandler(this.btn_print_Click);
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.ForeColor = System.Drawing.Color.White;
+            this.label2.Location = new System.Drawing.Point(305, 28);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(20, 13);
+            this.label2.TabIndex = 6;
+            this.label2.Text = "To";
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.ForeColor = System.Drawing.Color.White;
+            this.label1.Location = new System.Drawing.Point(79, 28);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(30, 13);
+            this.label1.TabIndex = 5;
+            this.label1.Text = "From";
+            // 
+            // dataGridView_stocksumy
+            // 
+            this.dataGridView_stocksumy.AllowUserToAddRows = false;
+            this.dataGridView_stocksumy.AllowUserToDeleteRows = false;
+            this.dataGridView_stocksumy.BackgroundColor = System.Drawing.Color.Black;
+            this.dataGridView_stocksumy.ColumnHeadersHeight = 34;
+            this.dataGridView_stocksumy.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            this.dataGridView_stocksumy.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.col_name,
+            this.col_rate,
+            this.col_igst,
+            this.col_cgst,
+            this.col_sgst,
+            this.cell_Taxper,
+            this.cell_taxamnt,
+            this.col_tax,
+            this.cell_cess,
+            this.cell_cessnet});
+            this.dataGridView_stocksumy.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.dataGridView_stocksumy.GridColor = System.Drawing.Color.Green;
+            this.dataGridView_stocksumy.Location = new System.Drawing.Point(0, 76);
+            this.dataGridView_stocksumy.Name = "dataGridView_stocksumy";
+            this.dataGridView_stocksumy.ReadOnly = true;
+            this.dataGridView_stocksumy.RowHeadersVisible = false;
+            dataGridViewCellStyle1.BackColor = System.Drawing.Color.Black;
+            dataGridViewCellStyle1.ForeColor = System.Drawing.Color.White;
+            this.dataGridView_stocksumy.RowsDefaultCellStyle = dataGridViewCellStyle1;
+            this.dataGridView_stocksumy.Size = new System.Drawing.Size(1008, 595);
+            this.dataGridView_stocksumy.TabIndex = 61;
+            this.dataGridView_stocksumy.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView_stocksumy_CellContentClick);
+            // 
+            // col_name
+            // 
+            this.col_name.DataPropertyName = "Name";
+            this.col_name.HeaderText = "PARTICULARS";
+            this.col_name.Name = "col_name";
+            this.col_name.ReadOnly = true;
+            this.col_name.Width = 200;
+            // 
+            // col_rate
+            // 
+            this.col_rate.DataPropertyName = "rate";
+            this.col_rate.HeaderText = "TAXABLE";
+            this.col_rate.Name = "col_rate";
+            this.col_rate.ReadOnly = true;
+            this.col_rate.Width = 130;
+            // 
+            // col_igst
+            // 
+            this.col_igst.DataPropertyName = "igst";
+            this.col_igst.HeaderText = "IGST";
+            this.col_igst.Name = "col_igst";
+            this.col_igst.ReadOnly = true;
+            // 
+            // col_cgst
+            // 
+            this.col_cgst.DataPropertyName = "cgst";
+            this.col_cgst.HeaderText = "CGST";
+            this.col_cgst.Name = "col_cgst";
+            this.col_cgst.ReadOnly = true;
+            // 
+            // col_sgst
+            // 
+            this.col_sgst.DataPropertyName = "sgst";
+            this.col_sgst.HeaderText = "SGST";
+            this.col_sgst.Name = "col_sgst";
+            this.col_sgst.ReadOnly = true;
+            // 
+            // cell_Taxper
+            // 
+            this.cell_Taxper.HeaderText = "VAT%";
+            this.cell_Taxper.Name = "cell_Taxper";
+            this.cell_Taxper.ReadOnly = true;
+            this.cell_Taxper.Visible = false;
+            // 
+            // cell_taxamnt
+            // 
+            this.cell_taxamnt.HeaderText = "VAT AMOUNT";
+            this.cell_taxamnt.Name = "cell_taxamnt";
+            this.cell_taxamnt.ReadOnly = true;
+            this.cell_taxamnt.Visible = false;
+            this.cell_taxamnt.Width = 150;
+            // 
+            // col_tax
+            // 
+            this.col_tax.DataPropertyName = "taxper";
+            this.col_tax.HeaderText = "TOTAL";
+            this.col_tax.Name = "col_tax";
+            this.col_tax.ReadOnly = true;
+            this.col_tax.Width = 130;
+            // 
+            // cell_cess
+            // 
+            this.cell_cess.HeaderText = "CESS";
+            this.cell_cess.Name = "cell_cess";
+            this.cell_cess.ReadOnly = true;
+            // 
+            // cell_cessnet
+            // 
+            this.cell_cessnet.HeaderText = "NET. AMOUNT";
+            this.cell_cessnet.Name = "cell_cessnet";
+            this.cell_cessnet.ReadOnly = true;
+            this.cell_cessnet.Width = 130;
+            // 
+            // frm_gst_SSRPPRFULL
+            // 
+            this.AcceptButton = this.btn_tab;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.Black;
+            this.CancelButton = this.btn_exit;
+            this.ClientSize = new System.Drawing.Size(1008, 671);
+            this.Controls.Add(this.dataGridView_stocksumy);
+            this.Controls.Add(this.btn_tab);
+            this.Controls.Add(this.gb_date);
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.MinimumSize = new System.Drawing.Size(895, 710);
+            this.Name = "frm_gst_SSRPPRFULL";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "TAX SUMMARY";
+            this.Load += new System.EventHandler(this.frm_salesregister_Load);
+            this.gb_date.ResumeLayout(false);
+            this.gb_date.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView_stocksumy)).EndInit();
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+
+    }
+}
