@@ -478,7 +478,7 @@ namespace lib_sales
 
                 // Keeps the quantity, resets it to 0 and then restores it, so the change handlers
                 // see a change and check it again against the new batch's stock.
-                int qty = Math.RetrunStingInt(datagrdview_purchase["cell_qty", indx].Value);
+                string qty = Math.RetrunStingInt(datagrdview_purchase["cell_qty", indx].Value);
                 datagrdview_purchase["cell_qty", indx].Value = 0.ToString();
                 datagrdview_purchase["cell_qty", indx].Value = qty;
             }

@@ -1285,5 +1285,211 @@ namespace lib_sales
             }
         }
 
+        private void remova_All_blank_rows()
+        {
+            for (int i = datagrdview_purchase.Rows.Count - 1; i >= 0; i--)
+            {
+                if (GenConfig.Math.RetrunStingString(datagrdview_purchase["cell_id", i].Value) == "")
+                {
+                    datagrdview_purchase.Rows.RemoveAt(i);
+                }
+            }
+        }
+
+        private void row_number()
+        {
+            for (int i = 0; i < datagrdview_purchase.Rows.Count; i++)
+            {
+                datagrdview_purchase["cell_sl", i].Value = (i + 1).ToString();
+            }
+        }
+
+        // Set while calculate writes cell_ratewith and cell_total, so those writes do not feed back.
+        private bool calculating;
+
+        private void datagrdview_purchase_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (calculating || e.RowIndex < 0 || e.ColumnIndex < 0)
+            {
+                return;
+            }
+            int row = e.RowIndex;
+            string col = datagrdview_purchase.Columns[e.ColumnIndex].Name;
+            float rate1 = GenConfig.Math.RetrunFloat(datagrdview_purchase["cell_Rate1", row].Value);
+            float per = GenConfig.Math.RetrunFloat(datagrdview_purchase["cell_tax_per", row].Value) + GenConfig.Math.RetrunFloat(datagrdview_purchase["cell_cess_per", row].Value);
+            if ((col == "cell_Rate1" || col == "cell_discount") && rate1 != 0)
+            {
+                datagrdview_purchase["cell_rate", row].Value = GenConfig.Math.Ruppes(rate1 - GenConfig.Math.RetrunFloat(datagrdview_purchase["cell_discount", row].Value));
+            }
+            else if (col == "cell_ratewith")
+            {
+                datagrdview_purchase["cell_rate", row].Value = GenConfig.Math.Ruppes(GenConfig.Math.RetrunFloat(datagrdview_purchase["cell_ratewith", row].Value) / (1 + (per / 100)));
+            }
+            else if (col == "cell_qty" || col == "cell_free" || col == "cell_rate" || col == "cell_tax_per" || col == "cell_cess_per")
+            {
+                calculate(row);
+            }
+        }
+
+        /// <summary>
+        /// Line value: qty x rate with tax and cess on top; cell_ratewith is the rate with tax and cess.
+        /// </summary>
+        private void calculate(int row)
+        {
+            try
+            {
+                calculating = true;
+                float qty = GenConfig.Math.RetrunFloat(datagrdview_purchase["cell_qty", row].Value);
+                float rate = GenConfig.Math.RetrunFloat(datagrdview_purchase["cell_rate", row].Value);
+                float per = GenConfig.Math.RetrunFloat(datagrdview_purchase["cell_tax_per", row].Value) + GenConfig.Math.RetrunFloat(datagrdview_purchase["cell_cess_per", row].Value);
+                datagrdview_purchase["cell_ratewith", row].Value = GenConfig.Math.Ruppes(rate + ((rate * per) / 100));
+                datagrdview_purchase["cell_total", row].Value = GenConfig.Math.Ruppes((qty * rate) + ((qty * rate * per) / 100));
+            }
+            catch (Exception ex)
+            {
+                GenConfig.Config.Error(this.Text, ex.Message);
+            }
+            finally
+            {
+                calculating = false;
+            }
+            total_Calculate();
+        }
+
+        private void total_Calculate()
+        {
+            try
+            {
+                float total = 0, tax = 0, cess = 0;
+                for (int i = 0; i < datagrdview_purchase.Rows.Count; i++)
+                {
+                    float amount = GenConfig.Math.RetrunFloat(datagrdview_purchase["cell_qty", i].Value) * GenConfig.Math.RetrunFloat(datagrdview_purchase["cell_rate", i].Value);
+                    total += amount;
+                    tax += (amount * GenConfig.Math.RetrunFloat(datagrdview_purchase["cell_tax_per", i].Value)) / 100;
+                    cess += (amount * GenConfig.Math.RetrunFloat(datagrdview_purchase["cell_cess_per", i].Value)) / 100;
+                }
+                txt_total.Text = GenConfig.Math.Ruppes(total);
+                txt_taxAmount.Text = GenConfig.Math.Ruppes(tax);
+                txt_cessAmount.Text = GenConfig.Math.Ruppes(cess);
+            }
+            catch (Exception ex)
+            {
+                GenConfig.Config.Error(this.Text, ex.Message);
+            }
+            calculate2();
+        }
+
+        /// <summary>
+        /// Net is total + tax + cess - discount; the grand total is the net rounded to a whole
+        /// unit unless cb_roundoff (no round-off) is ticked.
+        /// </summary>
+        private void calculate2()
+        {
+            try
+            {
+                float net = GenConfig.Math.RetrunFloat(txt_total.Text) + GenConfig.Math.RetrunFloat(txt_taxAmount.Text) + GenConfig.Math.RetrunFloat(txt_cessAmount.Text) - GenConfig.Math.RetrunFloat(txt_discount.Text);
+                net = (float)System.Math.Round(net, 2, MidpointRounding.AwayFromZero);
+                float grand = cb_roundoff.Checked ? net : (float)System.Math.Round(net, MidpointRounding.AwayFromZero);
+                txt_round.Text = GenConfig.Math.Ruppes((float)System.Math.Round(grand - net, 2));
+                txt_netAmount.Text = GenConfig.Math.Ruppes(net);
+                txt_grandtotal.Text = GenConfig.Math.Ruppes(grand);
+            }
+            catch (Exception ex)
+            {
+                GenConfig.Config.Error(this.Text, ex.Message);
+            }
+        }
+
+        private void load_item(string id, int row, string list)
+        {
+            load_itemBatch(id, row, list, false);
+        }
+
+        /// <summary>
+        /// Fills a row from the first stock batch of the item: in the given data_id list when
+        /// inlist is set (batch pick), otherwise outside it (load_item). Then the last selling
+        /// rate, the MRP settings and customer-group pricing apply, as in frm_Order.
+        /// </summary>
+        private void load_itemBatch(string id, int row, string list, bool inlist = true)
+        {
+            try
+            {
+                string dealer_id = lbl_dealer_id.Text;
+                string mrp1 = "0", tax_per = "0";
+                DataTable btchdt = inlist ? MethordLib.Method.SalesDataMethod.SelectBatchDetailsInlist(id, GenConfig.Config.comp_id, list, GenConfig.Config.INVALIDSTOCK) : MethordLib.Method.SalesDataMethod.SelectBatchDetails(id, GenConfig.Config.comp_id, list, GenConfig.Config.INVALIDSTOCK);
+                if (btchdt.Rows.Count != 0)
+                {
+                    mrp1 = btchdt.Rows[0]["MRP"].ToString();
+                    tax_per = btchdt.Rows[0]["tax_percentage"].ToString();
+                    datagrdview_purchase["cell_mrp", row].Value = mrp1;
+                    datagrdview_purchase["cell_item", row].Value = btchdt.Rows[0]["item_name"].ToString();
+                    datagrdview_purchase["cell_landing", row].Value = btchdt.Rows[0]["rate"].ToString();
+                    datagrdview_purchase["cell_stock", row].Value = btchdt.Rows[0]["stock"].ToString();
+                    datagrdview_purchase["cell_data_id", row].Value = btchdt.Rows[0]["data_id"].ToString();
+                    datagrdview_purchase["cell_tax", row].Value = btchdt.Rows[0]["tax_grp_id"].ToString();
+                    string taxGroup = btchdt.Rows[0]["tax_grp_id"].ToString();
+                    datagrdview_purchase["cell_tax_per", row].Value = tax_per;
+                    if ((cb_igst.Checked && GenConfig.Config.INTRACESS == "1") || (txt_tin.Text.Length >= 3 && GenConfig.Config.INTRACESS == "1"))
+                    {
+                        datagrdview_purchase["cell_cess_per", row].Value = "0";
+                    }
+                    else
+                    {
+                        DataTable dt_tax = MethordLib.Method.TaxGroupMethod.SelectTaxGroup(taxGroup, GenConfig.Config.comp_id);
+                        datagrdview_purchase["cell_cess_per", row].Value = dt_tax.Rows.Count != 0 ? dt_tax.Rows[0]["cess"].ToString() : "0";
+                    }
+                    datagrdview_purchase["cell_batch", row].Value = btchdt.Rows[0]["batch"].ToString();
+                    datagrdview_purchase["cell_minRate", row].Value = btchdt.Rows[0]["minRate"].ToString();
+                    datagrdview_purchase["cell_date", row].Value = btchdt.Rows[0]["date"].ToString();
+                    datagrdview_purchase["cell_qty", row].Value = 1.ToString();
+                }
+                else
+                {
+                    if (id != "0" && GenConfig.Config.STOCK == "0")
+                    {
+                        GenConfig.MyMessageBox.ShowMessage("Stock Not Available !!!", "error");
+                    }
+                    deleteBlankRows();
+                }
+                if (GenConfig.Config.LASTSR == "0")
+                {
+                    DataTable lstRate = MethordLib.Method.SalesDataMethod.SelectLastRate(id, GenConfig.Config.comp_id, dealer_id);
+                    if (lstRate.Rows.Count == 0)
+                    {
+                        lstRate = MethordLib.Method.SalesDataMethod.SelectLastRate(id, GenConfig.Config.comp_id, "");
+                    }
+                    if (lstRate.Rows.Count == 0 && GenConfig.Config.DEALERNONZERORATE == "1")
+                    {
+                        lstRate = MethordLib.Method.SalesDataMethod.SelectLastRate(id, GenConfig.Config.comp_id, "0");
+                    }
+                    if (lstRate.Rows.Count != 0)
+                    {
+                        datagrdview_purchase["cell_rate", row].Value = lstRate.Rows[0]["rate"].ToString();
+                        datagrdview_purchase["cell_discount", row].Value = lstRate.Rows[0]["discount"].ToString();
+                        if (GenConfig.Math.RetrunFloat(lstRate.Rows[0]["rate1"]) != 0)
+                        {
+                            datagrdview_purchase["cell_Rate1", row].Value = lstRate.Rows[0]["rate1"].ToString();
+                        }
+                    }
+                }
+                if (GenConfig.Math.RetrunFloat(datagrdview_purchase["cell_Rate1", row].Value) == 0 && GenConfig.Config.RATE1TOMRP == "1")
+                {
+                    datagrdview_purchase["cell_Rate1", row].Value = mrp1;
+                }
+                if (GenConfig.Config.LASTMRP == "1")
+                {
+                    float res = (GenConfig.Math.RetrunFloat(mrp1) * 100) / (100 + GenConfig.Math.RetrunFloat(tax_per));
+                    datagrdview_purchase["cell_rate", row].Value = GenConfig.Math.Ruppes(res);
+                    datagrdview_purchase["cell_discount", row].Value = GenConfig.Math.Ruppes(0);
+                    datagrdview_purchase["cell_Rate1", row].Value = GenConfig.Math.Ruppes(res);
+                }
+                CalculateGroupValue(row);
+            }
+            catch (Exception ex)
+            {
+                GenConfig.Config.Error(this.Text, ex.Message);
+            }
+        }
+
     }
 }

@@ -165,7 +165,7 @@ namespace Welvetro
                 this.Hide();
 
                 load_language();
-                frm_login l = new frm_login();
+                frm_login2 l = new frm_login2();
                 l.ShowDialog();
             }
         

@@ -542,7 +542,7 @@ namespace Welvetro
 
         private void invoiceReprintToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            lib_sales.frm_EstimateSearch frm = new lib_sales.frm_EstimateSearch();
+            lib_reports.frm_estimatesearch frm = new lib_reports.frm_estimatesearch();
             if (GenConfig.Config.MULTIWINDOW == "0")
                 frm.ShowDialog();
             else

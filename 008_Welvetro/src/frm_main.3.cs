@@ -253,6 +253,8 @@ namespace Welvetro
              
           }
 
+          private int loop = 1;
+
           /// <summary>
           /// This handler is a one-shot. It disables its own timer first, so a slow Load_Dues call
           /// cannot let further ticks queue up behind it. Nothing here turns the timer back on.
@@ -567,7 +569,7 @@ namespace Welvetro
                   try
                   {
                       // Errors raised while opening or running this dialog are swallowed.
-                      frm_login3 f3 = new frm_login3();
+                      frm_login2 f3 = new frm_login2();
                       f3.ShowDialog();
                   }
                   catch { }
@@ -634,7 +636,7 @@ namespace Welvetro
 
           private void summeryToolStripMenuItem_Click(object sender, EventArgs e)
           {
-              lib_reports.frm_stocksummery fe = new lib_reports.frm_stocksummery();
+              lib_reports.frm_stocksummery2 fe = new lib_reports.frm_stocksummery2();
               fe.ShowDialog();
           }
 

@@ -9,7 +9,6 @@ namespace Welvetro
         String input_code;
         public static System.Data.DataTable dval;
 
-        private System.ComponentModel.IContainer components;
         private MenuStrip menuStrip1;
         private ToolStripMenuItem masterToolStripMenuItem;
         private ToolStripMenuItem inventoryToolStripMenuItem;

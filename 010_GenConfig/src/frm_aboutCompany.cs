@@ -1,0 +1,16 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using CrystalDecisions.CrystalReports.Engine;
+
+namespace GenConfig
+{
+    public partial class frm_aboutCompany : Form
+    {
+        public frm_aboutCompany()
+        {
+            InitializeComponent();
+        }
+
+    }
+}

@@ -1,0 +1,953 @@
+-- Tables of the whole program, in MariaDB SQL (database `welvetro`, utf8mb4, case-blind collation).
+-- Designed from 007_MethordLib/src/Data/*Data.cs, the parameters the procedures receive and the
+-- columns the callers read. Later work adds procedures only (database/procs/<name>.sql).
+--
+-- Type conventions (the stand-in maps column types to .NET types):
+--   ids            VARCHAR(64)  client ids from GenConfig.Config.genID() (+ 3-digit row suffix)
+--   money / rates  DECIMAL(18,2) -> decimal   (callers read them through ToString()/RetrunFloat)
+--   quantities     DECIMAL(18,3) -> decimal
+--   percentages    DECIMAL(9,2)  -> decimal
+--   document nos   INT           -> int       (callers do int.Parse(row["bill_no"].ToString()))
+--   dates          DATETIME      -> DateTime
+--   flags/texts    VARCHAR       -> string    ('Active'/'Cancel'/'Delete', 'YES'/'NO', ...)
+-- Every table carries company_id (multi-company); status columns hold 'Active' etc.
+
+SET NAMES utf8mb4;
+
+-- ---------------------------------------------------------------- company, users, settings
+CREATE TABLE company (
+  company_id    VARCHAR(64)  NOT NULL PRIMARY KEY,
+  company_name  VARCHAR(200) NULL,
+  company_date  DATETIME     NULL,
+  company_desc  VARCHAR(500) NULL,
+  billing_t1    VARCHAR(500) NULL,
+  billing_t2    VARCHAR(500) NULL,
+  billing_t3    VARCHAR(500) NULL,
+  billing_t4    VARCHAR(500) NULL,
+  billing_t5    VARCHAR(500) NULL,
+  pro_code      VARCHAR(200) NULL,
+  pro_id        VARCHAR(200) NULL,
+  act_code      VARCHAR(500) NULL,
+  status        VARCHAR(20)  NULL,
+  TIN           VARCHAR(50)  NULL,
+  CST           VARCHAR(50)  NULL,
+  REG           VARCHAR(50)  NULL
+);
+
+-- username/password are stored encoded by GenConfig.RPY.Codo(x, "1+1=1") (the login compares them).
+CREATE TABLE user_info (
+  user_info_id  VARCHAR(64)  NOT NULL PRIMARY KEY,
+  company_id    VARCHAR(64)  NULL,
+  user_id       VARCHAR(64)  NULL,
+  username      VARCHAR(500) NULL,
+  password      VARCHAR(500) NULL,
+  user_type     VARCHAR(50)  NULL,
+  emp_id        VARCHAR(64)  NULL,
+  status        VARCHAR(20)  NULL,
+  KEY ix_user_info_name (username)
+);
+
+-- per-company key/value settings: save_settings_ (load at login), save_settings (upsert one key)
+CREATE TABLE configuration (
+  config_id      VARCHAR(64)  NOT NULL PRIMARY KEY,
+  company_id     VARCHAR(64)  NULL,
+  config_setting VARCHAR(100) NULL,
+  config_value   VARCHAR(500) NULL,
+  status         VARCHAR(20)  NULL,
+  UNIQUE KEY ux_configuration (company_id, config_setting)
+);
+
+-- global settings looked up by name (sp_get_config)
+CREATE TABLE common_config (
+  Config_Name   VARCHAR(100) NOT NULL PRIMARY KEY,
+  Config_Value  VARCHAR(500) NULL
+);
+
+-- day / token numbering: sp_daySetupManage starts a new day, sp_get_lastDateLogin returns last_date
+CREATE TABLE day_setup (
+  company_id    VARCHAR(64)  NOT NULL PRIMARY KEY,
+  last_date     DATETIME     NULL,   -- start of the current day/token series
+  day_no        INT          NOT NULL DEFAULT 0,
+  token_no      INT          NOT NULL DEFAULT 0
+);
+
+CREATE TABLE book (
+  book_id          VARCHAR(64)  NOT NULL PRIMARY KEY,
+  company_id       VARCHAR(64)  NULL,
+  book_title       VARCHAR(200) NULL,
+  status           VARCHAR(20)  NULL,   -- 'Active' = current book; 'Delete'
+  date_of_creation DATETIME     NULL
+);
+
+CREATE TABLE language (
+  ID         INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  English    VARCHAR(1000) NULL,
+  Malayalam  VARCHAR(1000) NULL,
+  Hindi      VARCHAR(1000) NULL,
+  Tamil      VARCHAR(1000) NULL,
+  Arabic     VARCHAR(1000) NULL
+);
+
+-- login log (insert_login_log / sp_insert_into_login)
+CREATE TABLE login (
+  login_id    VARCHAR(64)  NOT NULL PRIMARY KEY,
+  company_id  VARCHAR(64)  NULL,
+  user_id     VARCHAR(64)  NULL,   -- user_info.user_info_id
+  logintime   DATETIME     NULL,
+  remarks     VARCHAR(500) NULL,
+  KEY ix_login_company (company_id, logintime)
+);
+
+CREATE TABLE error_log (
+  ErrorID      VARCHAR(64)  NOT NULL PRIMARY KEY,
+  company_id   VARCHAR(64)  NULL,
+  ErrorFrom    VARCHAR(500) NULL,
+  `Date`       DATETIME     NULL,
+  Remark       TEXT         NULL,
+  Information  TEXT         NULL,
+  status       VARCHAR(20)  NULL,
+  KEY ix_error_log_company (company_id, `Date`)
+);
+
+CREATE TABLE backup_log (
+  backup_log_id VARCHAR(64)  NOT NULL PRIMARY KEY,
+  company_id    VARCHAR(64)  NULL,
+  `time`        DATETIME     NULL,
+  action        VARCHAR(200) NULL,
+  remark        VARCHAR(1000) NULL,
+  status        VARCHAR(20)  NULL
+);
+
+CREATE TABLE data_change_tracking_data (
+  data_change_track_data_id VARCHAR(64) NOT NULL PRIMARY KEY,
+  company_id   VARCHAR(64)  NULL,
+  user_id      VARCHAR(64)  NULL,
+  changesmade  TEXT         NULL,
+  date_time    DATETIME     NULL,
+  oldvalue     TEXT         NULL,
+  newvalue     TEXT         NULL,
+  status       VARCHAR(20)  NULL
+);
+
+-- ---------------------------------------------------------------- accounts
+-- account groups (Cash, Bank, Income, Expense, ...); am_id is generated (not sent on insert)
+CREATE TABLE acc_master (
+  am_id      INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  acc_date   DATETIME     NULL,
+  acc_name   VARCHAR(200) NULL,
+  acc_alias  VARCHAR(200) NULL
+);
+
+-- user-defined ledger accounts under an account group (cash/bank/income/expense accounts)
+CREATE TABLE user_accounts (
+  user_ac_id   VARCHAR(64)  NOT NULL PRIMARY KEY,
+  company_id   VARCHAR(64)  NULL,
+  am_id        VARCHAR(64)  NULL,
+  acc_name     VARCHAR(200) NULL,
+  acc_desc     VARCHAR(500) NULL,
+  `date`       DATETIME     NULL,
+  status       VARCHAR(20)  NULL,
+  user_ac_type VARCHAR(50)  NULL
+);
+
+-- one ledger for both shapes: old single-sided (transaction_id, credit, debit) and
+-- double entry (DR/CR account ids, amount, ref). Account ids are user_ac_id / cust_dlr_id / emp_id / am_id.
+CREATE TABLE ledger (
+  ledger_id      VARCHAR(64)  NOT NULL PRIMARY KEY,
+  company_id     VARCHAR(64)  NULL,
+  transaction_id VARCHAR(64)  NULL,
+  `date`         DATETIME     NULL,
+  particulars    VARCHAR(1000) NULL,
+  credit         DECIMAL(18,2) NULL,
+  debit          DECIMAL(18,2) NULL,
+  status         VARCHAR(20)  NULL,
+  DR             VARCHAR(64)  NULL,
+  CR             VARCHAR(64)  NULL,
+  amount         DECIMAL(18,2) NULL,
+  ref            VARCHAR(100) NULL,
+  KEY ix_ledger_company_date (company_id, `date`),
+  KEY ix_ledger_dr (DR),
+  KEY ix_ledger_cr (CR),
+  KEY ix_ledger_ref (ref),
+  KEY ix_ledger_transaction (transaction_id)
+);
+
+-- income / expense vouchers
+CREATE TABLE income (
+  income_id    VARCHAR(64)  NOT NULL PRIMARY KEY,
+  company_id   VARCHAR(64)  NULL,
+  `date`       DATETIME     NULL,
+  income_desc  VARCHAR(1000) NULL,
+  amount       DECIMAL(18,2) NULL,
+  `type`       VARCHAR(50)  NULL,
+  status       VARCHAR(20)  NULL,
+  ref          VARCHAR(100) NULL,   -- IncomeData.refno
+  accCash      VARCHAR(64)  NULL,
+  accInEx      VARCHAR(64)  NULL
+);
+
+-- ---------------------------------------------------------------- parties, employees
+CREATE TABLE customer_dealer (
+  cust_dlr_id  VARCHAR(64)  NOT NULL PRIMARY KEY,
+  company_id   VARCHAR(64)  NULL,
+  cust_name    VARCHAR(200) NULL,
+  cust_adrs    VARCHAR(1000) NULL,
+  cust_phone   VARCHAR(100) NULL,
+  tin          VARCHAR(50)  NULL,
+  cst          VARCHAR(50)  NULL,
+  reg_no       VARCHAR(50)  NULL,
+  cust_type    VARCHAR(20)  NULL,   -- 'Customer' / 'Dealer'
+  status       VARCHAR(20)  NULL,
+  days         VARCHAR(20)  NULL,   -- credit days (sent and read as text)
+  `limit`      DECIMAL(18,2) NULL,  -- credit limit
+  KEY ix_customer_dealer (company_id, cust_type, status)
+);
+
+CREATE TABLE customer_group (
+  cg_id          VARCHAR(64)  NOT NULL PRIMARY KEY,
+  company_id     VARCHAR(64)  NULL,
+  cg_name        VARCHAR(200) NULL,
+  cg_per         DECIMAL(9,2) NULL,
+  cg_type        VARCHAR(50)  NULL,
+  cg_status      VARCHAR(20)  NULL,
+  cg_discription VARCHAR(500) NULL
+);
+
+CREATE TABLE employee (
+  emp_id        VARCHAR(64)  NOT NULL PRIMARY KEY,
+  company_id    VARCHAR(64)  NULL,
+  emp_name      VARCHAR(200) NULL,
+  dob           DATETIME     NULL,
+  adrs          VARCHAR(1000) NULL,
+  phone         VARCHAR(100) NULL,
+  qualification VARCHAR(200) NULL,
+  doj           DATETIME     NULL,
+  designation   VARCHAR(200) NULL,
+  salary_amt    DECIMAL(18,2) NULL,
+  status        VARCHAR(20)  NULL
+);
+
+-- salary postings (SalaryDataMethod and its "_"-suffixed twins use this same table)
+CREATE TABLE salary_data (
+  salary_data_id VARCHAR(64)  NOT NULL PRIMARY KEY,
+  company_id     VARCHAR(64)  NULL,
+  emp_id         VARCHAR(64)  NULL,
+  fromdate       DATETIME     NULL,
+  todate         DATETIME     NULL,
+  `date`         DATETIME     NULL,
+  amount         DECIMAL(18,2) NULL,
+  status         VARCHAR(20)  NULL,
+  acc_id         VARCHAR(64)  NULL
+);
+
+-- ---------------------------------------------------------------- items
+CREATE TABLE tax_group (
+  tax_grp_id     VARCHAR(64)  NOT NULL PRIMARY KEY,
+  company_id     VARCHAR(64)  NULL,
+  taxname        VARCHAR(200) NULL,
+  tax_percentage DECIMAL(9,2) NULL,
+  tax_grp_desc   VARCHAR(500) NULL,
+  status         VARCHAR(20)  NULL,
+  cess           DECIMAL(9,2) NULL
+);
+
+CREATE TABLE item_group (
+  item_grp_id    VARCHAR(64)  NOT NULL PRIMARY KEY,
+  company_id     VARCHAR(64)  NULL,
+  item_grp_name  VARCHAR(200) NULL,
+  tax_grp_id     VARCHAR(64)  NULL,
+  item_grp_desc  VARCHAR(500) NULL,
+  status         VARCHAR(20)  NULL,
+  tax_percentage DECIMAL(9,2) NULL
+);
+
+CREATE TABLE items (
+  item_id        VARCHAR(64)  NOT NULL PRIMARY KEY,
+  company_id     VARCHAR(64)  NULL,
+  item_grp_id    VARCHAR(64)  NULL,
+  item_name      VARCHAR(300) NULL,
+  tax_grp_id     VARCHAR(64)  NULL,
+  item_desc      VARCHAR(1000) NULL,
+  item_desc2     VARCHAR(1000) NULL,
+  opening_stock  DECIMAL(18,3) NULL,
+  unit           VARCHAR(50)  NULL,
+  tax_percentage DECIMAL(9,2) NULL,
+  status         VARCHAR(20)  NULL,
+  MRP            DECIMAL(18,2) NULL,
+  itemCode       VARCHAR(100) NULL,
+  barCode        VARCHAR(200) NULL,
+  purchaseAt     DECIMAL(18,2) NULL,
+  minRate        DECIMAL(18,2) NULL,   -- ItemsData.minrate (@minRate)
+  Reorder        DECIMAL(18,3) NULL,   -- ItemsData.Reorder (@reorder)
+  KEY ix_items_company (company_id, status),
+  KEY ix_items_barcode (barCode),
+  KEY ix_items_code (itemCode)
+);
+
+-- extra barcodes per item
+CREATE TABLE item_barcode (
+  barcode_id  INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  item_id     VARCHAR(64)  NULL,
+  company_id  VARCHAR(64)  NULL,
+  barCode     VARCHAR(200) NULL,
+  KEY ix_item_barcode (barCode)
+);
+
+-- outer packs (box of N units) of an item
+CREATE TABLE items_outer (
+  o_id          VARCHAR(64)  NOT NULL PRIMARY KEY,
+  o_item_id     VARCHAR(64)  NULL,
+  o_company_id  VARCHAR(64)  NULL,
+  o_unit        VARCHAR(50)  NULL,
+  o_p_s_mrp     DECIMAL(18,2) NULL,
+  o_p_s_rate    DECIMAL(18,2) NULL,
+  o_full_rate   DECIMAL(18,2) NULL,
+  o_full_mrp    DECIMAL(18,2) NULL,
+  o_barcode1    VARCHAR(200) NULL,
+  o_barcode2    VARCHAR(200) NULL,
+  o_barcode3    VARCHAR(200) NULL,
+  o_p_pur_rate  DECIMAL(18,2) NULL,
+  o_p_qty       DECIMAL(18,3) NULL,
+  o_discription VARCHAR(500) NULL,
+  o_status      VARCHAR(20)  NULL
+);
+
+CREATE TABLE unit (
+  unit_id     INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  company_id  VARCHAR(64)  NULL,
+  unit        VARCHAR(50)  NULL
+);
+
+-- unit conversions (spelling as in the procedure names)
+CREATE TABLE convertion (
+  c_id     INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  c_type   VARCHAR(50)  NULL,
+  c_name   VARCHAR(100) NULL,
+  c_from   VARCHAR(50)  NULL,
+  c_to     VARCHAR(50)  NULL,
+  c_value  DECIMAL(18,6) NULL
+);
+
+-- ---------------------------------------------------------------- groups
+CREATE TABLE sales_group (
+  sg_id       VARCHAR(64)  NOT NULL PRIMARY KEY,
+  company_id  VARCHAR(64)  NULL,
+  group_name  VARCHAR(200) NULL,
+  sg_desc     VARCHAR(500) NULL,
+  status      VARCHAR(20)  NULL,
+  `text`      VARCHAR(1000) NULL   -- invoice heading (select_SalesGroupText)
+);
+
+CREATE TABLE purchase_group (
+  pg_id       VARCHAR(64)  NOT NULL PRIMARY KEY,
+  company_id  VARCHAR(64)  NULL,
+  pg_name     VARCHAR(200) NULL,
+  item_name   VARCHAR(200) NULL,
+  pg_desc     VARCHAR(500) NULL,
+  status      VARCHAR(20)  NULL
+);
+
+-- ---------------------------------------------------------------- sales
+-- bill_no is allocated by the insert procedure (MAX+1 per company, book and sales group);
+-- day_no by the day/token series (day_setup).
+CREATE TABLE sales_info (
+  sales_info_id VARCHAR(64)  NOT NULL PRIMARY KEY,
+  company_id    VARCHAR(64)  NULL,
+  cust_dlr_id   VARCHAR(64)  NULL,   -- @dealer_id ('0' = cash customer)
+  name          VARCHAR(200) NULL,
+  phone         VARCHAR(100) NULL,
+  address       VARCHAR(1000) NULL,
+  tin           VARCHAR(50)  NULL,
+  cst           VARCHAR(50)  NULL,
+  sg_id         VARCHAR(64)  NULL,   -- @SalesGroup
+  book_no       VARCHAR(64)  NULL,   -- book.book_id
+  bill_no       INT          NULL,
+  `date`        DATETIME     NULL,
+  amt_tot       DECIMAL(18,2) NULL,
+  discount      DECIMAL(18,2) NULL,
+  roundoff      DECIMAL(18,2) NULL,
+  remark        VARCHAR(1000) NULL,
+  status        VARCHAR(20)  NULL,   -- 'Active' / 'Cancel'
+  INVNO         VARCHAR(64)  NULL,
+  due           DATETIME     NULL,
+  user_id       VARCHAR(64)  NULL,   -- user_info_id of the biller
+  day_no        INT          NULL,
+  is_paid       VARCHAR(20)  NULL,   -- paid (Insert) or credit (Insert2) bill
+  KEY ix_sales_info_no (company_id, book_no, sg_id, bill_no),
+  KEY ix_sales_info_date (company_id, `date`),
+  KEY ix_sales_info_cust (cust_dlr_id)
+);
+
+CREATE TABLE sales_data (
+  sales_data_id VARCHAR(64)  NOT NULL PRIMARY KEY,
+  company_id    VARCHAR(64)  NULL,
+  sales_info_id VARCHAR(64)  NULL,
+  item_id       VARCHAR(64)  NULL,
+  qty           DECIMAL(18,3) NULL,
+  rate          DECIMAL(18,2) NULL,
+  tax_id        VARCHAR(64)  NULL,
+  taxper        DECIMAL(9,2) NULL,
+  remark        VARCHAR(1000) NULL,
+  status        VARCHAR(20)  NULL,
+  slNos         TEXT         NULL,
+  MRP           DECIMAL(18,2) NULL,
+  ISIGST        VARCHAR(20)  NULL,   -- 'YES' / 'NO'
+  batch         VARCHAR(100) NULL,
+  landingprice  DECIMAL(18,2) NULL,
+  rate1         DECIMAL(18,2) NULL,
+  cess          DECIMAL(9,2) NULL,
+  exp_date      DATETIME     NULL,
+  free          DECIMAL(18,3) NULL,
+  token         VARCHAR(50)  NULL,   -- Config.TOKEN sent with each line
+  emp_id        VARCHAR(64)  NULL,
+  row_index     INT          NULL,
+  data_id       VARCHAR(64)  NULL,   -- purchase line / batch the stock came from
+  KEY ix_sales_data_info (sales_info_id),
+  KEY ix_sales_data_item (company_id, item_id, batch)
+);
+
+-- payments/settlements of a bill (cash = Account_id/paid_amount, bank = Account_id2/paid_amount2)
+CREATE TABLE sales_payment (
+  payment_id    INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  company_id    VARCHAR(64)  NULL,
+  sales_info_id VARCHAR(64)  NULL,   -- sales bill or order id
+  `Date`        DATETIME     NULL,
+  paid_amount   DECIMAL(18,2) NULL,
+  paid_amount2  DECIMAL(18,2) NULL,
+  Account_id    VARCHAR(64)  NULL,
+  Account_id2   VARCHAR(64)  NULL,
+  `partial`     VARCHAR(20)  NULL,   -- 'Y' / 'N'
+  remark        VARCHAR(1000) NULL,
+  is_order      TINYINT      NOT NULL DEFAULT 0,
+  status        VARCHAR(20)  NULL,
+  KEY ix_sales_payment (sales_info_id)
+);
+
+-- lines of a sale being typed, per user (insert_temp / delete_temp)
+CREATE TABLE temp_sales (
+  temp_id      INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  company_id   VARCHAR(64)  NULL,
+  emp_id       VARCHAR(200) NULL,  -- callers pass Config.username
+  row_index    INT          NULL,
+  item_id      VARCHAR(64)  NULL,
+  itemName     VARCHAR(300) NULL,
+  qty          DECIMAL(18,3) NULL,
+  rate         DECIMAL(18,2) NULL,
+  tax_id       VARCHAR(64)  NULL,
+  slNos        TEXT         NULL,
+  taxper       DECIMAL(9,2) NULL,
+  remark       VARCHAR(1000) NULL,
+  batch        VARCHAR(100) NULL,
+  landingprice DECIMAL(18,2) NULL,
+  MRP          DECIMAL(18,2) NULL,
+  KEY ix_temp_sales (company_id, emp_id)
+);
+
+-- sales orders (same shape as sales)
+CREATE TABLE order_info (
+  sales_info_id VARCHAR(64)  NOT NULL PRIMARY KEY,
+  company_id    VARCHAR(64)  NULL,
+  cust_dlr_id   VARCHAR(64)  NULL,
+  name          VARCHAR(200) NULL,
+  phone         VARCHAR(100) NULL,
+  address       VARCHAR(1000) NULL,
+  tin           VARCHAR(50)  NULL,
+  cst           VARCHAR(50)  NULL,
+  sg_id         VARCHAR(64)  NULL,
+  book_no       VARCHAR(64)  NULL,
+  bill_no       INT          NULL,
+  `date`        DATETIME     NULL,
+  amt_tot       DECIMAL(18,2) NULL,
+  discount      DECIMAL(18,2) NULL,
+  roundoff      DECIMAL(18,2) NULL,
+  remark        VARCHAR(1000) NULL,
+  status        VARCHAR(20)  NULL,
+  INVNO         VARCHAR(64)  NULL,
+  due           DATETIME     NULL,
+  user_id       VARCHAR(64)  NULL,
+  is_paid       VARCHAR(20)  NULL,
+  converted_sales_info_id VARCHAR(64) NULL,
+  KEY ix_order_info_no (company_id, book_no, sg_id, bill_no)
+);
+
+CREATE TABLE order_data (
+  sales_data_id VARCHAR(64)  NOT NULL PRIMARY KEY,
+  company_id    VARCHAR(64)  NULL,
+  sales_info_id VARCHAR(64)  NULL,
+  item_id       VARCHAR(64)  NULL,
+  qty           DECIMAL(18,3) NULL,
+  rate          DECIMAL(18,2) NULL,
+  tax_id        VARCHAR(64)  NULL,
+  taxper        DECIMAL(9,2) NULL,
+  remark        VARCHAR(1000) NULL,
+  status        VARCHAR(20)  NULL,
+  slNos         TEXT         NULL,
+  MRP           DECIMAL(18,2) NULL,
+  ISIGST        VARCHAR(20)  NULL,
+  batch         VARCHAR(100) NULL,
+  landingprice  DECIMAL(18,2) NULL,
+  rate1         DECIMAL(18,2) NULL,
+  cess          DECIMAL(9,2) NULL,
+  exp_date      DATETIME     NULL,
+  free          DECIMAL(18,3) NULL,
+  token         VARCHAR(50)  NULL,
+  KEY ix_order_data_info (sales_info_id)
+);
+
+CREATE TABLE sales_return_info (
+  sales_ret_info_id VARCHAR(64) NOT NULL PRIMARY KEY,
+  company_id    VARCHAR(64)  NULL,
+  sales_info_id VARCHAR(64)  NULL,   -- original bill
+  cust_dlr_id   VARCHAR(64)  NULL,
+  name          VARCHAR(200) NULL,
+  phone         VARCHAR(100) NULL,
+  address       VARCHAR(1000) NULL,
+  tin           VARCHAR(50)  NULL,
+  cst           VARCHAR(50)  NULL,
+  sg_id         VARCHAR(64)  NULL,
+  book_no       VARCHAR(64)  NULL,
+  sales_ret_no  INT          NULL,
+  `date`        DATETIME     NULL,
+  amt_tot       DECIMAL(18,2) NULL,
+  discount      DECIMAL(18,2) NULL,
+  roundoff      DECIMAL(18,2) NULL,
+  remark        VARCHAR(1000) NULL,
+  status        VARCHAR(20)  NULL,
+  user_id       VARCHAR(64)  NULL,
+  KEY ix_sales_return_info_no (company_id, book_no, sales_ret_no)
+);
+
+CREATE TABLE sales_return_data (
+  sales_ret_data_id VARCHAR(64) NOT NULL PRIMARY KEY,
+  company_id    VARCHAR(64)  NULL,
+  sales_ret_info_id VARCHAR(64) NULL,
+  item_id       VARCHAR(64)  NULL,
+  qty           DECIMAL(18,3) NULL,
+  rate          DECIMAL(18,2) NULL,
+  tax_id        VARCHAR(64)  NULL,
+  taxper        DECIMAL(9,2) NULL,
+  amt_tot       DECIMAL(18,2) NULL,
+  remark        VARCHAR(1000) NULL,
+  status        VARCHAR(20)  NULL,
+  slNos         TEXT         NULL,
+  MRP           DECIMAL(18,2) NULL,
+  ISIGST        VARCHAR(20)  NULL,
+  batch         VARCHAR(100) NULL,
+  `date`        DATETIME     NULL,
+  cess          DECIMAL(9,2) NULL,
+  KEY ix_sales_return_data_info (sales_ret_info_id),
+  KEY ix_sales_return_data_item (company_id, item_id, batch)
+);
+
+-- ---------------------------------------------------------------- estimates (two series)
+CREATE TABLE estimate_info (
+  estimate_info_id VARCHAR(64) NOT NULL PRIMARY KEY,
+  company_id    VARCHAR(64)  NULL,
+  cust_dlr_id   VARCHAR(64)  NULL,   -- @dealer_id
+  name          VARCHAR(200) NULL,
+  phone         VARCHAR(100) NULL,
+  address       VARCHAR(1000) NULL,
+  tin           VARCHAR(50)  NULL,
+  cst           VARCHAR(50)  NULL,
+  Estimate_type VARCHAR(50)  NULL,
+  book_no       VARCHAR(64)  NULL,
+  bill_no       INT          NULL,   -- estimate number (EstimateInfoData.Estimate_no)
+  `date`        DATETIME     NULL,
+  amt_tot       DECIMAL(18,2) NULL,
+  discount      DECIMAL(18,2) NULL,
+  roundoff      DECIMAL(18,2) NULL,
+  remark        VARCHAR(1000) NULL,
+  status        VARCHAR(20)  NULL,
+  sales_info_id VARCHAR(64)  NULL,   -- bill it was converted to
+  KEY ix_estimate_info_no (company_id, book_no, bill_no)
+);
+
+CREATE TABLE estimate_data (
+  estimate_data_id VARCHAR(64) NOT NULL PRIMARY KEY,
+  company_id    VARCHAR(64)  NULL,
+  estimate_info_id VARCHAR(64) NULL,
+  item_id       VARCHAR(64)  NULL,
+  qty           DECIMAL(18,3) NULL,
+  rate          DECIMAL(18,2) NULL,
+  tax_id        VARCHAR(64)  NULL,
+  taxper        DECIMAL(9,2) NULL,
+  remark        VARCHAR(1000) NULL,
+  status        VARCHAR(20)  NULL,
+  slNos         TEXT         NULL,
+  MRP           DECIMAL(18,2) NULL,
+  KEY ix_estimate_data_info (estimate_info_id)
+);
+
+CREATE TABLE estimate_info2 LIKE estimate_info;
+CREATE TABLE estimate_data2 LIKE estimate_data;
+
+-- ---------------------------------------------------------------- purchase
+CREATE TABLE purchase_info (
+  pur_info_id   VARCHAR(64)  NOT NULL PRIMARY KEY,
+  company_id    VARCHAR(64)  NULL,
+  dealer_id     VARCHAR(64)  NULL,
+  name          VARCHAR(200) NULL,
+  phone         VARCHAR(100) NULL,
+  address       VARCHAR(1000) NULL,
+  tin           VARCHAR(50)  NULL,
+  cst           VARCHAR(50)  NULL,
+  pg_id         VARCHAR(64)  NULL,   -- @purchaseGroup
+  book_no       VARCHAR(64)  NULL,
+  pur_no        INT          NULL,
+  `date`        DATETIME     NULL,
+  amt_tot       DECIMAL(18,2) NULL,
+  discount      DECIMAL(18,2) NULL,
+  roundoff      DECIMAL(18,2) NULL,
+  remark        VARCHAR(1000) NULL,
+  status        VARCHAR(20)  NULL,
+  invno         VARCHAR(100) NULL,   -- supplier's invoice number
+  due           DATETIME     NULL,
+  exp_amt       DECIMAL(18,2) NULL,
+  KEY ix_purchase_info_no (company_id, book_no, pur_no),
+  KEY ix_purchase_info_date (company_id, `date`)
+);
+
+CREATE TABLE purchase_data (
+  pur_data_id   VARCHAR(64)  NOT NULL PRIMARY KEY,
+  company_id    VARCHAR(64)  NULL,
+  pur_info_id   VARCHAR(64)  NULL,
+  item_id       VARCHAR(64)  NULL,
+  qty           DECIMAL(18,3) NULL,
+  rate          DECIMAL(18,2) NULL,
+  tax_id        VARCHAR(64)  NULL,
+  remark        VARCHAR(1000) NULL,
+  status        VARCHAR(20)  NULL,
+  slNos         TEXT         NULL,
+  taxper        DECIMAL(9,2) NULL,
+  ISIGST        VARCHAR(20)  NULL,
+  MRP           DECIMAL(18,2) NULL,
+  rate1         DECIMAL(18,2) NULL,
+  batch         VARCHAR(100) NULL,
+  `date`        DATETIME     NULL,
+  pk            FLOAT        NULL,   -- C# float (SqlDbType.Real)
+  cess          DECIMAL(9,2) NULL,
+  KEY ix_purchase_data_info (pur_info_id),
+  KEY ix_purchase_data_item (company_id, item_id, batch)
+);
+
+-- batch details and customer-group price tiers of a purchase line (data_id = pur_data_id)
+CREATE TABLE batch_data (
+  data_id     VARCHAR(64)  NOT NULL PRIMARY KEY,
+  company_id  VARCHAR(64)  NULL,
+  info_id     VARCHAR(64)  NULL,
+  item_id     VARCHAR(64)  NULL,
+  batch       VARCHAR(100) NULL,
+  exp_date    DATETIME     NULL,
+  man_date    DATETIME     NULL,
+  best_before DATETIME     NULL,
+  m_p1 DECIMAL(18,2) NULL, m_p2 DECIMAL(18,2) NULL, m_p3 DECIMAL(18,2) NULL, m_p4 DECIMAL(18,2) NULL, m_p5 DECIMAL(18,2) NULL,
+  m_r1 DECIMAL(18,2) NULL, m_r2 DECIMAL(18,2) NULL, m_r3 DECIMAL(18,2) NULL, m_r4 DECIMAL(18,2) NULL, m_r5 DECIMAL(18,2) NULL,
+  m_rt1 DECIMAL(18,2) NULL, m_rt2 DECIMAL(18,2) NULL, m_rt3 DECIMAL(18,2) NULL, m_rt4 DECIMAL(18,2) NULL, m_rt5 DECIMAL(18,2) NULL,
+  disc_0 DECIMAL(18,2) NULL, disc_1 DECIMAL(18,2) NULL, disc_2 DECIMAL(18,2) NULL, disc_3 DECIMAL(18,2) NULL, disc_4 DECIMAL(18,2) NULL, disc_5 DECIMAL(18,2) NULL,
+  KEY ix_batch_data_item (company_id, item_id, batch)
+);
+
+CREATE TABLE purchase_return_info (
+  pur_ret_info_id VARCHAR(64) NOT NULL PRIMARY KEY,
+  company_id    VARCHAR(64)  NULL,
+  dealer_id     VARCHAR(64)  NULL,
+  name          VARCHAR(200) NULL,
+  phone         VARCHAR(100) NULL,
+  address       VARCHAR(1000) NULL,
+  tin           VARCHAR(50)  NULL,
+  cst           VARCHAR(50)  NULL,
+  pg_id         VARCHAR(64)  NULL,
+  book_no       VARCHAR(64)  NULL,
+  pur_ret_no    INT          NULL,
+  `date`        DATETIME     NULL,
+  amt_tot       DECIMAL(18,2) NULL,
+  discount      DECIMAL(18,2) NULL,
+  roundoff      DECIMAL(18,2) NULL,
+  remark        VARCHAR(1000) NULL,
+  status        VARCHAR(20)  NULL,
+  KEY ix_purchase_return_info_no (company_id, book_no, pur_ret_no)
+);
+
+CREATE TABLE purchase_return_data (
+  pur_ret_data_id VARCHAR(64) NOT NULL PRIMARY KEY,
+  company_id    VARCHAR(64)  NULL,
+  pur_ret_info_id VARCHAR(64) NULL,
+  item_id       VARCHAR(64)  NULL,
+  qty           DECIMAL(18,3) NULL,
+  rate          DECIMAL(18,2) NULL,
+  tax_id        VARCHAR(64)  NULL,
+  remark        VARCHAR(1000) NULL,
+  status        VARCHAR(20)  NULL,
+  slNos         TEXT         NULL,
+  taxper        DECIMAL(9,2) NULL,
+  ISIGST        VARCHAR(20)  NULL,
+  rate1         DECIMAL(18,2) NULL,
+  batch         VARCHAR(100) NULL,
+  `date`        DATETIME     NULL,
+  pk            FLOAT        NULL,
+  cess          DECIMAL(9,2) NULL,
+  discAmt       DECIMAL(18,2) NULL,
+  KEY ix_purchase_return_data_info (pur_ret_info_id),
+  KEY ix_purchase_return_data_item (company_id, item_id, batch)
+);
+
+-- ---------------------------------------------------------------- manufacture, stock adjustment
+CREATE TABLE manufacture_info (
+  manufact_info_id VARCHAR(64) NOT NULL PRIMARY KEY,
+  company_id    VARCHAR(64)  NULL,
+  `date`        DATETIME     NULL,
+  manuf_No      INT          NULL,
+  manuf_Book    VARCHAR(64)  NULL,
+  manuf_Description VARCHAR(1000) NULL,
+  manuf_salesTotal       DECIMAL(18,2) NULL,
+  manuf_salesDiscount    DECIMAL(18,2) NULL,
+  manuf_salesDiscPer     DECIMAL(9,2)  NULL,
+  manuf_salesRound       DECIMAL(18,2) NULL,
+  manuf_Remark  VARCHAR(1000) NULL,
+  manuf_PurchaseTotal    DECIMAL(18,2) NULL,
+  manuf_Purchasediscount DECIMAL(18,2) NULL,
+  manuf_PurchaseRound    DECIMAL(18,2) NULL,
+  manuf_exp_amt          DECIMAL(18,2) NULL,
+  manuf_status  VARCHAR(20)  NULL,
+  sg_id         VARCHAR(64)  NULL
+);
+
+-- produced items of a job (stock in)
+CREATE TABLE manufacture_sales_data (
+  sales_data_id VARCHAR(64)  NOT NULL PRIMARY KEY,
+  company_id    VARCHAR(64)  NULL,
+  manufact_info_id VARCHAR(64) NULL,
+  item_id       VARCHAR(64)  NULL,
+  qty           DECIMAL(18,3) NULL,
+  rate          DECIMAL(18,2) NULL,
+  tax_id        VARCHAR(64)  NULL,
+  taxper        DECIMAL(9,2) NULL,
+  remark        VARCHAR(1000) NULL,
+  status        VARCHAR(20)  NULL,
+  slNos         TEXT         NULL,
+  MRP           DECIMAL(18,2) NULL,
+  batch         VARCHAR(100) NULL,
+  landingprice  DECIMAL(18,2) NULL,
+  rate1         DECIMAL(18,2) NULL,
+  exp_date      DATETIME     NULL,
+  free          DECIMAL(18,3) NULL,
+  KEY ix_manufacture_sales_data (manufact_info_id)
+);
+
+-- consumed materials of a job (stock out)
+CREATE TABLE manufacture_purchase_data (
+  pur_data_id   VARCHAR(64)  NOT NULL PRIMARY KEY,
+  company_id    VARCHAR(64)  NULL,
+  manufact_info_id VARCHAR(64) NULL,
+  item_id       VARCHAR(64)  NULL,
+  qty           DECIMAL(18,3) NULL,
+  rate          DECIMAL(18,2) NULL,
+  rate1         DECIMAL(18,2) NULL,
+  tax_id        VARCHAR(64)  NULL,
+  remark        VARCHAR(1000) NULL,
+  status        VARCHAR(20)  NULL,
+  slNos         TEXT         NULL,
+  taxper        DECIMAL(9,2) NULL,
+  batch         VARCHAR(100) NULL,
+  mrp           DECIMAL(18,2) NULL,
+  pk            VARCHAR(50)  NULL,   -- string in ManufacturingPurchaseData
+  `date`        DATETIME     NULL,
+  igst          DECIMAL(18,2) NULL,
+  cgst          DECIMAL(18,2) NULL,
+  sgst          DECIMAL(18,2) NULL,
+  KEY ix_manufacture_purchase_data (manufact_info_id)
+);
+
+CREATE TABLE stock_adjustment_info (
+  stock_info_id VARCHAR(64)  NOT NULL PRIMARY KEY,
+  company_id    VARCHAR(64)  NULL,
+  `date`        DATETIME     NULL,
+  stock_No      INT          NULL,
+  stock_Book    VARCHAR(64)  NULL,
+  stock_Description VARCHAR(1000) NULL,
+  stock_salesTotal       DECIMAL(18,2) NULL,
+  stock_salesDiscount    DECIMAL(18,2) NULL,
+  stock_salesDiscPer     DECIMAL(9,2)  NULL,
+  stock_salesRound       DECIMAL(18,2) NULL,
+  stock_Remark  VARCHAR(1000) NULL,
+  stock_PurchaseTotal    DECIMAL(18,2) NULL,
+  stock_Purchasediscount DECIMAL(18,2) NULL,
+  stock_PurchaseRound    DECIMAL(18,2) NULL,
+  stock_exp_amt          DECIMAL(18,2) NULL,
+  stock_status  VARCHAR(20)  NULL,
+  sg_id         VARCHAR(64)  NULL
+);
+
+-- stock increase lines
+CREATE TABLE stock_adjustment_sales_data (
+  sales_data_id VARCHAR(64)  NOT NULL PRIMARY KEY,
+  company_id    VARCHAR(64)  NULL,
+  stock_info_id VARCHAR(64)  NULL,
+  item_id       VARCHAR(64)  NULL,
+  qty           DECIMAL(18,3) NULL,
+  rate          DECIMAL(18,2) NULL,
+  tax_id        VARCHAR(64)  NULL,
+  taxper        DECIMAL(9,2) NULL,
+  remark        VARCHAR(1000) NULL,
+  status        VARCHAR(20)  NULL,
+  slNos         TEXT         NULL,
+  MRP           DECIMAL(18,2) NULL,
+  batch         VARCHAR(100) NULL,
+  landingprice  DECIMAL(18,2) NULL,
+  rate1         DECIMAL(18,2) NULL,
+  exp_date      DATETIME     NULL,
+  free          DECIMAL(18,3) NULL,
+  KEY ix_stock_adjustment_sales_data (stock_info_id)
+);
+
+-- stock decrease lines
+CREATE TABLE stock_adjustment_purchase_data (
+  pur_data_id   VARCHAR(64)  NOT NULL PRIMARY KEY,
+  company_id    VARCHAR(64)  NULL,
+  stock_info_id VARCHAR(64)  NULL,
+  item_id       VARCHAR(64)  NULL,
+  qty           DECIMAL(18,3) NULL,
+  rate          DECIMAL(18,2) NULL,
+  tax_id        VARCHAR(64)  NULL,
+  remark        VARCHAR(1000) NULL,
+  status        VARCHAR(20)  NULL,
+  slNos         TEXT         NULL,
+  taxper        DECIMAL(9,2) NULL,
+  mrp           DECIMAL(18,2) NULL,
+  rate1         DECIMAL(18,2) NULL,
+  batch         VARCHAR(100) NULL,
+  pk            VARCHAR(50)  NULL,
+  `date`        DATETIME     NULL,
+  KEY ix_stock_adjustment_purchase_data (stock_info_id)
+);
+
+-- ---------------------------------------------------------------- service module
+CREATE TABLE service_category (
+  cat_id      VARCHAR(64)  NOT NULL PRIMARY KEY,
+  company_id  VARCHAR(64)  NULL,
+  cat_name    VARCHAR(200) NULL,
+  cat_remark  VARCHAR(500) NULL,
+  cat_status  VARCHAR(20)  NULL,
+  cat_prefix  VARCHAR(20)  NULL,
+  cat_startno INT          NULL
+);
+
+CREATE TABLE service_remark (
+  remark_id   VARCHAR(64)  NOT NULL PRIMARY KEY,
+  company_id  VARCHAR(64)  NULL,
+  remark_name VARCHAR(200) NULL,
+  remark_description1 VARCHAR(500) NULL,
+  remark_description2 VARCHAR(500) NULL,
+  remark_description3 VARCHAR(500) NULL,
+  remark_status VARCHAR(20) NULL
+);
+
+CREATE TABLE service_status (
+  status_id   VARCHAR(64)  NOT NULL PRIMARY KEY,
+  company_id  VARCHAR(64)  NULL,
+  status_name VARCHAR(200) NULL,
+  status_description1 VARCHAR(500) NULL,
+  status_description2 VARCHAR(500) NULL,
+  status_description3 VARCHAR(500) NULL,
+  status_status VARCHAR(20) NULL
+);
+
+CREATE TABLE service_type (
+  service_type_id   VARCHAR(64)  NOT NULL PRIMARY KEY,
+  company_id        VARCHAR(64)  NULL,
+  service_type_name VARCHAR(200) NULL,
+  service_type_description VARCHAR(500) NULL,
+  service_type_taxid  VARCHAR(64) NULL,
+  service_type_status VARCHAR(20) NULL,
+  service_type_remark1 VARCHAR(500) NULL,
+  service_type_remark2 VARCHAR(500) NULL,
+  service_type_remark3 VARCHAR(500) NULL
+);
+
+CREATE TABLE service_master (
+  service_id          VARCHAR(64)  NOT NULL PRIMARY KEY,
+  company_id          VARCHAR(64)  NULL,
+  service_type_id     VARCHAR(64)  NULL,
+  service_name        VARCHAR(200) NULL,
+  service_description1 VARCHAR(500) NULL,
+  service_description2 VARCHAR(500) NULL,
+  service_description3 VARCHAR(500) NULL,
+  service_description4 VARCHAR(500) NULL,
+  service_unit        VARCHAR(50)  NULL,
+  service_cost        DECIMAL(18,2) NULL,
+  service_status      VARCHAR(20)  NULL,
+  service_remarks     VARCHAR(500) NULL,
+  service_taxgroup_id VARCHAR(64)  NULL,
+  service_rate1       DECIMAL(18,2) NULL,
+  service_rate2       DECIMAL(18,2) NULL,
+  service_rate3       DECIMAL(18,2) NULL,
+  service_rate4       DECIMAL(18,2) NULL
+);
+
+-- service customers (ServiceCustomerData)
+CREATE TABLE service_customer (
+  cust_id       VARCHAR(64)  NOT NULL PRIMARY KEY,
+  company_id    VARCHAR(64)  NULL,
+  cust_type     VARCHAR(64)  NULL,
+  cust_name     VARCHAR(200) NULL,
+  cust_address  VARCHAR(1000) NULL,
+  cust_phone1   VARCHAR(100) NULL,
+  cust_phone2   VARCHAR(100) NULL,
+  cust_gstno    VARCHAR(50)  NULL,
+  cust_location VARCHAR(1000) NULL,
+  cust_regno    VARCHAR(50)  NULL,
+  cust_status   VARCHAR(20)  NULL,
+  cust_remark1  VARCHAR(500) NULL,
+  cust_remark2  VARCHAR(500) NULL,
+  cust_remark3  VARCHAR(500) NULL,
+  cust_remark4  VARCHAR(500) NULL
+);
+
+CREATE TABLE customer_type (
+  type_id     VARCHAR(64)  NOT NULL PRIMARY KEY,
+  company_id  VARCHAR(64)  NULL,
+  type_name   VARCHAR(200) NULL,
+  status      VARCHAR(20)  NULL
+);
+
+CREATE TABLE service_information (
+  info_id            VARCHAR(64)  NOT NULL PRIMARY KEY,
+  company_id         VARCHAR(64)  NULL,
+  info_no            INT          NULL,
+  info_date          DATETIME     NULL,
+  info_due_date      DATETIME     NULL,
+  info_remark        VARCHAR(1000) NULL,
+  info_customerid    VARCHAR(64)  NULL,
+  info_customername  VARCHAR(200) NULL,
+  info_address       VARCHAR(1000) NULL,
+  info_phone1        VARCHAR(100) NULL,
+  info_location      VARCHAR(1000) NULL,
+  info_gstno         VARCHAR(50)  NULL,
+  info_regno         VARCHAR(50)  NULL,
+  info_taxable_amt   DECIMAL(18,2) NULL,
+  info_tax_amt       DECIMAL(18,2) NULL,
+  info_discount_percentage DECIMAL(9,2) NULL,
+  info_discount_amt  DECIMAL(18,2) NULL,
+  info_service_status VARCHAR(64) NULL,
+  info_received_by   DATETIME     NULL,
+  status             VARCHAR(20)  NULL
+);
+
+CREATE TABLE service_information_data (
+  sd_data_id               VARCHAR(64)  NOT NULL PRIMARY KEY,
+  company_id               VARCHAR(64)  NULL,
+  sd_info_id               VARCHAR(64)  NULL,
+  sd_service_item_id       VARCHAR(64)  NULL,
+  sd_complaint_description VARCHAR(1000) NULL,
+  sd_product_description   VARCHAR(1000) NULL,
+  sd_date_of_purchase      DATETIME     NULL,
+  sd_service_status        VARCHAR(64)  NULL,
+  sd_current_condition     VARCHAR(1000) NULL,
+  sd_warranty_information  VARCHAR(1000) NULL,
+  sd_previous_history      VARCHAR(1000) NULL,
+  sd_sparecost_estimate    DECIMAL(18,2) NULL,
+  sd_labourcost_estimate   DECIMAL(18,2) NULL,
+  sd_taxpercentage         DECIMAL(9,2) NULL,
+  sd_status                VARCHAR(20)  NULL,
+  KEY ix_service_information_data (sd_info_id)
+);
