@@ -226,7 +226,7 @@ namespace lib_reports
             try
             {
 
-                int comp_id = GenConfig.Config.comp_id;
+                string comp_id = GenConfig.Config.comp_id;
 
                 DateTime FROM_DATE = (GenConfig.Config.DATEONLYSEARCH == "0") ? dtp_fromdate.Value : dtp_fromdate.Value.Date;
                 DateTime TO_DATE = (GenConfig.Config.DATEONLYSEARCH == "0") ? dtp_todate.Value : dtp_todate.Value.Date.AddMilliseconds(86399999);

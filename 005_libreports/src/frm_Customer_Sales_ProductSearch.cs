@@ -150,7 +150,7 @@ namespace lib_reports
                 if (datagrdview_purchase.Rows.Count != 0)
                 {
 
-                    Int64 comp_id = GenConfig.Config.comp_id;
+                    string comp_id = GenConfig.Config.comp_id;
 
                     DateTime FromDate = GenConfig.Config.DATEONLYSEARCH == "0" ? dtp_fromdate.Value : dtp_fromdate.Value.Date;
                     // The range must be built the same way as in load_data, or the printout will

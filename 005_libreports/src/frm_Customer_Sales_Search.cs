@@ -220,7 +220,7 @@ namespace lib_reports
                 // results are shown.
                 if (datagrdview_purchase.Rows.Count != 0)
                 {
-                    int id = GenConfig.Config.comp_id;
+                    string id = GenConfig.Config.comp_id;
 
                     DateTime fromdate;
                     DateTime todate;

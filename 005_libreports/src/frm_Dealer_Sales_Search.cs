@@ -187,7 +187,7 @@ namespace lib_reports
                 // again here, so the printout reflects the database at print time.
                 if (datagrdview_purchase.Rows.Count != 0)
                 {
-                    int comp_id = Config.comp_id;
+                    string comp_id = Config.comp_id;
 
                     DateTime d1;
                     if (Config.DATEONLYSEARCH == "0")

@@ -1,5 +1,6 @@
 using GenConfig;
 using MethordLib;
+using Method = MethordLib.Method;
 using System;
 using System.ComponentModel;
 using System.Data;

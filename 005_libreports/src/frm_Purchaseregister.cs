@@ -193,7 +193,7 @@ namespace lib_reports
                     // 23:59:59.999, so purchases made any time that day are included.
                     todate = dtp_todate.Value.Date.AddMilliseconds(24 * 60 * 60 * 1000 - 1);
                 }
-                int comp_id = GenConfig.Config.comp_id;
+                string comp_id = GenConfig.Config.comp_id;
                 string reporttype = "";
                 string reporttypelist = "";
                 // Item selection wins over group selection when both boxes are ticked, since the
@@ -467,7 +467,7 @@ namespace lib_reports
                 // of the chosen day so the whole day is counted; keep both paths in step or screen
                 // and printout will disagree.
                 DateTime todate = GenConfig.Config.DATEONLYSEARCH == "0" ? dtp_todate.Value : dtp_todate.Value.Date.AddMilliseconds(24 * 60 * 60 * 1000 - 1);
-                int comp_id = GenConfig.Config.comp_id;
+                string comp_id = GenConfig.Config.comp_id;
                 string reporttype = "";
                 string reporttypelist = "";
                 if (cb_item.Checked)

@@ -7,6 +7,8 @@ using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using GenConfig;
 using MethordLib;
+using Method = MethordLib.Method;
+using ReportMethod = MethordLib.ReportMethod;
 
 namespace lib_reports
 {

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using GenConfig;
 using MethordLib;
+using ReportMethod = MethordLib.ReportMethod;
 using System.IO;
 using CrystalDecisions.CrystalReports.Engine;
 using Math = GenConfig.Math;

@@ -6,6 +6,8 @@ using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using System.Data.SqlClient;
 using MethordLib;
+using Method = MethordLib.Method;
+using PrintMethod = MethordLib.PrintMethod;
 using GenConfig;
 using System.IO;
 

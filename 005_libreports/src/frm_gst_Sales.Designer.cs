@@ -2,6 +2,7 @@ namespace lib_reports
 {
     using GenConfig;
     using MethordLib;
+    using ReportMethod = MethordLib.ReportMethod;
     using System;
     using System.ComponentModel;
     using System.Data;

@@ -6,6 +6,8 @@ using System.Drawing;
 using System.IO;
 using GenConfig;
 using MethordLib;
+using Method = MethordLib.Method;
+using ReportMethod = MethordLib.ReportMethod;
 using CrystalDecisions.CrystalReports.Engine;
 using Math = GenConfig.Math;
 

@@ -63,7 +63,7 @@ namespace lib_sales
         /// its rate from the last selling price and finally applies customer-group pricing. Any
         /// failure is reported through Config.Error and leaves the row as far as it got.
         /// </summary>
-        private void load_itemBatch(string id, int row, string list)
+        private void load_itemBatch(string id, int row, string list, bool inlist = true)
         {
             try
             {
@@ -81,7 +81,7 @@ namespace lib_sales
                 string cess = "0";
                 // Only row 0 of the batch result is used, so the order the query returns decides
                 // which batch is picked.
-                DataTable dt = SalesDataMethod.SelectBatchDetailsInlist(id, Config.comp_id, list, Config.INVALIDSTOCK);
+                DataTable dt = inlist ? SalesDataMethod.SelectBatchDetailsInlist(id, Config.comp_id, list, Config.INVALIDSTOCK) : SalesDataMethod.SelectBatchDetails(id, Config.comp_id, list, Config.INVALIDSTOCK);
 
                 if (dt.Rows.Count != 0)
                 {
@@ -1232,5 +1232,152 @@ namespace lib_sales
         }
 
 
+
+        private int loading = 0;
+        private int loading_ = 0;
+        private int cntng;
+        private string stringToPrint;
+
+        private void deleteBlankRows()
+        {
+
+            // After a removal, j steps back so the row that moved up into slot j is checked too. A
+            // row counts as blank when its item cell is empty.
+            for (int j = 0; j < datagrdview_purchase.Rows.Count; j++)
+            {
+
+                if (GenConfig.Math.RetrunStingString(datagrdview_purchase.Rows[j].Cells["cell_item"].Value) == "")
+                {
+                    datagrdview_purchase.Rows.RemoveAt(j);
+                    j--;
+                }
+
+            }
+            // One empty row is kept so the grid is never left without an entry row.
+            if (datagrdview_purchase.Rows.Count == 0)
+            {
+                datagrdview_purchase.Rows.Add();
+            }
+        }
+
+        private void remova_All_blank_rows()
+        {
+            for (int i = datagrdview_purchase.Rows.Count - 1; i >= 0; i--)
+            {
+                if (GenConfig.Math.RetrunStingString(datagrdview_purchase["cell_id", i].Value) == "")
+                {
+                    datagrdview_purchase.Rows.RemoveAt(i);
+                }
+            }
+        }
+
+        private void row_number()
+        {
+            for (int i = 0; i < datagrdview_purchase.Rows.Count; i++)
+            {
+                datagrdview_purchase["cell_sl", i].Value = (i + 1).ToString();
+            }
+        }
+
+        // Set while calculate writes cell_ratewith and cell_total, so those writes do not feed back.
+        private bool calculating;
+
+        private void datagrdview_purchase_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (calculating || e.RowIndex < 0 || e.ColumnIndex < 0)
+            {
+                return;
+            }
+            int row = e.RowIndex;
+            string col = datagrdview_purchase.Columns[e.ColumnIndex].Name;
+            float rate1 = GenConfig.Math.RetrunFloat(datagrdview_purchase["cell_Rate1", row].Value);
+            float per = GenConfig.Math.RetrunFloat(datagrdview_purchase["cell_tax_per", row].Value) + GenConfig.Math.RetrunFloat(datagrdview_purchase["cell_cess", row].Value);
+            if ((col == "cell_Rate1" || col == "cell_discount") && rate1 != 0)
+            {
+                datagrdview_purchase["cell_rate", row].Value = GenConfig.Math.Ruppes(rate1 - GenConfig.Math.RetrunFloat(datagrdview_purchase["cell_discount", row].Value));
+            }
+            else if (col == "cell_ratewith")
+            {
+                datagrdview_purchase["cell_rate", row].Value = GenConfig.Math.Ruppes(GenConfig.Math.RetrunFloat(datagrdview_purchase["cell_ratewith", row].Value) / (1 + (per / 100)));
+            }
+            else if (col == "cell_qty" || col == "cell_free" || col == "cell_rate" || col == "cell_tax_per" || col == "cell_cess")
+            {
+                calculate(row);
+            }
+        }
+
+        /// <summary>
+        /// Line value: qty x rate with tax and cess on top; cell_ratewith is the rate with tax and cess.
+        /// </summary>
+        private void calculate(int row)
+        {
+            try
+            {
+                calculating = true;
+                float qty = GenConfig.Math.RetrunFloat(datagrdview_purchase["cell_qty", row].Value);
+                float rate = GenConfig.Math.RetrunFloat(datagrdview_purchase["cell_rate", row].Value);
+                float per = GenConfig.Math.RetrunFloat(datagrdview_purchase["cell_tax_per", row].Value) + GenConfig.Math.RetrunFloat(datagrdview_purchase["cell_cess", row].Value);
+                datagrdview_purchase["cell_ratewith", row].Value = GenConfig.Math.Ruppes(rate + ((rate * per) / 100));
+                datagrdview_purchase["cell_total", row].Value = GenConfig.Math.Ruppes((qty * rate) + ((qty * rate * per) / 100));
+            }
+            catch (Exception ex)
+            {
+                GenConfig.Config.Error(this.Text, ex.Message);
+            }
+            finally
+            {
+                calculating = false;
+            }
+            total_Calculate();
+        }
+
+        private void total_Calculate()
+        {
+            try
+            {
+                float total = 0, tax = 0, cess = 0;
+                for (int i = 0; i < datagrdview_purchase.Rows.Count; i++)
+                {
+                    float amount = GenConfig.Math.RetrunFloat(datagrdview_purchase["cell_qty", i].Value) * GenConfig.Math.RetrunFloat(datagrdview_purchase["cell_rate", i].Value);
+                    total += amount;
+                    tax += (amount * GenConfig.Math.RetrunFloat(datagrdview_purchase["cell_tax_per", i].Value)) / 100;
+                    cess += (amount * GenConfig.Math.RetrunFloat(datagrdview_purchase["cell_cess", i].Value)) / 100;
+                }
+                txt_total.Text = GenConfig.Math.Ruppes(total);
+                txt_taxAmount.Text = GenConfig.Math.Ruppes(tax);
+                txt_cessAmount.Text = GenConfig.Math.Ruppes(cess);
+            }
+            catch (Exception ex)
+            {
+                GenConfig.Config.Error(this.Text, ex.Message);
+            }
+            calculate2();
+        }
+
+        /// <summary>
+        /// Net is total + tax + cess - discount; the grand total is the net rounded to a whole
+        /// unit unless cb_roundoff (no round-off) is ticked.
+        /// </summary>
+        private void calculate2()
+        {
+            try
+            {
+                float net = GenConfig.Math.RetrunFloat(txt_total.Text) + GenConfig.Math.RetrunFloat(txt_taxAmount.Text) + GenConfig.Math.RetrunFloat(txt_cessAmount.Text) - GenConfig.Math.RetrunFloat(txt_discount.Text);
+                net = (float)System.Math.Round(net, 2, MidpointRounding.AwayFromZero);
+                float grand = cb_roundoff.Checked ? net : (float)System.Math.Round(net, MidpointRounding.AwayFromZero);
+                txt_round.Text = GenConfig.Math.Ruppes((float)System.Math.Round(grand - net, 2));
+                txt_netAmount.Text = GenConfig.Math.Ruppes(net);
+                txt_grandtotal.Text = GenConfig.Math.Ruppes(grand);
+            }
+            catch (Exception ex)
+            {
+                GenConfig.Config.Error(this.Text, ex.Message);
+            }
+        }
+
+        private void load_item(string id, int row, string list)
+        {
+            load_itemBatch(id, row, list, false);
+        }
     }
 }

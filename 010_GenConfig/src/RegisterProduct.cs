@@ -1,16 +1,11 @@
-using System;
-using System.Data;
-using System.Windows.Forms;
-using CrystalDecisions.CrystalReports.Engine;
-
 namespace GenConfig
 {
-    public partial class RegisterProduct : Form
+    /// <summary>Registration of this company's product (menu "Register Product").</summary>
+    public class RegisterProduct : frm_register
     {
         public RegisterProduct()
         {
-            InitializeComponent();
+            company_id = Config.comp_id;
         }
-
     }
 }

@@ -2,8 +2,15 @@ namespace GenConfig
 {
     partial class frmCalender
     {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
         private System.ComponentModel.IContainer components = null;
 
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -15,15 +22,73 @@ namespace GenConfig
 
         #region Windows Form Designer generated code
 
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
         private void InitializeComponent()
         {
+            this.calendar = new System.Windows.Forms.MonthCalendar();
+            this.btn_ok = new System.Windows.Forms.Button();
+            this.btn_cancel = new System.Windows.Forms.Button();
             this.SuspendLayout();
-            this.ClientSize = new System.Drawing.Size(400, 300);
+            // 
+            // calendar
+            // 
+            this.calendar.Location = new System.Drawing.Point(18, 12);
+            this.calendar.MaxSelectionCount = 1;
+            this.calendar.TabIndex = 0;
+            this.calendar.Name = "calendar";
+            this.calendar.DateSelected += new System.Windows.Forms.DateRangeEventHandler(this.calendar_DateSelected);
+            // 
+            // btn_ok
+            // 
+            this.btn_ok.Location = new System.Drawing.Point(70, 198);
+            this.btn_ok.Size = new System.Drawing.Size(86, 32);
+            this.btn_ok.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btn_ok.Text = "OK";
+            this.btn_ok.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btn_ok.TabIndex = 1;
+            this.btn_ok.UseVisualStyleBackColor = true;
+            this.btn_ok.Name = "btn_ok";
+            // 
+            // btn_cancel
+            // 
+            this.btn_cancel.Location = new System.Drawing.Point(162, 198);
+            this.btn_cancel.Size = new System.Drawing.Size(86, 32);
+            this.btn_cancel.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btn_cancel.Text = "Cancel";
+            this.btn_cancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btn_cancel.TabIndex = 2;
+            this.btn_cancel.UseVisualStyleBackColor = true;
+            this.btn_cancel.Name = "btn_cancel";
+            // 
+            // frmCalender
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(260, 240);
+            this.AcceptButton = this.btn_ok;
+            this.CancelButton = this.btn_cancel;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.ShowInTaskbar = false;
+            this.Controls.Add(this.calendar);
+            this.Controls.Add(this.btn_ok);
+            this.Controls.Add(this.btn_cancel);
             this.Name = "frmCalender";
             this.Text = "Calender";
             this.ResumeLayout(false);
+            this.PerformLayout();
+
         }
 
         #endregion
+
+        private System.Windows.Forms.MonthCalendar calendar;
+        private System.Windows.Forms.Button btn_ok;
+        private System.Windows.Forms.Button btn_cancel;
     }
 }

@@ -1,10 +1,9 @@
 using System;
-using System.Data;
 using System.Windows.Forms;
-using CrystalDecisions.CrystalReports.Engine;
 
 namespace GenConfig
 {
+    /// <summary>Large editor for a bill's remark.</summary>
     public partial class frm_RemarkWindow : Form
     {
         public frm_RemarkWindow()
@@ -12,9 +11,17 @@ namespace GenConfig
             InitializeComponent();
         }
 
+        /// <summary>Returns the edited remark; the current one when cancelled.</summary>
         public static string show(string currentRemark)
         {
-            return currentRemark;
+            using (frm_RemarkWindow frm = new frm_RemarkWindow())
+            {
+                frm.txt_remark.Text = currentRemark;
+                frm.txt_remark.SelectionStart = frm.txt_remark.TextLength;
+                if (frm.ShowDialog() == DialogResult.OK)
+                    return frm.txt_remark.Text;
+                return currentRemark;
+            }
         }
     }
 }

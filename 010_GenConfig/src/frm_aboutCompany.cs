@@ -1,10 +1,9 @@
 using System;
-using System.Data;
 using System.Windows.Forms;
-using CrystalDecisions.CrystalReports.Engine;
 
 namespace GenConfig
 {
+    /// <summary>About the vendor of the program.</summary>
     public partial class frm_aboutCompany : Form
     {
         public frm_aboutCompany()
@@ -12,5 +11,9 @@ namespace GenConfig
             InitializeComponent();
         }
 
+        private void btn_close_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
     }
 }

@@ -1,10 +1,9 @@
 using System;
-using System.Data;
 using System.Windows.Forms;
-using CrystalDecisions.CrystalReports.Engine;
 
 namespace GenConfig
 {
+    /// <summary>Help window: the keys of the main screens.</summary>
     public partial class frm_help : Form
     {
         public frm_help()
@@ -12,5 +11,9 @@ namespace GenConfig
             InitializeComponent();
         }
 
+        private void btn_close_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
     }
 }

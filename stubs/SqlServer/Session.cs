@@ -53,7 +53,7 @@ namespace SqlServerStandIn
 
         void Log(string text)
         {
-            if (settings.Verbose) Console.Error.WriteLine($"[{id}] {text}");
+            if (settings.Verbose) Console.Error.WriteLine($"{DateTime.Now:HH:mm:ss.fff} [{id}] {text}");
         }
 
         public async Task RunAsync()
@@ -76,7 +76,7 @@ namespace SqlServerStandIn
                         continue;
                     }
                     // An attention that arrives while this request runs cancels its MariaDB query.
-                    _ = next.ContinueWith(t => { if (t.Result != null && t.Result.Type == PacketType.Attention) Cancel(); },
+                    _ = next.ContinueWith(t => { if (t.Result == null || t.Result.Type == PacketType.Attention) Cancel(); },
                         TaskContinuationOptions.OnlyOnRanToCompletion);
                     if (!await HandleAsync(m)) break;
                 }
@@ -95,7 +95,9 @@ namespace SqlServerStandIn
 
         void Cancel()
         {
-            try { current?.Cancel(); } catch { }
+            var c = current;
+            Log("cancel " + (c == null ? "(nothing running)" : c.CommandText));
+            try { c?.Cancel(); } catch (Exception ex) { Log("cancel failed: " + ex.Message); }
         }
 
         async Task<bool> HandleAsync(TdsMessage m)
@@ -643,8 +645,7 @@ namespace SqlServerStandIn
                 case MySqlDbType.Byte: case MySqlDbType.Int16: col.Kind = Kind.Int2; break;
                 case MySqlDbType.UInt16: case MySqlDbType.Int24: case MySqlDbType.UInt24: case MySqlDbType.Int32: case MySqlDbType.Year:
                     col.Kind = Kind.Int4; break;
-                case MySqlDbType.UInt32: case MySqlDbType.Int64: col.Kind = Kind.Int8; break;
-                case MySqlDbType.UInt64: col.Kind = Kind.Dec; col.Prec = 20; col.Scale = 0; break;
+                case MySqlDbType.UInt32: case MySqlDbType.Int64: case MySqlDbType.UInt64: col.Kind = Kind.Int8; break; // LAST_INSERT_ID() is BIGINT UNSIGNED
                 case MySqlDbType.Decimal: case MySqlDbType.NewDecimal:
                     col.Kind = Kind.Dec;
                     col.Prec = (byte)Math.Clamp(c.NumericPrecision ?? 38, 1, 38);

@@ -385,7 +385,7 @@ namespace SqlServerStandIn
                 case Kind.Int1: U8(1); U8(Convert.ToByte(v, inv)); break;
                 case Kind.Int2: U8(2); I16(Convert.ToInt16(v, inv)); break;
                 case Kind.Int4: U8(4); I32(Convert.ToInt32(v, inv)); break;
-                case Kind.Int8: U8(8); I64(Convert.ToInt64(v, inv)); break;
+                case Kind.Int8: U8(8); I64(v is ulong ul ? unchecked((long)ul) : Convert.ToInt64(v, inv)); break;
                 case Kind.Bit: U8(1); U8((byte)(v is bool bo ? (bo ? 1 : 0) : Convert.ToUInt64(v, inv) != 0 ? 1 : 0)); break;
                 case Kind.Flt8: U8(8); I64(BitConverter.DoubleToInt64Bits(Convert.ToDouble(v, inv))); break;
                 case Kind.Dec: DecimalValue(Convert.ToDecimal(v, inv), c.Scale); break;

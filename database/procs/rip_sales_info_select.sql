@@ -1,0 +1,12 @@
+-- PrintMethod.Sales.Info: the header of a bill for its invoice (MZ3.xml), with its sales group
+-- and book.
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE rip_sales_info_select(IN sales_info_Id VARCHAR(64), IN company_id VARCHAR(64))
+BEGIN
+  SELECT s.sales_info_id, s.company_id, s.cust_dlr_id, s.name, s.phone, s.address, s.tin, s.cst, s.sg_id, s.book_no, s.bill_no, s.`date`, s.amt_tot, s.discount, s.roundoff, s.remark, s.status, s.due, s.user_id, s.is_paid,
+         CAST(IFNULL(s.amt_tot, 0) - IFNULL(s.discount, 0) + IFNULL(s.roundoff, 0) AS DECIMAL(18,2)) AS GrandTotal,
+         g.group_name, b.book_title
+  FROM sales_info s LEFT JOIN sales_group g ON g.sg_id = s.sg_id LEFT JOIN book b ON b.book_id = s.book_no
+  WHERE s.company_id = company_id AND s.sales_info_id = sales_info_Id;
+END$$
+DELIMITER ;

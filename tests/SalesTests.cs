@@ -1,0 +1,198 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using lib_sales;
+using Xunit;
+
+namespace Tests
+{
+    // New Sales (lib_sales.frm_Sales) driven as a user fills it: barcodes scanned into the grid,
+    // quantity and rate typed, Save clicked; the handlers are the ones its designer wires.
+    public class SalesTests
+    {
+        const string Comp = "SLT";
+        static readonly string Dir = Path.Combine(Path.GetTempPath(), "sales-tests");
+
+        static SalesTests()
+        {
+            Sql("DELETE FROM items WHERE company_id='SLT'; DELETE FROM tax_group WHERE company_id='SLT';" +
+                "DELETE FROM book WHERE company_id='SLT'; DELETE FROM sales_group WHERE company_id='SLT';" +
+                "DELETE FROM sales_info WHERE company_id='SLT'; DELETE FROM sales_data WHERE company_id='SLT';" +
+                "DELETE FROM sales_payment WHERE company_id='SLT';" +
+                "INSERT INTO book (book_id, company_id, book_title, status, date_of_creation) VALUES ('SLT-B','SLT','Book S','Active',NOW());" +
+                "INSERT INTO sales_group (sg_id, company_id, group_name, status, `text`) VALUES ('SLT-G','SLT','General','Active','TAX INVOICE');" +
+                "INSERT INTO tax_group (tax_grp_id, company_id, taxname, tax_percentage, status, cess) VALUES ('SLT-T5','SLT','GST 5',5,'Active',0),('SLT-T12','SLT','GST 12',12,'Active',0);" +
+                "INSERT INTO items (item_id, company_id, item_name, tax_grp_id, tax_percentage, status, barCode, MRP, opening_stock) VALUES " +
+                "('SLT-I1','SLT','NOTEBOOK','SLT-T5',5,'Active','SLT1',60,100),('SLT-I2','SLT','PENCIL BOX','SLT-T12',12,'Active','SLT2',25,100);");
+            Directory.CreateDirectory(Dir);
+            File.WriteAllText(Path.Combine(Dir, "FontSize.dll"), "10");
+            File.WriteAllText(Path.Combine(Dir, "print_line.txt"), "0");
+        }
+
+        static void Sql(string text)
+        {
+            using (SqlConnection cn = DataLib.Method.StartConnection())
+            using (SqlCommand cmd = new SqlCommand(text, cn))
+            {
+                cn.Open();
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        static DataTable Query(string text)
+        {
+            DataTable dt = new DataTable();
+            using (SqlConnection cn = DataLib.Method.StartConnection())
+            using (SqlDataAdapter da = new SqlDataAdapter(text, cn))
+                da.Fill(dt);
+            return dt;
+        }
+
+        static object Call(object o, string method, params object[] args)
+        {
+            return o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+        }
+
+        static float Stock(string item)
+        {
+            return Convert.ToSingle(Query("CALL sp_get_itembalance('SLT','" + item + "',NOW())").Rows[0][0]);
+        }
+
+        // Opens New Sales on an STA thread and plays the user once it is up. Message boxes are
+        // closed and their texts returned; a "line printing?" question is answered Yes.
+        static List<string> Drive(Action<frm_Sales> act, bool linePrinting = false)
+        {
+            Exception failure = null;
+            List<string> boxes = new List<string>();
+            Thread t = new Thread(() =>
+            {
+                GenConfig.Config.comp_id = Comp;
+                GenConfig.Config.username = "tester";
+                GenConfig.Config.user_id = "1";
+                GenConfig.Config.TEXTFONTSIZE = "10";
+                GenConfig.Config.ZEROAMOUNT = "0";
+                GenConfig.Config.DUPLICATE = "1";
+                GenConfig.Config.NEXTTOLINE = "1";
+                GenConfig.Config.PAYMENT = "1";
+                GenConfig.Config.ROUNDOFF = "0";
+                GenConfig.Config.AUTOPRINT = linePrinting ? "0" : "1";
+                GenConfig.Config.LinePrinter = linePrinting ? "1" : "0";
+                Environment.CurrentDirectory = Dir;
+                bool acted = false;
+                int ticks = 0;
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    ticks++;
+                    List<Form> open = new List<Form>();
+                    foreach (Form x in Application.OpenForms) open.Add(x);
+                    foreach (Form f in open)
+                    {
+                        if (f is GenConfig.MyMessageBox) { boxes.Add(Field<Label>(f, "lbl_message").Text); f.Close(); }
+                        else if (f is frm_Sales && !acted && f.Visible)
+                        {
+                            acted = true;
+                            try { act((frm_Sales)f); } catch (Exception ex) { failure = ex; }
+                            f.Close();
+                        }
+                        else if (!(f is frm_Sales))
+                        {
+                            foreach (Control c in f.Controls)
+                                if (c is Button && c.Text.Replace("&", "") == "Yes") { ((Button)c).PerformClick(); break; }
+                            if (ticks > 300) f.Close();
+                        }
+                    }
+                };
+                timer.Start();
+                try { new frm_Sales().ShowDialog(); } catch (Exception ex) { failure = ex; }
+                timer.Stop();
+            });
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            t.Join();
+            if (failure != null) throw new Exception("driving frm_Sales", failure);
+            return boxes;
+        }
+
+        // A barcode scanned into the last (blank) row, then quantity and rate typed into it.
+        static void Sell(frm_Sales f, string barcode, string qty, string rate)
+        {
+            DataGridView g = Field<DataGridView>(f, "datagrdview_purchase");
+            int row = g.Rows.Count - 1;
+            foreach (string[] cell in new[] { new[] { "cell_barcode", barcode }, new[] { "cell_qty", qty }, new[] { "cell_rate", rate } })
+            {
+                g.CurrentCell = g[cell[0], row];
+                g[cell[0], row].Value = cell[1];
+                Call(f, "datagrdview_purchase_CellEndEdit", g, new DataGridViewCellEventArgs(g.Columns[cell[0]].Index, row));
+            }
+        }
+
+        [Fact]
+        public void SaleOfTwoItemsIsStoredWithLinesTotalsStockAndPayment()
+        {
+            float stock1 = Stock("SLT-I1"), stock2 = Stock("SLT-I2");
+            List<string> boxes = Drive(f =>
+            {
+                Sell(f, "SLT1", "2", "50");
+                Sell(f, "SLT2", "3", "20");
+                DataGridView g = Field<DataGridView>(f, "datagrdview_purchase");
+                Assert.Equal("NOTEBOOK", g["cell_item", 0].Value);
+                Assert.Equal("67.20", g["cell_total", 1].Value);   // 3 x 20 + 12 %
+                Assert.Equal("160.00", Field<TextBox>(f, "txt_total").Text);
+                Assert.Equal("12.20", Field<TextBox>(f, "txt_taxAmount").Text);
+                Assert.Equal("172.00", Field<TextBox>(f, "txt_grandtotal").Text);
+                Field<Button>(f, "btn_save").PerformClick();
+                Assert.Equal("", Field<Label>(f, "lbl_sales_info_id").Text);
+                Assert.Equal(1, g.Rows.Count);
+            });
+            Assert.Empty(boxes);
+            DataTable info = Query("SELECT sales_info_id, amt_tot, roundoff, name FROM sales_info WHERE company_id='SLT' ORDER BY bill_no DESC LIMIT 1");
+            string id = info.Rows[0]["sales_info_id"].ToString();
+            Assert.Equal(172.20m, info.Rows[0]["amt_tot"]);
+            Assert.Equal(-0.20m, info.Rows[0]["roundoff"]);
+            Assert.Equal("Cash Customer", info.Rows[0]["name"]);
+            DataTable lines = Query("SELECT item_id, qty, rate, taxper FROM sales_data WHERE sales_info_id='" + id + "' ORDER BY sales_data_id");
+            Assert.Equal(2, lines.Rows.Count);
+            Assert.Equal("SLT-I2", lines.Rows[1]["item_id"]);
+            Assert.Equal(3m, lines.Rows[1]["qty"]);
+            Assert.Equal(20m, lines.Rows[1]["rate"]);
+            Assert.Equal(stock1 - 2, Stock("SLT-I1"));
+            Assert.Equal(stock2 - 3, Stock("SLT-I2"));
+            Assert.Equal(172m, Query("SELECT paid_amount FROM sales_payment WHERE sales_info_id='" + id + "'").Rows[0][0]);
+        }
+
+        [Fact]
+        public void SaveWithAnEmptyGridIsRefused()
+        {
+            int before = Query("SELECT sales_info_id FROM sales_info WHERE company_id='SLT'").Rows.Count;
+            List<string> boxes = Drive(f => Field<Button>(f, "btn_save").PerformClick());
+            Assert.Equal(new List<string> { "Choose Product Before Saving" }, boxes);
+            Assert.Equal(before, Query("SELECT sales_info_id FROM sales_info WHERE company_id='SLT'").Rows.Count);
+        }
+
+        [Fact]
+        public void LinePrintedBillHoldsItsLines()
+        {
+            File.Delete(Path.Combine(Dir, "print_.txt"));
+            List<string> boxes = Drive(f =>
+            {
+                Sell(f, "SLT2", "4", "25");
+                Field<Button>(f, "btn_save").PerformClick();
+            }, true);
+            Assert.Empty(boxes);
+            string printed = File.ReadAllText(Path.Combine(Dir, "print_.txt"));
+            Assert.Contains("PENCIL BOX", printed);
+            Assert.Contains("112.00", printed);   // 4 x 25 + 12 %
+        }
+    }
+}
