@@ -6,7 +6,8 @@
 //  - RPC (CommandType.StoredProcedure) becomes CALL name(...) with the procedure's declared
 //    parameters matched by name (trimmed, '@' dropped, case-blind); a parameter left out is NULL;
 //    sp_executesql runs its text with its parameters;
-//  - SQL batches go to MariaDB as they come (BACKUP DATABASE [db] TO DISK = '...' runs mariadb-dump);
+//  - SQL batches go to MariaDB as they come; BACKUP DATABASE [db] TO DISK = 'path', and the RPC
+//    sp_BACKUP_DATABASE @databasename, @path that runs it, write a mariadb-dump of db into path;
 //  - transaction manager requests map to START TRANSACTION / COMMIT / ROLLBACK / SAVEPOINT; the
 //    reset flag of a pooled connection rolls back what was left open and resets the session;
 //  - result sets go back typed (INT int, BIGINT long, DECIMAL decimal, DOUBLE double, text string,

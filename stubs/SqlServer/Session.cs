@@ -96,7 +96,7 @@ namespace SqlServerStandIn
         void Cancel()
         {
             var c = current;
-            Log("cancel " + (c == null ? "(nothing running)" : c.CommandText));
+            if (c != null) Log("cancel " + c.CommandText);
             try { c?.Cancel(); } catch (Exception ex) { Log("cancel failed: " + ex.Message); }
         }
 
@@ -252,6 +252,7 @@ namespace SqlServerStandIn
         {
             bool reset = (status & 0x08) != 0, keepTran = (status & 0x10) != 0;
             if (!reset && !keepTran) return;
+            Log(reset ? "reset connection" : "reset connection, keep transaction");
             if (reset && inTran)
             {
                 Log("reset: rolling back an open transaction");
@@ -393,7 +394,7 @@ namespace SqlServerStandIn
             var b = backup.Match(t);
             if (b.Success)
             {
-                await BackupAsync(b.Groups[2].Success ? b.Groups[2].Value : b.Groups[3].Value, b.Groups[4].Value.Replace("''", "'"), w);
+                await BackupAsync(b.Groups[2].Success ? b.Groups[2].Value : b.Groups[3].Value, b.Groups[4].Value.Replace("''", "'"), w, false);
                 return;
             }
             if (t.Trim().Length == 0)
@@ -415,40 +416,58 @@ namespace SqlServerStandIn
             }
         }
 
-        /// <summary>BACKUP DATABASE [db] TO DISK = 'path': mariadb-dump of that database into that file.</summary>
-        async Task BackupAsync(string dbName, string path, TdsWriter w)
+        /// <summary>BACKUP DATABASE [db] TO DISK = 'path' (a batch, or the RPC sp_BACKUP_DATABASE
+        /// @databasename, @path whose body is that statement): mariadb-dump of that database into
+        /// that file, with its procedures when the login may read them. As an RPC it reports one
+        /// row (the file written), so the caller can tell it from a failure.</summary>
+        async Task BackupAsync(string dbName, string path, TdsWriter w, bool rpc, int moreFlag = 0)
         {
             Log($"backup {dbName} to {path}");
             try
             {
-                var psi = new ProcessStartInfo(settings.MariaDump)
-                {
-                    RedirectStandardOutput = true,
-                    RedirectStandardError = true,
-                    UseShellExecute = false,
-                };
-                foreach (var a in new[] { "--single-transaction", "--routines", "--host=" + settings.MariaHost, "--port=" + settings.MariaPort, "--user=" + user, dbName })
-                    psi.ArgumentList.Add(a);
-                psi.Environment["MYSQL_PWD"] = password;
-                using var p = Process.Start(psi);
-                string err;
-                using (var f = File.Create(path))
-                {
-                    var errTask = p.StandardError.ReadToEndAsync();
-                    await p.StandardOutput.BaseStream.CopyToAsync(f);
-                    err = await errTask;
-                }
-                await p.WaitForExitAsync();
-                if (p.ExitCode != 0) throw new IOException(err.Trim());
+                string err = await DumpAsync(dbName, path, true);
+                if (err != null) err = await DumpAsync(dbName, path, false);
+                if (err != null) throw new IOException(err);
                 w.Message(false, 3014, 1, 0, $"BACKUP DATABASE successfully processed ({dbName} to {path}).");
-                w.Done(TdsWriter.DONE, TdsWriter.DoneFinal, 0, 0);
+                if (rpc)
+                {
+                    w.Done(TdsWriter.DONEINPROC, TdsWriter.DoneMore | TdsWriter.DoneCount, TdsWriter.CmdUpdate, 1);
+                    w.ReturnStatus(0);
+                    w.Done(TdsWriter.DONEPROC, moreFlag, 0, 0);
+                }
+                else w.Done(TdsWriter.DONE, TdsWriter.DoneFinal, 0, 0);
             }
             catch (Exception ex) when (!(ex is SocketException))
             {
                 w.Message(true, 3201, 1, 16, $"Cannot open backup device '{path}': {ex.Message}");
                 w.Message(true, 3013, 1, 16, "BACKUP DATABASE is terminating abnormally.");
-                w.Done(TdsWriter.DONE, TdsWriter.DoneError, 0, 0);
+                w.Done(rpc ? TdsWriter.DONEPROC : TdsWriter.DONE, moreFlag | TdsWriter.DoneError, 0, 0);
             }
+        }
+
+        /// <summary>Runs mariadb-dump into path; returns null when it succeeded, else its message.</summary>
+        async Task<string> DumpAsync(string dbName, string path, bool routines)
+        {
+            var psi = new ProcessStartInfo(settings.MariaDump)
+            {
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+                UseShellExecute = false,
+            };
+            var args = new List<string> { "--single-transaction", "--host=" + settings.MariaHost, "--port=" + settings.MariaPort, "--user=" + user, dbName };
+            if (routines) args.Insert(0, "--routines");
+            foreach (var a in args) psi.ArgumentList.Add(a);
+            psi.Environment["MYSQL_PWD"] = password;
+            using var p = Process.Start(psi);
+            string err;
+            using (var f = File.Create(path))
+            {
+                var errTask = p.StandardError.ReadToEndAsync();
+                await p.StandardOutput.BaseStream.CopyToAsync(f);
+                err = await errTask;
+            }
+            await p.WaitForExitAsync();
+            return p.ExitCode == 0 ? null : err.Trim();
         }
 
         // ---------------- RPC ----------------
@@ -514,6 +533,12 @@ namespace SqlServerStandIn
             int moreFlag = more ? TdsWriter.DoneMore : 0;
             string proc = NormalizeProc(rpcName);
             Log($"rpc {proc}({string.Join(", ", ps.Select(p => p.Name + "=" + (p.Value is DBNull ? "NULL" : p.Value)))})");
+            if (string.Equals(proc, "sp_BACKUP_DATABASE", StringComparison.OrdinalIgnoreCase))
+            {
+                object Arg(string n) => ps.FirstOrDefault(p => NormalizeParam(p.Name) == n)?.Value;
+                await BackupAsync(Convert.ToString(Arg("databasename")), Convert.ToString(Arg("path")), w, true, moreFlag);
+                return;
+            }
             for (int attempt = 0; ; attempt++)
             {
                 var cmd = new MySqlCommand { Connection = db, CommandTimeout = 0 };

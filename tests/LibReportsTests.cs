@@ -1,0 +1,31 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Tests
+{
+    // lib_reports over the database: Reports > User > Error Log lists what the program logged.
+    public class LibReportsTests
+    {
+        [Fact]
+        public void ErrorLogReport_ListsTodaysLoggedError()
+        {
+            GenConfig.Config.comp_id = "LRT";
+            GenConfig.Config.DATEONLYSEARCH = "1"; // whole days: from 00:00 to 23:59:59.999
+            string info = "lost connection " + GenConfig.Config.genID();
+            Assert.True(MethordLib.Method.SpecialMethod.InsertErrorLog("LRT", GenConfig.Config.genID(), "Sales", info));
+
+            using (var frm = new lib_reports.frm_ErrorLogReport())
+            {
+                var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                typeof(lib_reports.frm_ErrorLogReport).GetMethod("button2_Click", flags).Invoke(frm, new object[] { null, EventArgs.Empty });
+                var grid = (DataGridView)typeof(lib_reports.frm_ErrorLogReport).GetField("dataGridView_error", flags).GetValue(frm);
+                bool found = false;
+                foreach (DataGridViewRow r in grid.Rows)
+                    if (info.Equals(r.Cells["col_info"].Value) && "Sales".Equals(r.Cells["col_error"].Value)) found = true;
+                Assert.True(found);
+            }
+        }
+    }
+}
