@@ -29,6 +29,8 @@ ALTER USER 'welvetro'@'localhost' IDENTIFIED BY 'welvetro';
 ALTER USER 'welvetro'@'127.0.0.1' IDENTIFIED BY 'welvetro';
 GRANT ALL PRIVILEGES ON $DB.* TO 'welvetro'@'localhost';
 GRANT ALL PRIVILEGES ON $DB.* TO 'welvetro'@'127.0.0.1';
+GRANT SELECT ON mysql.proc TO 'welvetro'@'localhost';
+GRANT SELECT ON mysql.proc TO 'welvetro'@'127.0.0.1';
 FLUSH PRIVILEGES;
 SQL
 

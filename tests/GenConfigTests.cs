@@ -82,7 +82,12 @@ namespace Tests
                         else if (!acted && f is F && f.Visible)
                         {
                             acted = true;
-                            try { act((F)f); } catch (Exception ex) { failure = ex; f.Close(); }
+                            // Played after this tick returns, so the timer keeps closing boxes.
+                            F form = (F)f;
+                            form.BeginInvoke(new Action(() =>
+                            {
+                                try { act(form); } catch (Exception ex) { failure = ex; form.Close(); }
+                            }));
                         }
                         else if (ticks > 150) f.Close();
                     }
@@ -128,7 +133,7 @@ namespace Tests
                 Assert.Equal("Save-ml", Load_language.getWord("Save"));
                 Assert.Equal("Close", Load_language.getWord("Close"));
             }
-            finally { Language.language = "English"; }
+            finally { Language.language = "English"; File.Delete(file); }
         }
 
         [Fact]
@@ -205,11 +210,15 @@ namespace Tests
             List<string> boxes = new List<string>();
             try { Screen<frm_AutoBackup>(f => { Click(f, "btn_backup"); f.Close(); }, boxes); }
             finally { Config.BackupLocation = ""; }
-            string file = Directory.GetFiles(dir).Single();
-            Assert.Equal(new[] { "Backup Saved : " + file }, boxes);
-            Assert.Contains("CREATE TABLE", File.ReadAllText(file));
-            DataTable log = MethordLib.Method.BackUpLogMethod.select_backupLog_by_companyid_status(Comp, "Active");
-            Assert.Equal(file, log.Rows[0]["remark"]);
+            try
+            {
+                string file = Directory.GetFiles(dir).Single();
+                Assert.Equal(new[] { "Backup Saved : " + file }, boxes);
+                Assert.Contains("CREATE TABLE", File.ReadAllText(file));
+                DataTable log = MethordLib.Method.BackUpLogMethod.select_backupLog_by_companyid_status(Comp, "Active");
+                Assert.Equal(file, log.Rows[0]["remark"]);
+            }
+            finally { Directory.Delete(dir, true); }
         }
 
         [Fact]

@@ -83,8 +83,11 @@ namespace Tests
                         else if (!acted && f is F && f.Visible)
                         {
                             acted = true;
-                            try { act((F)f); } catch (Exception ex) { failure = ex; }
-                            if (failure != null) f.Close();
+                            // Played outside the tick, so the timer can close boxes the act opens.
+                            f.BeginInvoke(new Action(() =>
+                            {
+                                try { act((F)f); } catch (Exception ex) { failure = ex; f.Close(); }
+                            }));
                         }
                         else if (ticks > 100) f.Close();
                     }

@@ -88,34 +88,37 @@ namespace Tests
                 GenConfig.Config.AUTOPRINT = linePrinting ? "0" : "1";
                 GenConfig.Config.LinePrinter = linePrinting ? "1" : "0";
                 Environment.CurrentDirectory = Dir;
-                bool acted = false;
-                int ticks = 0;
-                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-                timer.Tick += (s, e) =>
+                // Two timers: the user's actions run in one tick, and the boxes they raise are
+                // closed by the other one while that tick waits.
+                System.Windows.Forms.Timer actor = new System.Windows.Forms.Timer { Interval = 200 };
+                System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
+                actor.Tick += (s, e) =>
                 {
-                    ticks++;
+                    actor.Stop();
+                    foreach (Form f in Application.OpenForms)
+                        if (f is frm_Sales)
+                        {
+                            try { act((frm_Sales)f); } catch (Exception ex) { failure = ex; }
+                            f.Close();
+                            break;
+                        }
+                };
+                closer.Tick += (s, e) =>
+                {
                     List<Form> open = new List<Form>();
                     foreach (Form x in Application.OpenForms) open.Add(x);
                     foreach (Form f in open)
                     {
                         if (f is GenConfig.MyMessageBox) { boxes.Add(Field<Label>(f, "lbl_message").Text); f.Close(); }
-                        else if (f is frm_Sales && !acted && f.Visible)
-                        {
-                            acted = true;
-                            try { act((frm_Sales)f); } catch (Exception ex) { failure = ex; }
-                            f.Close();
-                        }
                         else if (!(f is frm_Sales))
-                        {
                             foreach (Control c in f.Controls)
                                 if (c is Button && c.Text.Replace("&", "") == "Yes") { ((Button)c).PerformClick(); break; }
-                            if (ticks > 300) f.Close();
-                        }
                     }
                 };
-                timer.Start();
+                actor.Start();
+                closer.Start();
                 try { new frm_Sales().ShowDialog(); } catch (Exception ex) { failure = ex; }
-                timer.Stop();
+                closer.Stop();
             });
             t.SetApartmentState(ApartmentState.STA);
             t.Start();

@@ -164,8 +164,8 @@ namespace lib_sales
                                     {
                                         string slNos = "";
                                         string remarks = "";
-                                        if (datagrdview_purchase.Rows[a].Cells["cell_slNos"].Value != null)
-                                            slNos = GenConfig.Math.RetrunStingString(datagrdview_purchase.Rows[a].Cells["cell_slNos"].Value);
+                                        if (datagrdview_purchase.Rows[a].Cells["cell_slnos"].Value != null)
+                                            slNos = GenConfig.Math.RetrunStingString(datagrdview_purchase.Rows[a].Cells["cell_slnos"].Value);
                                         if (datagrdview_purchase.Rows[a].Cells["cell_remark"].Value != null)
                                             remarks = GenConfig.Math.RetrunStingString(datagrdview_purchase.Rows[a].Cells["cell_remark"].Value);
                                         //*********Data Entry
@@ -389,8 +389,8 @@ namespace lib_sales
                                     {
                                         string slNos = "";
                                         string remarks = "";
-                                        if (datagrdview_purchase.Rows[a].Cells["cell_slNos"].Value != null)
-                                            slNos = GenConfig.Math.RetrunStingString(datagrdview_purchase.Rows[a].Cells["cell_slNos"].Value);
+                                        if (datagrdview_purchase.Rows[a].Cells["cell_slnos"].Value != null)
+                                            slNos = GenConfig.Math.RetrunStingString(datagrdview_purchase.Rows[a].Cells["cell_slnos"].Value);
                                         if (datagrdview_purchase.Rows[a].Cells["cell_remark"].Value != null)
                                             remarks = GenConfig.Math.RetrunStingString(datagrdview_purchase.Rows[a].Cells["cell_remark"].Value);
                                         //*********Data Entry

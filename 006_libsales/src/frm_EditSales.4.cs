@@ -38,7 +38,7 @@ namespace lib_sales
                     datagrdview_purchase["cell_landing", i].Value = dt1.Rows[i]["landingprice"].ToString();
                     datagrdview_purchase["cell_mrp", i].Value = dt1.Rows[i]["MRP"].ToString();
 
-                    datagrdview_purchase["cell_slNos", i].Value = dt1.Rows[i]["slNos"].ToString();
+                    datagrdview_purchase["cell_slnos", i].Value = dt1.Rows[i]["slNos"].ToString();
                     datagrdview_purchase["cell_remark", i].Value = dt1.Rows[i]["Remark"].ToString();
                     datagrdview_purchase["cell_tax", i].Value = dt1.Rows[i]["tax_id"].ToString();
                     datagrdview_purchase["cell_tax_per", i].Value = dt1.Rows[i]["taxper"].ToString();

@@ -183,6 +183,7 @@ namespace lib_sales
             // 
             // btn_prevouse
             // 
+            this.btn_prevouse.BackColor = System.Drawing.Color.LightBlue;
             this.btn_prevouse.ForeColor = System.Drawing.Color.Black;
             this.btn_prevouse.Location = new System.Drawing.Point(176, 17);
             this.btn_prevouse.Name = "btn_prevouse";
@@ -190,11 +191,12 @@ namespace lib_sales
             this.btn_prevouse.TabIndex = 3;
             this.btn_prevouse.TabStop = false;
             this.btn_prevouse.Text = "<";
-            this.btn_prevouse.UseVisualStyleBackColor = true;
+            this.btn_prevouse.UseVisualStyleBackColor = false;
             this.btn_prevouse.Click += new System.EventHandler(this.btn_prevouse_Click);
             // 
             // btn_next
             // 
+            this.btn_next.BackColor = System.Drawing.Color.LightBlue;
             this.btn_next.ForeColor = System.Drawing.Color.Black;
             this.btn_next.Location = new System.Drawing.Point(212, 17);
             this.btn_next.Name = "btn_next";
@@ -202,7 +204,7 @@ namespace lib_sales
             this.btn_next.TabIndex = 4;
             this.btn_next.TabStop = false;
             this.btn_next.Text = ">";
-            this.btn_next.UseVisualStyleBackColor = true;
+            this.btn_next.UseVisualStyleBackColor = false;
             this.btn_next.Click += new System.EventHandler(this.btn_next_Click);
             // 
             // lbl_purchase_number
@@ -358,6 +360,7 @@ namespace lib_sales
             // 
             // btn_new
             // 
+            this.btn_new.BackColor = System.Drawing.Color.LightBlue;
             this.btn_new.ForeColor = System.Drawing.Color.Black;
             this.btn_new.Location = new System.Drawing.Point(350, 37);
             this.btn_new.Name = "btn_new";
@@ -365,7 +368,7 @@ namespace lib_sales
             this.btn_new.TabIndex = 20;
             this.btn_new.TabStop = false;
             this.btn_new.Text = "New";
-            this.btn_new.UseVisualStyleBackColor = true;
+            this.btn_new.UseVisualStyleBackColor = false;
             this.btn_new.Click += new System.EventHandler(this.btn_new_Click);
             // 
             // label11
@@ -1169,6 +1172,7 @@ namespace lib_sales
             // button2
             // 
             this.button2.BackColor = System.Drawing.Color.LightBlue;
+            this.button2.BackColor = System.Drawing.Color.LightBlue;
             this.button2.ForeColor = System.Drawing.Color.Black;
             this.button2.Location = new System.Drawing.Point(6, 640);
             this.button2.Name = "button2";
@@ -1181,6 +1185,7 @@ namespace lib_sales
             // 
             // button3
             // 
+            this.button3.BackColor = System.Drawing.Color.LightBlue;
             this.button3.BackColor = System.Drawing.Color.LightBlue;
             this.button3.ForeColor = System.Drawing.Color.Black;
             this.button3.Location = new System.Drawing.Point(100, 640);
@@ -1195,6 +1200,7 @@ namespace lib_sales
             // button1
             // 
             this.button1.BackColor = System.Drawing.Color.LightBlue;
+            this.button1.BackColor = System.Drawing.Color.LightBlue;
             this.button1.ForeColor = System.Drawing.Color.Black;
             this.button1.Location = new System.Drawing.Point(194, 640);
             this.button1.Name = "button1";
@@ -1208,6 +1214,7 @@ namespace lib_sales
             // btn__new
             // 
             this.btn__new.BackColor = System.Drawing.Color.LightBlue;
+            this.btn__new.BackColor = System.Drawing.Color.LightBlue;
             this.btn__new.ForeColor = System.Drawing.Color.Black;
             this.btn__new.Location = new System.Drawing.Point(700, 640);
             this.btn__new.Name = "btn__new";
@@ -1220,6 +1227,7 @@ namespace lib_sales
             // 
             // btn_save
             // 
+            this.btn_save.BackColor = System.Drawing.Color.LightBlue;
             this.btn_save.BackColor = System.Drawing.Color.LightBlue;
             this.btn_save.ForeColor = System.Drawing.Color.Black;
             this.btn_save.Location = new System.Drawing.Point(806, 640);
@@ -1235,6 +1243,7 @@ namespace lib_sales
             // 
             this.btn_exit.BackColor = System.Drawing.Color.LightBlue;
             this.btn_exit.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btn_exit.BackColor = System.Drawing.Color.LightBlue;
             this.btn_exit.ForeColor = System.Drawing.Color.Black;
             this.btn_exit.Location = new System.Drawing.Point(912, 640);
             this.btn_exit.Name = "btn_exit";
@@ -1253,7 +1262,7 @@ namespace lib_sales
             this.btn_tab.TabIndex = 75;
             this.btn_tab.TabStop = false;
             this.btn_tab.Text = "tab";
-            this.btn_tab.UseVisualStyleBackColor = true;
+            this.btn_tab.UseVisualStyleBackColor = false;
             this.btn_tab.Click += new System.EventHandler(this.btn_tab_Click_1);
             // 
             // frm_EditSales

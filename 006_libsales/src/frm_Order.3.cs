@@ -174,9 +174,9 @@ namespace lib_sales
                                             string slno = "";
                                             string remark = "";
 
-                                            if (this.datagrdview_purchase["cell_slNos", i].Value != null)
+                                            if (this.datagrdview_purchase["cell_slnos", i].Value != null)
                                             {
-                                                slno = Math.RetrunStingString(this.datagrdview_purchase["cell_slNos", i].Value);
+                                                slno = Math.RetrunStingString(this.datagrdview_purchase["cell_slnos", i].Value);
                                             }
                                             if (this.datagrdview_purchase["cell_remark", i].Value != null)
                                             {
@@ -442,9 +442,9 @@ namespace lib_sales
                                         string slno = "";
                                         string remark = "";
 
-                                        if (this.datagrdview_purchase["cell_slNos", i].Value != null)
+                                        if (this.datagrdview_purchase["cell_slnos", i].Value != null)
                                         {
-                                            slno = Math.RetrunStingString(this.datagrdview_purchase["cell_slNos", i].Value);
+                                            slno = Math.RetrunStingString(this.datagrdview_purchase["cell_slnos", i].Value);
                                         }
                                         if (this.datagrdview_purchase["cell_remark", i].Value != null)
                                         {

@@ -464,7 +464,7 @@ namespace lib_sales
                     datagrdview_purchase["cell_tax", i].Value = dt1.Rows[i]["tax_id"].ToString();
                     datagrdview_purchase["cell_tax_per", i].Value = dt1.Rows[i]["taxper"].ToString();
                     datagrdview_purchase["cell_cess", i].Value = dt1.Rows[i]["cess"].ToString();
-                    datagrdview_purchase["cell_slNos", i].Value = dt1.Rows[i]["slNos"].ToString();
+                    datagrdview_purchase["cell_slnos", i].Value = dt1.Rows[i]["slNos"].ToString();
                     datagrdview_purchase["cell_remark", i].Value = dt1.Rows[i]["Remark"].ToString();
                     datagrdview_purchase["cell_mrp", i].Value = dt1.Rows[i]["MRP"].ToString();
                 }

@@ -174,9 +174,9 @@ namespace lib_sales
                                         {
                                             string slnos = "";
                                             string remark = "";
-                                            if (datagrdview_purchase["cell_slNos", i].Value != null)
+                                            if (datagrdview_purchase["cell_slnos", i].Value != null)
                                             {
-                                                slnos = Math.RetrunStingString(datagrdview_purchase["cell_slNos", i].Value);
+                                                slnos = Math.RetrunStingString(datagrdview_purchase["cell_slnos", i].Value);
                                             }
                                            
                                                 if (datagrdview_purchase["cell_remark", i].Value != null)
@@ -417,9 +417,9 @@ namespace lib_sales
                                     {
                                         string slnos = "";
                                         string remark = "";
-                                        if (datagrdview_purchase["cell_slNos", i].Value != null)
+                                        if (datagrdview_purchase["cell_slnos", i].Value != null)
                                         {
-                                            slnos = Math.RetrunStingString(datagrdview_purchase["cell_slNos", i].Value);
+                                            slnos = Math.RetrunStingString(datagrdview_purchase["cell_slnos", i].Value);
                                         }
                                         if (datagrdview_purchase["cell_remark", i].Value != null)
                                         {

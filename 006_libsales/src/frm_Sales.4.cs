@@ -124,7 +124,7 @@ namespace lib_sales
                             datagrdview_purchase["cell_cess_per", i].Value = "0";
                         }
                     }
-                    datagrdview_purchase["cell_slNos", i].Value = dt1.Rows[i]["slNos"].ToString();
+                    datagrdview_purchase["cell_slnos", i].Value = dt1.Rows[i]["slNos"].ToString();
                     datagrdview_purchase["cell_remark", i].Value = dt1.Rows[i]["Remark"].ToString();
                     datagrdview_purchase["cell_mrp", i].Value = dt1.Rows[i]["MRP"].ToString();
                 }

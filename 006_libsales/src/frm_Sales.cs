@@ -242,7 +242,7 @@ namespace lib_sales
             {
                 // With rate editing disabled, every price, tax and discount column is made
                 // read-only. Quantity and the other columns stay editable.
-                datagrdview_purchase.Columns["cell_Rate"].ReadOnly = true;
+                datagrdview_purchase.Columns["cell_rate"].ReadOnly = true;
                 datagrdview_purchase.Columns["cell_Rate1"].ReadOnly = true;
                 datagrdview_purchase.Columns["cell_ratewith"].ReadOnly = true;
                 datagrdview_purchase.Columns["cell_profit"].ReadOnly = true;

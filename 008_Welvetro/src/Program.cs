@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Forms;
 
 namespace Welvetro
 {
@@ -8,14 +7,17 @@ namespace Welvetro
         /// <summary>
         /// The splash hides itself and opens the login modally, so its ShowDialog returns once the
         /// login has closed. Only a successful login sets Config.Display; after Exit on the login
-        /// the program ends here.
+        /// the program ends here. The main window runs modally too: when the activation check
+        /// closes it inside Load, Mono's Application.Run would still try to show the disposed form.
+        /// Disposing it at the end lets go of the dialogs it owned before their finalizers run.
         /// </summary>
         [STAThread]
         static void Main()
         {
             new frm_loading().ShowDialog();
             if (GenConfig.Config.Display != "")
-                Application.Run(new frm_main());
+                using (frm_main main = new frm_main())
+                    main.ShowDialog();
         }
     }
 }

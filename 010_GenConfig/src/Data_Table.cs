@@ -8,7 +8,7 @@ namespace GenConfig
         /// <summary>One row: column i is named columnNames[i] and holds values[i].</summary>
         public static DataTable CovertToDataTable(string[] columnNames, string[] values)
         {
-            DataTable dt = new DataTable("Table1");
+            DataTable dt = new DataTable("Heading");
             foreach (string name in columnNames)
                 dt.Columns.Add(name, typeof(string));
             DataRow row = dt.NewRow();

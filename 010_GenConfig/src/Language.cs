@@ -25,12 +25,14 @@ namespace GenConfig
         public static void load_All(DataTable translations)
         {
             Dictionary<string, string> d = new Dictionary<string, string>();
-            if (translations != null && translations.Columns.Contains("English") && translations.Columns.Contains(Language.language))
+            // lang.in may end with a line break.
+            string column = (Language.language ?? "").Trim();
+            if (translations != null && translations.Columns.Contains("English") && translations.Columns.Contains(column))
             {
                 foreach (DataRow row in translations.Rows)
                 {
                     string en = row["English"].ToString();
-                    string tr = row[Language.language].ToString();
+                    string tr = row[column].ToString();
                     if (en.Length > 0 && tr.Length > 0)
                         d[en] = tr;
                 }
@@ -42,7 +44,7 @@ namespace GenConfig
         public static string getWord(string englishText)
         {
             string tr;
-            if (englishText != null && Language.language != "English" && words.TryGetValue(englishText, out tr))
+            if (englishText != null && (Language.language ?? "").Trim() != "English" && words.TryGetValue(englishText, out tr))
                 return tr;
             return englishText;
         }

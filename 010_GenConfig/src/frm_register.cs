@@ -42,6 +42,7 @@ namespace GenConfig
                 }
                 DataRow r = dt.Rows[0];
                 company = new CompanyData();
+                company.company_date = DateTime.Now;
                 foreach (System.Reflection.PropertyInfo p in typeof(CompanyData).GetProperties())
                 {
                     if (!dt.Columns.Contains(p.Name))
