@@ -175,6 +175,27 @@ namespace Tests
         }
 
         [Fact]
+        public void PreviousAndNextBillLoadTheSavedBills()
+        {
+            List<string> boxes = Drive(f =>
+            {
+                DataGridView g = Field<DataGridView>(f, "datagrdview_purchase");
+                Sell(f, "SLT1", "1", "40");
+                Field<Button>(f, "btn_save").PerformClick();
+                Sell(f, "SLT2", "2", "10");
+                Field<Button>(f, "btn_save").PerformClick();
+                Field<Button>(f, "btn_prevouse").PerformClick();
+                Field<Button>(f, "btn_prevouse").PerformClick();
+                Assert.Equal("NOTEBOOK", g["cell_item", 0].Value);
+                Assert.Equal("42.00", Field<TextBox>(f, "txt_grandtotal").Text);   // 40 + 5 %
+                Field<Button>(f, "btn_next").PerformClick();
+                Assert.Equal("PENCIL BOX", g["cell_item", 0].Value);
+                Assert.Equal("22.00", Field<TextBox>(f, "txt_grandtotal").Text);   // 2 x 10 + 12 %, rounded
+            });
+            Assert.Empty(boxes);
+        }
+
+        [Fact]
         public void SaveWithAnEmptyGridIsRefused()
         {
             int before = Query("SELECT sales_info_id FROM sales_info WHERE company_id='SLT'").Rows.Count;
