@@ -196,6 +196,62 @@ namespace Tests
         }
 
         [Fact]
+        public void UnpaidBillIsPaidThroughTheSettlement()
+        {
+            string bill = null;
+            List<string> boxes = Drive(f =>
+            {
+                Sell(f, "SLT1", "1", "100");
+                Field<CheckBox>(f, "cb_paymentDone").Checked = false;
+                System.Windows.Forms.Timer payer = new System.Windows.Forms.Timer { Interval = 100 };
+                payer.Tick += (s, e) =>
+                {
+                    foreach (Form x in Application.OpenForms)
+                        if (x is frm_SettlementWithSale)
+                        {
+                            payer.Stop();
+                            bill = Field<TextBox>(x, "txt_billAmount").Text;
+                            Field<TextBox>(x, "txt_paid_amount").Text = "105";
+                            Field<Button>(x, "btn_save").PerformClick();
+                            break;
+                        }
+                };
+                payer.Start();
+                Field<Button>(f, "btn_save").PerformClick();
+            });
+            Assert.Empty(boxes);
+            Assert.Equal("105.00", bill);   // 100 + 5 %
+            DataTable pay = Query("SELECT p.paid_amount, p.Account_id FROM sales_info s JOIN sales_payment p ON p.sales_info_id = s.sales_info_id WHERE s.company_id='SLT' AND s.bill_no = (SELECT MAX(bill_no) FROM sales_info WHERE company_id='SLT')");
+            Assert.Equal(1, pay.Rows.Count);
+            Assert.Equal(105m, pay.Rows[0]["paid_amount"]);
+            Assert.Equal("1", pay.Rows[0]["Account_id"]);
+        }
+
+        [Fact]
+        public void TouchTilesOfGroupAndItemPutTheItemInTheGrid()
+        {
+            Sql("DELETE FROM item_group WHERE company_id='SLT'; INSERT INTO item_group (item_grp_id, company_id, item_grp_name, status) VALUES ('SLT-IG','SLT','STATIONERY','Active');" +
+                "UPDATE items SET item_grp_id='SLT-IG' WHERE company_id='SLT'");
+            using (System.Drawing.Bitmap blank = new System.Drawing.Bitmap(1, 1)) blank.Save(Path.Combine(Dir, "N0.jpg"));
+            GenConfig.Config.TUCHONSCREEN = "1";
+            MouseEventArgs tap = new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0);
+            try
+            {
+                Assert.Empty(Drive(f =>
+                {
+                    lib_pr.small_uc_PG group = (lib_pr.small_uc_PG)Field<FlowLayoutPanel>(f, "flowLayoutPanel2").Controls[0];
+                    Call(group, "button1_MouseDown", group.button1, tap);
+                    lib_pr.small_uc_itemIconCreate item = (lib_pr.small_uc_itemIconCreate)Field<FlowLayoutPanel>(f, "flowLayoutPanel1").Controls[1];
+                    Call(item, "button1_MouseDown", item.button1, tap);
+                    DataGridView g = Field<DataGridView>(f, "datagrdview_purchase");
+                    Assert.Equal("PENCIL BOX", g["cell_item", 0].Value);
+                    Assert.Equal("1", g["cell_qty", 0].Value);
+                }));
+            }
+            finally { GenConfig.Config.TUCHONSCREEN = "0"; }
+        }
+
+        [Fact]
         public void SaveWithAnEmptyGridIsRefused()
         {
             int before = Query("SELECT sales_info_id FROM sales_info WHERE company_id='SLT'").Rows.Count;

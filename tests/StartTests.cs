@@ -28,7 +28,7 @@ namespace Tests
             }
         }
 
-        static T Field<T>(object o, string name)
+        internal static T Field<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
@@ -38,7 +38,7 @@ namespace Tests
         // opens is offered to answer, else closed with No. Returns the messages seen
         // (a message box's text, else the window title). A form with a step is closed when the
         // dialogs are done; one without must close itself.
-        static List<string> Play(Form form, Action<Form> step, Func<Form, bool> answer = null)
+        internal static List<string> Play(Form form, Action<Form> step, Func<Form, bool> answer = null)
         {
             List<string> seen = new List<string>();
             Thread t = new Thread(() =>
@@ -63,10 +63,11 @@ namespace Tests
                 };
                 timer.Start();
                 form.ShowDialog();
-                timer.Stop();
-                // Disposed here, while their owner still is, not later by the finalizer.
-                foreach (Form f in handled) f.Dispose();
+                // Disposed here, while their owner still is, not later by the finalizer; the timer
+                // goes on answering what they show while they are disposed.
+                foreach (Form f in handled.ToList()) f.Dispose();
                 form.Dispose();
+                timer.Stop();
             });
             t.SetApartmentState(ApartmentState.STA);
             t.Start();

@@ -304,7 +304,6 @@ namespace lib_sales
 
             check_autocustomer();
            
-            load_groups();
             check_font();
             check_rond();
 
@@ -325,6 +324,7 @@ namespace lib_sales
                 if (GenConfig.Config.NOGSTIN == "1") { cb_igst.Visible = false; }
 
                 }catch{}
+            load_groups();
             try
             {
                 if (GenConfig.Config.TRADEDISCOUNT == "1")
