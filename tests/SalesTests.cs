@@ -117,7 +117,7 @@ namespace Tests
                 };
                 actor.Start();
                 closer.Start();
-                try { new frm_Sales().ShowDialog(); } catch (Exception ex) { failure = ex; }
+                try { using (frm_Sales s = new frm_Sales()) s.ShowDialog(); } catch (Exception ex) { failure = ex; }
                 closer.Stop();
             });
             t.SetApartmentState(ApartmentState.STA);
