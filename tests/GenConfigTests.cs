@@ -10,6 +10,9 @@ using System.Windows.Forms;
 using GenConfig;
 using Xunit;
 
+using static Tests.Db;
+using static Tests.Ui;
+
 namespace Tests
 {
     // GenConfig: error log, translations, stored credentials, activation, and its screens and
@@ -29,31 +32,6 @@ namespace Tests
                 pro_code = "P-GCT", pro_id = "GCT-PC", act_code = "", status = "Active", TIN = "", CST = "", REG = ""
             };
             MethordLib.Method.CompanyMethod.Insert(c, "admin", RPY.Codo("gct", "1+1=1"), RPY.Codo("pw", "1+1=1"));
-        }
-
-        static void Sql(string text)
-        {
-            using (SqlConnection cn = DataLib.Method.StartConnection())
-            using (SqlCommand cmd = new SqlCommand(text, cn))
-            {
-                cn.Open();
-                cmd.ExecuteNonQuery();
-            }
-        }
-
-        static object Scalar(string text)
-        {
-            using (SqlConnection cn = DataLib.Method.StartConnection())
-            using (SqlCommand cmd = new SqlCommand(text, cn))
-            {
-                cn.Open();
-                return cmd.ExecuteScalar();
-            }
-        }
-
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
         static void Click(Form f, string button)

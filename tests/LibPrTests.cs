@@ -8,6 +8,9 @@ using System.Windows.Forms;
 using lib_pr;
 using Xunit;
 
+using static Tests.Db;
+using static Tests.Ui;
+
 namespace Tests
 {
     // The pickers and tiles of lib_pr, driven as a user drives them: the static show call opens
@@ -37,26 +40,6 @@ namespace Tests
                 "('LPT-P1','LPT','LPT-D1',1,NOW(),'Active'),('LPT-P2','LPT','LPT-D2',2,NOW(),'Active');" +
                 "INSERT INTO purchase_data (pur_data_id, company_id, pur_info_id, item_id, qty, rate, batch, status) VALUES " +
                 "('LPT-PD1','LPT','LPT-P1','LPT-I1',10,40,'B-ACME','Active'),('LPT-PD2','LPT','LPT-P2','LPT-I1',5,41,'B-BETA','Active');");
-        }
-
-        static void Sql(string text)
-        {
-            using (SqlConnection cn = DataLib.Method.StartConnection())
-            using (SqlCommand cmd = new SqlCommand(text, cn))
-            {
-                cn.Open();
-                cmd.ExecuteNonQuery();
-            }
-        }
-
-        static object Call(object o, string method, params object[] args)
-        {
-            return o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
-        }
-
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
         }
 
         // Runs open() (which shows a modal form of type F) on an STA thread; once F is up, act

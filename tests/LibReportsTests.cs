@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -18,9 +17,8 @@ namespace Tests
 
             using (var frm = new lib_reports.frm_ErrorLogReport())
             {
-                var flags = BindingFlags.NonPublic | BindingFlags.Instance;
-                typeof(lib_reports.frm_ErrorLogReport).GetMethod("button2_Click", flags).Invoke(frm, new object[] { null, EventArgs.Empty });
-                var grid = (DataGridView)typeof(lib_reports.frm_ErrorLogReport).GetField("dataGridView_error", flags).GetValue(frm);
+                Ui.Call(frm, "button2_Click", null, EventArgs.Empty);
+                var grid = Ui.Field<DataGridView>(frm, "dataGridView_error");
                 bool found = false;
                 foreach (DataGridViewRow r in grid.Rows)
                     if (info.Equals(r.Cells["col_info"].Value) && "Sales".Equals(r.Cells["col_error"].Value)) found = true;

@@ -46,8 +46,8 @@ namespace Tests
             string current = null;
             m.Load += (s, a) =>
             {
-                entries = Entries(StartTests.Field<MenuStrip>(m, "menuStrip1").Items)
-                    .Concat(Entries(StartTests.Field<ToolStrip>(m, "toolStrip1").Items)).ToList();
+                entries = Entries(Ui.Field<MenuStrip>(m, "menuStrip1").Items)
+                    .Concat(Entries(Ui.Field<ToolStrip>(m, "toolStrip1").Items)).ToList();
                 foreach (ToolStripItem i in entries)
                 {
                     opened[current = i.Name] = new List<string>();
@@ -60,7 +60,7 @@ namespace Tests
             StartTests.Play(m, null, d =>
             {
                 if (current != null)
-                    opened[current].Add(d is MyMessageBox ? "message " + StartTests.Field<Label>(d, "lbl_message").Text
+                    opened[current].Add(d is MyMessageBox ? "message " + Ui.Field<Label>(d, "lbl_message").Text
                                                           : d.GetType().FullName + " '" + d.Text + "'");
                 return false;
             });

@@ -9,6 +9,9 @@ using System.Windows.Forms;
 using lib_sales;
 using Xunit;
 
+using static Tests.Db;
+using static Tests.Ui;
+
 namespace Tests
 {
     // New Sales (lib_sales.frm_Sales) driven as a user fills it: barcodes scanned into the grid,
@@ -32,35 +35,6 @@ namespace Tests
             Directory.CreateDirectory(Dir);
             File.WriteAllText(Path.Combine(Dir, "FontSize.dll"), "10");
             File.WriteAllText(Path.Combine(Dir, "print_line.txt"), "0");
-        }
-
-        static void Sql(string text)
-        {
-            using (SqlConnection cn = DataLib.Method.StartConnection())
-            using (SqlCommand cmd = new SqlCommand(text, cn))
-            {
-                cn.Open();
-                cmd.ExecuteNonQuery();
-            }
-        }
-
-        static DataTable Query(string text)
-        {
-            DataTable dt = new DataTable();
-            using (SqlConnection cn = DataLib.Method.StartConnection())
-            using (SqlDataAdapter da = new SqlDataAdapter(text, cn))
-                da.Fill(dt);
-            return dt;
-        }
-
-        static object Call(object o, string method, params object[] args)
-        {
-            return o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
-        }
-
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
         }
 
         static float Stock(string item)

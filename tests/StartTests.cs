@@ -9,6 +9,9 @@ using GenConfig;
 using Welvetro;
 using Xunit;
 
+using static Tests.Db;
+using static Tests.Ui;
+
 namespace Tests
 {
     // The start: the login (frm_login2) and the main window (frm_main) shown as the program shows
@@ -26,11 +29,6 @@ namespace Tests
                 cn.Open();
                 cmd.ExecuteNonQuery();
             }
-        }
-
-        internal static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
         // Shows form modally on an STA thread. Once it is up, step plays the user on it (posted to the

@@ -687,7 +687,6 @@ namespace lib_sales
             check_font();
             tabStopCheck();
             date_chec();
-            load_groups();
             try
             {
                 if (Config.TUCHONSCREEN == "1")
@@ -710,6 +709,7 @@ namespace lib_sales
             {
             }
 
+            load_groups();
             // trade discount visibility
             try
             {

@@ -379,7 +379,6 @@ namespace lib_sales
             {
             }
 
-            load_groups();
             check_font();
             check_rond();
             //trade Discount
@@ -419,6 +418,7 @@ namespace lib_sales
             }
             catch
             { }
+            load_groups();
             try
             {
                 tabStopCheck();
