@@ -39,7 +39,7 @@ namespace Tests
         }
 
         [Fact]
-        public void PreviewShowsBothTablesHandedOver()
+        public void Preview_shows_both_tables_handed_over()
         {
             Hand("MZ3.xml", new object[] { "stale" }, new object[] { "OLD BILL" });
             File.SetLastWriteTimeUtc(Path.Combine(Dir, "MZ3.xml"), DateTime.UtcNow.AddHours(-1));
@@ -53,7 +53,7 @@ namespace Tests
         }
 
         [Fact]
-        public void TextExportHoldsTheRows()
+        public void Text_export_holds_the_rows()
         {
             ReportDocument rd = Bill("TEA 250G");
             rd.ExportToDisk(ExportFormatType.Text, "print.txt");
@@ -61,7 +61,7 @@ namespace Tests
         }
 
         [Fact]
-        public void BillPrintedToTheDefaultPrinterEndsAsPdf()
+        public void Bill_printed_to_the_default_printer_ends_as_pdf()
         {
             string item = "RICE " + Guid.NewGuid().ToString("N").Substring(0, 8);
             DateTime start = DateTime.UtcNow.AddSeconds(-2);

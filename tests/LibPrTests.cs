@@ -95,7 +95,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ProductPickerBrowsesAndReturnsTheClickedItem()
+        public void Product_picker_browses_and_returns_the_clicked_item()
         {
             string id = Drive<frm_product_list2>(() => frm_product_list2.showNow(), f =>
             {
@@ -106,7 +106,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ProductPickerSearchesFromTheFirstKeyAndTypedKeys()
+        public void Product_picker_searches_from_the_first_key_and_typed_keys()
         {
             // The grid's key press arrives as (char)KeyCode; more keys (numpad 5 too) narrow it.
             string id = Drive<frm_product_list2>(() => frm_product_list2.showNow((char)Keys.T), f =>
@@ -122,7 +122,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ProductPickerListsTheItemsOfOneBarcode()
+        public void Product_picker_lists_the_items_of_one_barcode()
         {
             string id = Drive<frm_product_list2>(() => frm_product_list2.showNow("777"), f =>
             {
@@ -134,7 +134,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ProductPickerListsTheItemsLinkedToABarcode()
+        public void Product_picker_lists_the_items_linked_to_a_barcode()
         {
             string id = Drive<frm_product_list2>(() => frm_product_list2.showNowList("555"), f =>
             {
@@ -146,7 +146,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ProductPickerClosedWithoutPickReturnsZero()
+        public void Product_picker_closed_without_pick_returns_zero()
         {
             // The bill grids keep the row's item when the picker answers "0".
             string id = Drive<frm_product_list2>(() => frm_product_list2.showNow("8902"),
@@ -155,7 +155,7 @@ namespace Tests
         }
 
         [Fact]
-        public void DealerPickerSearchesDealersFromTheFirstKey()
+        public void Dealer_picker_searches_dealers_from_the_first_key()
         {
             string id = Drive<frm_Dealers>(() => frm_Dealers.Show("Dealer", 'B'), f =>
             {
@@ -169,7 +169,7 @@ namespace Tests
         }
 
         [Fact]
-        public void DealerPickerClosedWithoutPickReturnsEmpty()
+        public void Dealer_picker_closed_without_pick_returns_empty()
         {
             string id = Drive<frm_Dealers>(() => frm_Dealers.Show("Customer"),
                 f => Field<Button>(f, "btn_exit").PerformClick());
@@ -177,7 +177,7 @@ namespace Tests
         }
 
         [Fact]
-        public void BatchPickerListsTheDealersBatchesOfTheItem()
+        public void Batch_picker_lists_the_dealers_batches_of_the_item()
         {
             string batch = Drive<frm_BachList>(() => frm_BachList.Show("LPT-D1", "LPT-I1"), f =>
             {
@@ -189,7 +189,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ImagePickerReturnsTheItemTappedInItsGroup()
+        public void Image_picker_returns_the_item_tapped_in_its_group()
         {
             string id = Drive<frm_ItemImages>(() => frm_ItemImages.showNow(), f =>
             {
@@ -211,7 +211,7 @@ namespace Tests
         }
 
         [Fact]
-        public void TileTapRaisesItsId()
+        public void Tile_tap_raises_its_id()
         {
             small_uc_itemIconCreate item = new small_uc_itemIconCreate { item_id = "42", create = false };
             small_uc_PG group = new small_uc_PG { group_id = "7" };
@@ -224,7 +224,7 @@ namespace Tests
         }
 
         [Fact]
-        public void NewItemDialogSavesTheItemUnderItsBarcode()
+        public void New_item_dialog_saves_the_item_under_its_barcode()
         {
             Drive<frm_newItem>(() =>
             {

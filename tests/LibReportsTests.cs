@@ -8,7 +8,7 @@ namespace Tests
     public class LibReportsTests
     {
         [Fact]
-        public void ErrorLogReport_ListsTodaysLoggedError()
+        public void Error_log_report_lists_todays_logged_error()
         {
             GenConfig.Config.comp_id = "LRT";
             GenConfig.Config.DATEONLYSEARCH = "1"; // whole days: from 00:00 to 23:59:59.999

@@ -115,7 +115,7 @@ namespace Tests
         }
 
         [Fact]
-        public void SaleOfTwoItemsIsStoredWithLinesTotalsStockAndPayment()
+        public void Sale_of_two_items_is_stored_with_lines_totals_stock_and_payment()
         {
             float stock1 = Stock("SLT-I1"), stock2 = Stock("SLT-I2");
             List<string> boxes = Drive(f =>
@@ -149,7 +149,7 @@ namespace Tests
         }
 
         [Fact]
-        public void PreviousAndNextBillLoadTheSavedBills()
+        public void Previous_and_next_bill_load_the_saved_bills()
         {
             List<string> boxes = Drive(f =>
             {
@@ -170,7 +170,7 @@ namespace Tests
         }
 
         [Fact]
-        public void UnpaidBillIsPaidThroughTheSettlement()
+        public void Unpaid_bill_is_paid_through_the_settlement()
         {
             string bill = null;
             List<string> boxes = Drive(f =>
@@ -202,7 +202,7 @@ namespace Tests
         }
 
         [Fact]
-        public void TouchTilesOfGroupAndItemPutTheItemInTheGrid()
+        public void Touch_tiles_of_group_and_item_put_the_item_in_the_grid()
         {
             Sql("DELETE FROM item_group WHERE company_id='SLT'; INSERT INTO item_group (item_grp_id, company_id, item_grp_name, status) VALUES ('SLT-IG','SLT','STATIONERY','Active');" +
                 "UPDATE items SET item_grp_id='SLT-IG' WHERE company_id='SLT'");
@@ -226,7 +226,7 @@ namespace Tests
         }
 
         [Fact]
-        public void SaveWithAnEmptyGridIsRefused()
+        public void Save_with_an_empty_grid_is_refused()
         {
             int before = Query("SELECT sales_info_id FROM sales_info WHERE company_id='SLT'").Rows.Count;
             List<string> boxes = Drive(f => Field<Button>(f, "btn_save").PerformClick());
@@ -235,7 +235,7 @@ namespace Tests
         }
 
         [Fact]
-        public void LinePrintedBillHoldsItsLines()
+        public void Line_printed_bill_holds_its_lines()
         {
             File.Delete(Path.Combine(Dir, "print_.txt"));
             List<string> boxes = Drive(f =>
