@@ -260,6 +260,7 @@ namespace lib_sales
                         body2 += var;
                     }
                     System.IO.File.WriteAllText("print_.txt", body2);
+                    stringToPrint = body2;
 
                     // If FontSize.dll is missing, ReadAllText throws. Only text that is present
                     // but not numeric falls back to 10.
