@@ -19,7 +19,7 @@ namespace Tests
         static readonly string Dir = Path.Combine(Path.GetTempPath(), "order-tests");
 
         [Fact]
-        public void OrderOfTwoItemsIsStoredWithItsLinesAndPrinted()
+        public void Order_of_two_items_is_stored_with_its_lines_and_printed()
         {
             Sql("DELETE FROM items WHERE company_id='ORT'; DELETE FROM tax_group WHERE company_id='ORT';" +
                 "DELETE FROM book WHERE company_id='ORT'; DELETE FROM sales_group WHERE company_id='ORT';" +
@@ -44,6 +44,8 @@ namespace Tests
                 GenConfig.Config.ROUNDOFF = "0";
                 GenConfig.Config.NEXTTOLINE = "1";
                 GenConfig.Config.DUPLICATE = "1";
+                GenConfig.Config.LinePrinter = "1";
+                GenConfig.Config.DIGITALLINEPRINT = "0";
                 Environment.CurrentDirectory = Dir;
                 System.Windows.Forms.Timer actor = new System.Windows.Forms.Timer { Interval = 200 };
                 System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
