@@ -1,6 +1,10 @@
+using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 
 namespace Tests
 {
@@ -48,6 +52,65 @@ namespace Tests
         internal static object Call(object o, string method, params object[] args)
         {
             return o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+        }
+            // Opens a bill form (New Sales, New Order) on an STA thread and plays the user once it is
+        // up. Message boxes are closed and their texts returned; a "line printing?" question is
+        // answered Yes. Two timers: the user's actions run in one tick, and the boxes they raise
+        // are closed by the other one while that tick waits.
+        internal static List<string> DriveBill<F>(Action<F> act) where F : Form, new()
+        {
+            Exception failure = null;
+            List<string> boxes = new List<string>();
+            Thread t = new Thread(() =>
+            {
+                System.Windows.Forms.Timer actor = new System.Windows.Forms.Timer { Interval = 200 };
+                System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
+                actor.Tick += (s, e) =>
+                {
+                    actor.Stop();
+                    foreach (Form f in Application.OpenForms)
+                        if (f is F)
+                        {
+                            try { act((F)f); } catch (Exception ex) { failure = ex; }
+                            f.Close();
+                            break;
+                        }
+                };
+                closer.Tick += (s, e) =>
+                {
+                    List<Form> open = new List<Form>();
+                    foreach (Form x in Application.OpenForms) open.Add(x);
+                    foreach (Form f in open)
+                    {
+                        if (f is GenConfig.MyMessageBox) { boxes.Add(Field<Label>(f, "lbl_message").Text); f.Close(); }
+                        else if (!(f is F))
+                            foreach (Control c in f.Controls)
+                                if (c is Button && c.Text.Replace("&", "") == "Yes") { ((Button)c).PerformClick(); break; }
+                    }
+                };
+                actor.Start();
+                closer.Start();
+                try { using (F bill = new F()) bill.ShowDialog(); } catch (Exception ex) { failure = ex; }
+                closer.Stop();
+            });
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            t.Join();
+            if (failure != null) throw new Exception("driving " + typeof(F).Name, failure);
+            return boxes;
+        }
+
+        // A barcode scanned into the last (blank) row of a bill grid, then quantity and rate typed into it.
+        internal static void Sell(Form f, string barcode, string qty, string rate)
+        {
+            DataGridView g = Field<DataGridView>(f, "datagrdview_purchase");
+            int row = g.Rows.Count - 1;
+            foreach (string[] cell in new[] { new[] { "cell_barcode", barcode }, new[] { "cell_qty", qty }, new[] { "cell_rate", rate } })
+            {
+                g.CurrentCell = g[cell[0], row];
+                g[cell[0], row].Value = cell[1];
+                Call(f, "datagrdview_purchase_CellEndEdit", g, new DataGridViewCellEventArgs(g.Columns[cell[0]].Index, row));
+            }
         }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
-using System.Threading;
 using System.Windows.Forms;
 using lib_sales;
 using Xunit;
@@ -32,74 +31,25 @@ namespace Tests
             Directory.CreateDirectory(Dir);
             File.WriteAllText(Path.Combine(Dir, "FontSize.dll"), "10");
             File.Delete(Path.Combine(Dir, "print_.txt"));
-            Exception failure = null;
-            List<string> boxes = new List<string>();
-            Thread t = new Thread(() =>
+            GenConfig.Config.comp_id = "ORT";
+            GenConfig.Config.username = "tester";
+            GenConfig.Config.user_id = "1";
+            GenConfig.Config.ZEROAMOUNT = "0";
+            GenConfig.Config.PAYMENT = "1";
+            GenConfig.Config.ROUNDOFF = "0";
+            GenConfig.Config.NEXTTOLINE = "1";
+            GenConfig.Config.DUPLICATE = "1";
+            GenConfig.Config.LinePrinter = "1";
+            GenConfig.Config.DIGITALLINEPRINT = "0";
+            Environment.CurrentDirectory = Dir;
+            List<string> boxes = DriveBill<frm_Order>(f =>
             {
-                GenConfig.Config.comp_id = "ORT";
-                GenConfig.Config.username = "tester";
-                GenConfig.Config.user_id = "1";
-                GenConfig.Config.ZEROAMOUNT = "0";
-                GenConfig.Config.PAYMENT = "1";
-                GenConfig.Config.ROUNDOFF = "0";
-                GenConfig.Config.NEXTTOLINE = "1";
-                GenConfig.Config.DUPLICATE = "1";
-                GenConfig.Config.LinePrinter = "1";
-                GenConfig.Config.DIGITALLINEPRINT = "0";
-                Environment.CurrentDirectory = Dir;
-                System.Windows.Forms.Timer actor = new System.Windows.Forms.Timer { Interval = 200 };
-                System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
-                actor.Tick += (s, e) =>
-                {
-                    actor.Stop();
-                    foreach (Form f in Application.OpenForms)
-                        if (f is frm_Order)
-                        {
-                            try
-                            {
-                                DataGridView g = Field<DataGridView>(f, "datagrdview_purchase");
-                                foreach (string[] line in new[] { new[] { "ORT1", "2", "50" }, new[] { "ORT2", "3", "10" } })
-                                {
-                                    int row = g.Rows.Count - 1;
-                                    for (int c = 0; c < 3; c++)
-                                    {
-                                        string col = new[] { "cell_barcode", "cell_qty", "cell_rate" }[c];
-                                        g.CurrentCell = g[col, row];
-                                        g[col, row].Value = line[c];
-                                        Call(f, "datagrdview_purchase_CellEndEdit", g, new DataGridViewCellEventArgs(g.Columns[col].Index, row));
-                                    }
-                                }
-                                Assert.Equal("137.00", Field<TextBox>(f, "txt_grandtotal").Text);   // (100 + 30) + 5 %, rounded
-                                Field<Button>(f, "btn_save").PerformClick();
-                                Assert.Equal("", Field<Label>(f, "lbl_sales_info_id").Text);
-                            }
-                            catch (Exception ex) { failure = ex; }
-                            f.Close();
-                            break;
-                        }
-                };
-                // Boxes are closed and their texts kept; the "line printing?" question is answered Yes.
-                closer.Tick += (s, e) =>
-                {
-                    List<Form> open = new List<Form>();
-                    foreach (Form x in Application.OpenForms) open.Add(x);
-                    foreach (Form f in open)
-                    {
-                        if (f is GenConfig.MyMessageBox) { boxes.Add(Field<Label>(f, "lbl_message").Text); f.Close(); }
-                        else if (!(f is frm_Order))
-                            foreach (Control c in f.Controls)
-                                if (c is Button && c.Text.Replace("&", "") == "Yes") { ((Button)c).PerformClick(); break; }
-                    }
-                };
-                actor.Start();
-                closer.Start();
-                try { using (frm_Order o = new frm_Order()) o.ShowDialog(); } catch (Exception ex) { failure = ex; }
-                closer.Stop();
+                Sell(f, "ORT1", "2", "50");
+                Sell(f, "ORT2", "3", "10");
+                Assert.Equal("137.00", Field<TextBox>(f, "txt_grandtotal").Text);   // (100 + 30) + 5 %, rounded
+                Field<Button>(f, "btn_save").PerformClick();
+                Assert.Equal("", Field<Label>(f, "lbl_sales_info_id").Text);
             });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            t.Join();
-            if (failure != null) throw new Exception("driving frm_Order", failure);
             Assert.Empty(boxes);
             DataTable info = Query("SELECT sales_info_id, bill_no, amt_tot, name FROM order_info WHERE company_id='ORT'");
             Assert.Equal(1, info.Rows.Count);

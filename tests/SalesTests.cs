@@ -42,76 +42,22 @@ namespace Tests
             return Convert.ToSingle(Query("CALL sp_get_itembalance('SLT','" + item + "',NOW())").Rows[0][0]);
         }
 
-        // Opens New Sales on an STA thread and plays the user once it is up. Message boxes are
-        // closed and their texts returned; a "line printing?" question is answered Yes.
+        // Opens New Sales as the company's tester and plays the user once it is up (Ui.DriveBill).
         static List<string> Drive(Action<frm_Sales> act, bool linePrinting = false)
         {
-            Exception failure = null;
-            List<string> boxes = new List<string>();
-            Thread t = new Thread(() =>
-            {
-                GenConfig.Config.comp_id = Comp;
-                GenConfig.Config.username = "tester";
-                GenConfig.Config.user_id = "1";
-                GenConfig.Config.TEXTFONTSIZE = "10";
-                GenConfig.Config.ZEROAMOUNT = "0";
-                GenConfig.Config.DUPLICATE = "1";
-                GenConfig.Config.NEXTTOLINE = "1";
-                GenConfig.Config.PAYMENT = "1";
-                GenConfig.Config.ROUNDOFF = "0";
-                GenConfig.Config.AUTOPRINT = linePrinting ? "0" : "1";
-                GenConfig.Config.LinePrinter = linePrinting ? "1" : "0";
-                Environment.CurrentDirectory = Dir;
-                // Two timers: the user's actions run in one tick, and the boxes they raise are
-                // closed by the other one while that tick waits.
-                System.Windows.Forms.Timer actor = new System.Windows.Forms.Timer { Interval = 200 };
-                System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
-                actor.Tick += (s, e) =>
-                {
-                    actor.Stop();
-                    foreach (Form f in Application.OpenForms)
-                        if (f is frm_Sales)
-                        {
-                            try { act((frm_Sales)f); } catch (Exception ex) { failure = ex; }
-                            f.Close();
-                            break;
-                        }
-                };
-                closer.Tick += (s, e) =>
-                {
-                    List<Form> open = new List<Form>();
-                    foreach (Form x in Application.OpenForms) open.Add(x);
-                    foreach (Form f in open)
-                    {
-                        if (f is GenConfig.MyMessageBox) { boxes.Add(Field<Label>(f, "lbl_message").Text); f.Close(); }
-                        else if (!(f is frm_Sales))
-                            foreach (Control c in f.Controls)
-                                if (c is Button && c.Text.Replace("&", "") == "Yes") { ((Button)c).PerformClick(); break; }
-                    }
-                };
-                actor.Start();
-                closer.Start();
-                try { using (frm_Sales s = new frm_Sales()) s.ShowDialog(); } catch (Exception ex) { failure = ex; }
-                closer.Stop();
-            });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            t.Join();
-            if (failure != null) throw new Exception("driving frm_Sales", failure);
-            return boxes;
-        }
-
-        // A barcode scanned into the last (blank) row, then quantity and rate typed into it.
-        static void Sell(frm_Sales f, string barcode, string qty, string rate)
-        {
-            DataGridView g = Field<DataGridView>(f, "datagrdview_purchase");
-            int row = g.Rows.Count - 1;
-            foreach (string[] cell in new[] { new[] { "cell_barcode", barcode }, new[] { "cell_qty", qty }, new[] { "cell_rate", rate } })
-            {
-                g.CurrentCell = g[cell[0], row];
-                g[cell[0], row].Value = cell[1];
-                Call(f, "datagrdview_purchase_CellEndEdit", g, new DataGridViewCellEventArgs(g.Columns[cell[0]].Index, row));
-            }
+            GenConfig.Config.comp_id = Comp;
+            GenConfig.Config.username = "tester";
+            GenConfig.Config.user_id = "1";
+            GenConfig.Config.TEXTFONTSIZE = "10";
+            GenConfig.Config.ZEROAMOUNT = "0";
+            GenConfig.Config.DUPLICATE = "1";
+            GenConfig.Config.NEXTTOLINE = "1";
+            GenConfig.Config.PAYMENT = "1";
+            GenConfig.Config.ROUNDOFF = "0";
+            GenConfig.Config.AUTOPRINT = linePrinting ? "0" : "1";
+            GenConfig.Config.LinePrinter = linePrinting ? "1" : "0";
+            Environment.CurrentDirectory = Dir;
+            return DriveBill(act);
         }
 
         [Fact]
