@@ -94,6 +94,70 @@ namespace Tests
             Assert.Equal(172m, Query("SELECT paid_amount FROM sales_payment WHERE sales_info_id='" + id + "'").Rows[0][0]);
         }
 
+        // A barcode typed into the first row's barcode cell and committed (EndEdit, as Enter commits
+        // it), so the grid itself raises the designer-wired CellEndEdit.
+        static void TypeBarcode(frm_Sales f, string text)
+        {
+            DataGridView g = Field<DataGridView>(f, "datagrdview_purchase");
+            g.CurrentCell = g["cell_barcode", 0];
+            g.BeginEdit(true);
+            g.EditingControl.Text = text;
+            g.EndEdit();
+        }
+
+        [Fact]
+        public void Unknown_barcode_typed_creates_the_item_through_the_question_and_is_sold()
+        {
+            string code = "SLTN" + DateTime.Now.Ticks % 100000000;
+            Sql("INSERT IGNORE INTO item_group (item_grp_id, company_id, item_grp_name, status) VALUES ('SLT-IGN','SLT','NEW ITEMS','Active')");
+            System.Windows.Forms.Timer creator = new System.Windows.Forms.Timer { Interval = 100 };
+            creator.Tick += (s, e) =>
+            {
+                foreach (Form x in Application.OpenForms)
+                    if (x is lib_pr.frm_newItem)
+                    {
+                        creator.Stop();
+                        Assert.Equal(code, Field<TextBox>(x, "txt_barcode").Text);
+                        Field<TextBox>(x, "txt_itemname").Text = "ERASER " + code;
+                        Field<TextBox>(x, "txt_mrp").Text = "10";
+                        Field<Button>(x, "btn_save").PerformClick();
+                        break;
+                    }
+            };
+            GenConfig.Config.INVALIDSTOCK = "1";   // the new item has no stock yet
+            List<string> boxes;
+            try
+            {
+                boxes = Drive(f =>
+                {
+                    DataGridView g = Field<DataGridView>(f, "datagrdview_purchase");
+                    creator.Start();
+                    TypeBarcode(f, code);   // "Create New Item?" answered Yes; frm_newItem saves it
+                    Assert.Null(g["cell_id", 0].Value);
+                    TypeBarcode(f, code);
+                    Assert.Equal("ERASER " + code, g["cell_item", 0].Value);
+                    foreach (string[] cell in new[] { new[] { "cell_qty", "2" }, new[] { "cell_rate", "8" } })
+                    {
+                        g.CurrentCell = g[cell[0], 0];
+                        g[cell[0], 0].Value = cell[1];
+                        Call(f, "datagrdview_purchase_CellEndEdit", g, new DataGridViewCellEventArgs(g.Columns[cell[0]].Index, 0));
+                    }
+                    Assert.Equal("17.92", g["cell_total", 0].Value);   // 2 x 8 + 12 %
+                    Field<Button>(f, "btn_save").PerformClick();
+                });
+            }
+            finally
+            {
+                GenConfig.Config.INVALIDSTOCK = "";
+                Sql("UPDATE items SET status='Deleted', company_id='SLT-X' WHERE barCode='" + code + "'");   // the touch tiles count SLT's items
+            }
+            Assert.Equal(new List<string> { "New Item Information Saved Successfully" }, boxes);
+            DataTable line = Query("SELECT d.qty, d.rate FROM sales_data d JOIN items i ON i.item_id = d.item_id WHERE i.barCode='" + code + "' AND i.item_name='ERASER " + code + "'");
+            Assert.Equal(1, line.Rows.Count);
+            Assert.Equal(2m, line.Rows[0]["qty"]);
+            Assert.Equal(8m, line.Rows[0]["rate"]);
+        }
+
         [Fact]
         public void Previous_and_next_bill_load_the_saved_bills()
         {
