@@ -1,0 +1,123 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using lib_sales;
+using Xunit;
+
+using static Tests.Db;
+using static Tests.Ui;
+
+namespace Tests
+{
+    // Inventory > Sales beyond New Sales: Bill Search, Cancel Bill, Canceled Bills, Sales Return and
+    // its search, POS and Many Sales, driven as a user does.
+    public class SalesBeyondTests
+    {
+        const string Comp = "SBT";
+
+        static SalesBeyondTests()
+        {
+            Sql("DELETE FROM items WHERE company_id='SBT'; DELETE FROM tax_group WHERE company_id='SBT';" +
+                "DELETE FROM book WHERE company_id='SBT'; DELETE FROM sales_group WHERE company_id='SBT';" +
+                "INSERT INTO book (book_id, company_id, book_title, status, date_of_creation) VALUES ('SBT-B','SBT','Book S','Active',NOW());" +
+                "INSERT INTO sales_group (sg_id, company_id, group_name, status, `text`) VALUES ('SBT-G','SBT','General','Active','TAX INVOICE');" +
+                "INSERT INTO tax_group (tax_grp_id, company_id, taxname, tax_percentage, status, cess) VALUES ('SBT-T5','SBT','GST 5',5,'Active',0);" +
+                "INSERT INTO items (item_id, company_id, item_name, tax_grp_id, tax_percentage, status, barCode, MRP, opening_stock) VALUES " +
+                "('SBT-I1','SBT','STAPLER','SBT-T5',5,'Active','SBT1',60,100);");
+        }
+
+        static void Setup()
+        {
+            GenConfig.Config.comp_id = Comp;
+            GenConfig.Config.username = "tester";
+            GenConfig.Config.user_id = "1";
+            GenConfig.Config.DATEONLYSEARCH = "1";
+        }
+
+        // A saved bill of qty x 50 + 5 % of STAPLER; returns its bill number.
+        static int Bill(float qty)
+        {
+            int no = Convert.ToInt32(Scalar("SELECT IFNULL(MAX(bill_no), 0) + 1 FROM sales_info WHERE company_id='SBT'"));
+            string id = "SBT-S" + no + "-" + DateTime.Now.Ticks;
+            Sql("INSERT INTO sales_info (sales_info_id, company_id, cust_dlr_id, name, phone, sg_id, book_no, bill_no, `date`, amt_tot, discount, roundoff, status) VALUES ('" +
+                id + "','SBT','0','Cash Customer','98" + no + "','SBT-G','SBT-B'," + no + ",NOW()," + (qty * 52.5) + ",0,0,'Active');" +
+                "INSERT INTO sales_data (sales_data_id, company_id, sales_info_id, item_id, qty, rate, tax_id, taxper, status, free) VALUES ('" +
+                id + "-D','SBT','" + id + "','SBT-I1'," + qty + ",50,'SBT-T5',5,'Active',0)");
+            return no;
+        }
+
+        static string Status(int billNo)
+        {
+            return Scalar("SELECT status FROM sales_info WHERE company_id='SBT' AND bill_no=" + billNo).ToString();
+        }
+
+        static float Stock()
+        {
+            return Convert.ToSingle(Query("CALL sp_get_itembalance('SBT','SBT-I1',NOW())").Rows[0][0]);
+        }
+
+        [Fact]
+        public void Bill_found_by_search_is_canceled_then_listed_and_restored_by_canceled_bills()
+        {
+            Setup();
+            int no = Bill(2);
+            float stock = Stock();
+            Assert.Empty(DriveBill<frm_BillSearch>(f =>
+            {
+                Field<DateTimePicker>(f, "dtp_fromdate").Value = DateTime.Now.AddDays(-1);
+                DataGridView list = Field<DataGridView>(f, "datagrdview_billsearch");
+                list.CurrentCell = list["bill_no", list.Rows.Count - 1];
+                Assert.Equal(no.ToString(), Field<TextBox>(f, "txt_billno2").Text);
+                Assert.Equal("105.00", Field<TextBox>(f, "txt_paid").Text);
+                Assert.Equal("STAPLER", Field<DataGridView>(f, "datagrdview_purchase")[0, 0].Value);
+            }));
+            Assert.Equal(new List<string> { "No Bill Selected.", "Bill Successfully Canceled" }, DriveBill<frm_BillCancel>(f =>
+            {
+                Field<Button>(f, "btn_cancel").PerformClick();
+                Field<TextBox>(f, "txt_billno1").Text = no.ToString();
+                Field<Button>(f, "btn_view").PerformClick();
+                Field<Button>(f, "btn_cancel").PerformClick();
+            }));
+            Assert.Equal("Cancel", Status(no));
+            Assert.Equal(stock + 2, Stock());
+            Assert.Equal(new List<string> { "Bill Successfully Restored" }, DriveBill<frm_CanceledBillSearch>(f =>
+            {
+                DataGridView list = Field<DataGridView>(f, "datagrdview_billsearch");
+                Assert.Contains(no.ToString(), ColumnValues(list, "bill_no"));
+                list.CurrentCell = list["bill_no", ColumnValues(list, "bill_no").IndexOf(no.ToString())];
+                Field<Button>(f, "btn_restore").PerformClick();
+                Assert.DoesNotContain(no.ToString(), ColumnValues(list, "bill_no"));
+            }));
+            Assert.Equal("Active", Status(no));
+            Assert.Equal(stock, Stock());
+        }
+
+        [Fact]
+        public void Canceled_bills_restore_by_number_and_delete_for_good()
+        {
+            Setup();
+            int kept = Bill(1), gone = Bill(1);
+            Sql("UPDATE sales_info SET status='Cancel' WHERE company_id='SBT' AND bill_no IN (" + kept + "," + gone + ")");
+            List<string> boxes = DriveBill<frm_CanceledBillSearch>(f =>
+            {
+                Field<TextBox>(f, "txt_billno").Text = kept.ToString();
+                Field<Button>(f, "btn_restoreNo").PerformClick();
+                DataGridView list = Field<DataGridView>(f, "datagrdview_billsearch");
+                list.CurrentCell = list["bill_no", ColumnValues(list, "bill_no").IndexOf(gone.ToString())];
+                Field<Button>(f, "btn_delete").PerformClick();
+                Assert.DoesNotContain(gone.ToString(), ColumnValues(list, "bill_no"));
+            });
+            Assert.Equal(new List<string> { "Bill Successfully Restored", "Bill Successfully Deleted" }, boxes);
+            Assert.Equal("Active", Status(kept));
+            Assert.Equal("Delete", Status(gone));
+        }
+
+        static List<string> ColumnValues(DataGridView g, string column)
+        {
+            List<string> values = new List<string>();
+            foreach (DataGridViewRow r in g.Rows) values.Add(Convert.ToString(r.Cells[column].Value));
+            return values;
+        }
+    }
+}
