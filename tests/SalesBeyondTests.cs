@@ -113,6 +113,89 @@ namespace Tests
             Assert.Equal("Delete", Status(gone));
         }
 
+        // Closes the print preview (GenConfig.frm_print) that a save or reprint opens; counts them.
+        static System.Windows.Forms.Timer PrintCloser(List<string> printed)
+        {
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form x in Application.OpenForms)
+                    if (x is GenConfig.frm_print) { printed.Add(x.Text); x.Close(); break; }
+            };
+            t.Start();
+            return t;
+        }
+
+        static void TypeReturn(frm_SalesReturn f, int row, string qty)
+        {
+            DataGridView g = Field<DataGridView>(f, "datagrdview_purchase");
+            g.CurrentCell = g["cell_qty", row];
+            g.BeginEdit(true);
+            g.EditingControl.Text = qty;
+            g.EndEdit();
+        }
+
+        [Fact]
+        public void Sales_return_against_a_bill_brings_stock_back_and_is_found_and_canceled_by_its_search()
+        {
+            Setup();
+            int no = Bill(3);
+            float stock = Stock();
+            List<string> printed = new List<string>();
+            Assert.Equal(new List<string> { "Sales Return Saved Successfully" }, DriveBill<frm_SalesReturn>(f =>
+            {
+                PrintCloser(printed);
+                Field<TextBox>(f, "txt_billno").Text = no.ToString();
+                Field<Button>(f, "btn_view").PerformClick();
+                DataGridView g = Field<DataGridView>(f, "datagrdview_purchase");
+                Assert.Equal("STAPLER", g["cell_item", 0].Value);
+                TypeReturn(f, 0, "2");
+                Assert.Equal("105.00", Field<TextBox>(f, "txt_grandtotal").Text);   // 2 x 50 + 5 %
+                Field<Button>(f, "btn_save").PerformClick();
+                Assert.Equal(0, g.Rows.Count);
+            }));
+            Assert.Single(printed);
+            Assert.Equal(stock + 2, Stock());
+            DataTable ret = Query("SELECT r.sales_ret_info_id, r.sales_ret_no, r.amt_tot, r.cust_dlr_id FROM sales_return_info r WHERE r.company_id='SBT' AND r.remark='Bill No " + no + "'");
+            Assert.Equal(105m, ret.Rows[0]["amt_tot"]);
+            string retNo = ret.Rows[0]["sales_ret_no"].ToString();
+            // After the cancel, the form's radio flip rebinds the list; under Mono that raises an
+            // "Object reference" box from its SelectionChanged (left as the first commit has it).
+            Assert.Contains("Bill Successfully Canceled", DriveBill<frm_SRSearch>(f =>
+            {
+                PrintCloser(printed);
+                Field<DateTimePicker>(f, "dtp_fromdate").Value = DateTime.Now.AddDays(-1);
+                DataGridView list = Field<DataGridView>(f, "datagrdview_billsearch");
+                list.CurrentCell = list[1, ColumnValues(list, "Column1").IndexOf(ret.Rows[0]["sales_ret_info_id"].ToString())];
+                Call(f, "datagrdview_billsearch_CellClick", list, new DataGridViewCellEventArgs(1, list.CurrentCell.RowIndex));
+                Assert.Equal(retNo, Field<TextBox>(f, "txt_billno2").Text);
+                Assert.Equal("STAPLER", Field<DataGridView>(f, "datagrdview_purchase")[0, 0].Value);
+                Field<Button>(f, "btn_print").PerformClick();
+                Field<Button>(f, "btn_cancel").PerformClick();
+            }));
+            Assert.Equal(2, printed.Count);
+            Assert.Equal(stock, Stock());
+            Assert.Equal("Cancel", Scalar("SELECT status FROM sales_return_info WHERE sales_ret_info_id='" + ret.Rows[0]["sales_ret_info_id"] + "'"));
+        }
+
+        [Fact]
+        public void Sales_return_of_more_than_sold_or_with_no_bill_is_refused()
+        {
+            Setup();
+            int no = Bill(1);
+            float stock = Stock();
+            Assert.Equal(new List<string> { "No Bill Selected.", "Product Number :: 1 is Invalid , Return More Than Sold !!!" }, DriveBill<frm_SalesReturn>(f =>
+            {
+                Field<Button>(f, "btn_save").PerformClick();
+                Field<TextBox>(f, "txt_billno").Text = no.ToString();
+                Field<Button>(f, "btn_view").PerformClick();
+                TypeReturn(f, 0, "2");
+                Field<Button>(f, "btn_save").PerformClick();
+            }));
+            Assert.Equal(stock, Stock());
+            Assert.Equal(0, Query("SELECT * FROM sales_return_info WHERE company_id='SBT' AND remark='Bill No " + no + "'").Rows.Count);
+        }
+
         static List<string> ColumnValues(DataGridView g, string column)
         {
             List<string> values = new List<string>();

@@ -81,7 +81,7 @@ namespace lib_sales
         }
 //Print Function
 
-    private void Print(string info_id)
+    internal static void Print(string info_id)
     {
      
         string[] ty = {"type","tc1","tc2","tc3","tc4","tc5"};
