@@ -24,7 +24,9 @@ namespace Tests
                 "INSERT INTO sales_group (sg_id, company_id, group_name, status, `text`) VALUES ('SBT-G','SBT','General','Active','TAX INVOICE');" +
                 "INSERT INTO tax_group (tax_grp_id, company_id, taxname, tax_percentage, status, cess) VALUES ('SBT-T5','SBT','GST 5',5,'Active',0);" +
                 "INSERT INTO items (item_id, company_id, item_name, tax_grp_id, tax_percentage, status, barCode, MRP, opening_stock) VALUES " +
-                "('SBT-I1','SBT','STAPLER','SBT-T5',5,'Active','SBT1',60,100);");
+                "('SBT-I1','SBT','STAPLER','SBT-T5',5,'Active','SBT1',60,100);" +
+                "DELETE FROM item_group WHERE company_id='SBT'; INSERT INTO item_group (item_grp_id, company_id, item_grp_name, status) VALUES ('SBT-IG','SBT','OFFICE','Active');" +
+                "UPDATE items SET item_grp_id='SBT-IG' WHERE company_id='SBT';");
         }
 
         static void Setup()
@@ -33,6 +35,26 @@ namespace Tests
             GenConfig.Config.username = "tester";
             GenConfig.Config.user_id = "1";
             GenConfig.Config.DATEONLYSEARCH = "1";
+            // New Sales' settings as SalesTests sets them: no print after a save, paid in cash.
+            GenConfig.Config.TEXTFONTSIZE = "10";
+            GenConfig.Config.ZEROAMOUNT = "0";
+            GenConfig.Config.DUPLICATE = "1";
+            GenConfig.Config.NEXTTOLINE = "1";
+            GenConfig.Config.PAYMENT = "1";
+            GenConfig.Config.ROUNDOFF = "0";
+            GenConfig.Config.AUTOPRINT = "1";
+            GenConfig.Config.LinePrinter = "0";
+            // New Sales' working folder: its font size file and the tiles' blank picture.
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "sales-beyond-tests");
+            System.IO.Directory.CreateDirectory(dir);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "FontSize.dll"), "10");
+            using (System.Drawing.Bitmap blank = new System.Drawing.Bitmap(1, 1)) blank.Save(System.IO.Path.Combine(dir, "N0.jpg"));
+            Environment.CurrentDirectory = dir;
+        }
+
+        static DataTable LastBills(int count)
+        {
+            return Query("SELECT s.bill_no, d.qty, d.rate FROM sales_info s JOIN sales_data d ON d.sales_info_id = s.sales_info_id WHERE s.company_id='SBT' ORDER BY s.bill_no DESC LIMIT " + count);
         }
 
         // A saved bill of qty x 50 + 5 % of STAPLER; returns its bill number.
@@ -194,6 +216,63 @@ namespace Tests
             }));
             Assert.Equal(stock, Stock());
             Assert.Equal(0, Query("SELECT * FROM sales_return_info WHERE company_id='SBT' AND remark='Bill No " + no + "'").Rows.Count);
+        }
+
+        [Fact]
+        public void POS_sale_from_the_touch_tiles_is_saved()
+        {
+            Setup();
+            GenConfig.Config.TUCHONSCREEN = "0";   // POS shows the tiles whatever the setting
+            float stock = Stock();
+            MouseEventArgs tap = new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0);
+            Assert.Empty(DriveBill<frm_posSales>(f =>
+            {
+                lib_pr.small_uc_PG group = (lib_pr.small_uc_PG)SalesField<FlowLayoutPanel>(f, "flowLayoutPanel2").Controls[0];
+                Call(group, "button1_MouseDown", group.button1, tap);
+                lib_pr.small_uc_itemIconCreate item = (lib_pr.small_uc_itemIconCreate)SalesField<FlowLayoutPanel>(f, "flowLayoutPanel1").Controls[0];
+                Call(item, "button1_MouseDown", item.button1, tap);
+                DataGridView g = SalesField<DataGridView>(f, "datagrdview_purchase");
+                Assert.Equal("STAPLER", g["cell_item", 0].Value);
+                g.CurrentCell = g["cell_rate", 0];
+                g["cell_rate", 0].Value = "40";
+                typeof(frm_Sales).GetMethod("datagrdview_purchase_CellEndEdit", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { g, new DataGridViewCellEventArgs(g.Columns["cell_rate"].Index, 0) });
+                SalesField<Button>(f, "btn_save").PerformClick();
+            }));
+            DataTable bill = LastBills(1);
+            Assert.Equal(1m, bill.Rows[0]["qty"]);
+            Assert.Equal(40m, bill.Rows[0]["rate"]);
+            Assert.Equal(stock - 1, Stock());
+        }
+
+        [Fact]
+        public void Many_sales_holds_two_bills_saved_one_after_the_other()
+        {
+            Setup();
+            Assert.Empty(DriveBill<Welvetro.frm_multiSales>(m =>
+            {
+                TabControl tabs = Field<TabControl>(m, "tabControl1");
+                frm_Sales first = (frm_Sales)tabs.TabPages[0].Controls[0];
+                Sell(first, "SBT1", "2", "30");
+                Field<Button>(m, "btn_new").PerformClick();
+                Assert.Equal(2, tabs.TabPages.Count);
+                frm_Sales second = (frm_Sales)tabs.TabPages[1].Controls[0];
+                Sell(second, "SBT1", "5", "20");
+                Field<Button>(second, "btn_save").PerformClick();
+                tabs.SelectedIndex = 0;   // back to the first bill, still held
+                Field<Button>(first, "btn_save").PerformClick();
+            }));
+            DataTable bills = LastBills(2);
+            Assert.Equal(2m, bills.Rows[0]["qty"]);   // the first bill, saved last
+            Assert.Equal(30m, bills.Rows[0]["rate"]);
+            Assert.Equal(5m, bills.Rows[1]["qty"]);
+            Assert.Equal(20m, bills.Rows[1]["rate"]);
+            Assert.Equal(Convert.ToInt32(bills.Rows[1]["bill_no"]) + 1, Convert.ToInt32(bills.Rows[0]["bill_no"]));
+        }
+
+        // frm_posSales derives from frm_Sales: its controls and handlers are frm_Sales' private members.
+        static T SalesField<T>(frm_Sales f, string name)
+        {
+            return (T)typeof(frm_Sales).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
         }
 
         static List<string> ColumnValues(DataGridView g, string column)

@@ -1,12 +1,25 @@
-using System.Windows.Forms;
+using System;
 
 namespace lib_sales
 {
-    public partial class frm_posSales : Form
+    /// <summary>
+    /// POS: New Sales (frm_Sales) opened in its touch mode (group and item tiles beside the grid),
+    /// whatever the TUCHONSCREEN setting says.
+    /// </summary>
+    public class frm_posSales : frm_Sales
     {
-        public frm_posSales()
+        protected override void OnLoad(EventArgs e)
         {
-            InitializeComponent();
+            string touch = GenConfig.Config.TUCHONSCREEN;
+            GenConfig.Config.TUCHONSCREEN = "1";
+            try
+            {
+                base.OnLoad(e);
+            }
+            finally
+            {
+                GenConfig.Config.TUCHONSCREEN = touch;
+            }
         }
     }
 }
