@@ -94,15 +94,15 @@ namespace Tests
             Assert.Equal(172m, Query("SELECT paid_amount FROM sales_payment WHERE sales_info_id='" + id + "'").Rows[0][0]);
         }
 
-        // A barcode typed into the first row's barcode cell and committed (EndEdit, as Enter commits
-        // it), so the grid itself raises the designer-wired CellEndEdit.
+        // A barcode typed into the grid's current cell, then Enter, as a user (or a scanner) does it.
         static void TypeBarcode(frm_Sales f, string text)
         {
             DataGridView g = Field<DataGridView>(f, "datagrdview_purchase");
-            g.CurrentCell = g["cell_barcode", 0];
+            g.Focus();
             g.BeginEdit(true);
             g.EditingControl.Text = text;
-            g.EndEdit();
+            typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g.EditingControl, new object[] { Keys.Enter });
+            Application.DoEvents();
         }
 
         [Fact]
@@ -132,6 +132,7 @@ namespace Tests
                 {
                     DataGridView g = Field<DataGridView>(f, "datagrdview_purchase");
                     creator.Start();
+                    g.CurrentCell = g["cell_barcode", 0];   // the user clicks the first barcode cell
                     TypeBarcode(f, code);   // "Create New Item?" answered Yes; frm_newItem saves it
                     Assert.Null(g["cell_id", 0].Value);
                     TypeBarcode(f, code);
