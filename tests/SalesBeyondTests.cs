@@ -177,15 +177,20 @@ namespace Tests
                 Assert.Equal(0, g.Rows.Count);
             }));
             Assert.Single(printed);
+            string printedLines = System.IO.File.ReadAllText(System.IO.Path.Combine(Environment.GetEnvironmentVariable("WELVETRO_TEMP") ?? "/tmp/welvetro", "MZ4.xml"));   // SalesReturn.rpt's lines
+            Assert.Contains("STAPLER", printedLines);
+            Assert.Contains("105.00", printedLines);
             Assert.Equal(stock + 2, Stock());
             DataTable ret = Query("SELECT r.sales_ret_info_id, r.sales_ret_no, r.amt_tot, r.cust_dlr_id FROM sales_return_info r WHERE r.company_id='SBT' AND r.remark='Bill No " + no + "'");
             Assert.Equal(105m, ret.Rows[0]["amt_tot"]);
             string retNo = ret.Rows[0]["sales_ret_no"].ToString();
-            // After the cancel, the form's radio flip rebinds the list; under Mono that raises an
-            // "Object reference" box from its SelectionChanged (left as the first commit has it).
+            // Each time the date list is bound (the date radio, the radio flip after the cancel), Mono
+            // raises SelectionChanged before the grid has a current row, and the form's Daataload
+            // shows an "Object reference" box (left as the first commit has it).
             Assert.Contains("Bill Successfully Canceled", DriveBill<frm_SRSearch>(f =>
             {
                 PrintCloser(printed);
+                Field<RadioButton>(f, "rdbtn_searchdate").Checked = true;
                 Field<DateTimePicker>(f, "dtp_fromdate").Value = DateTime.Now.AddDays(-1);
                 DataGridView list = Field<DataGridView>(f, "datagrdview_billsearch");
                 list.CurrentCell = list[1, ColumnValues(list, "Column1").IndexOf(ret.Rows[0]["sales_ret_info_id"].ToString())];
