@@ -83,20 +83,26 @@ namespace Tests
             });
         }
 
+        // A control of the form by its name (the derived stock forms hold theirs in frm_stocksummery2).
+        static T Get<T>(Form f, string name) where T : Control
+        {
+            return (T)f.Controls.Find(name, true)[0];
+        }
+
         static void Pick(Form f, string picker, DateTime value)
         {
-            Field<DateTimePicker>(f, picker).Value = value;
+            Get<DateTimePicker>(f, picker).Value = value;
         }
 
         static void Click(Form f, string button)
         {
-            Field<Button>(f, button).PerformClick();
+            Get<Button>(f, button).PerformClick();
         }
 
         // The grid's rows as "column value | ..." lines over the given DataPropertyNames.
         static List<string> Rows(Form f, string grid, params string[] props)
         {
-            DataGridView g = Field<DataGridView>(f, grid);
+            DataGridView g = Get<DataGridView>(f, grid);
             List<string> rows = new List<string>();
             foreach (DataGridViewRow r in g.Rows)
             {
@@ -257,7 +263,70 @@ namespace Tests
                 Click(f, "btn_print");
             }, true);
             Assert.Equal(new List<string> { "SR CABLE | MTR | 20.00 | 7.000 | 140.00 | 154.00", "SR PHONE | NOS | 100.00 | 2.000 | 200.00 | 220.00" }, rows);
-            Assert.Contains("SR CABLE | MTR | 20.00 | 10.00 | 7.000 | 140.00 | 154.00", Pdf(start, "SR CABLE | MTR"));
+            Assert.Contains("SR CABLE | MTR | 20.00 | 10.00 | 7.000 | 140.00 | 154.00", Pdf(start, "STOCK SUMMERY |"));
+        }
+
+        [Fact]
+        public void Stock_register_shows_opening_movements_and_closing_and_prints_them()
+        {
+            List<string> month = null, week = null;
+            DateTime start = DateTime.UtcNow.AddSeconds(-2);
+            Use(new frm_stockregister(), f =>
+            {
+                Pick(f, "dtp_fromdate", DateTime.Now.AddDays(-30));
+                Pick(f, "dtp_todate", DateTime.Now);
+                Click(f, "button1");
+                month = Rows(f, "datagrdview_stockregister", "item", "opening", "purchase", "sales", "closing", "Amount");
+                Pick(f, "dtp_fromdate", DateTime.Now.AddDays(-5));
+                Field<CheckBox>(f, "checkBox1").Checked = true;
+                Click(f, "button1");
+                week = Rows(f, "datagrdview_stockregister", "item", "opening", "purchase", "sales", "closing", "rate", "Amount");
+                Click(f, "btn_print");
+            }, true);
+            Assert.Equal(new List<string> { "SR CABLE | 5.000 | 10.000 | 8.000 | 7.000 | ", "SR PHONE | 0.000 | 3.000 | 1.000 | 2.000 | " }, month);
+            Assert.Equal(new List<string> { "SR CABLE | 15.000 | 0.000 | 8.000 | 7.000 | 20.00 | 140.00", "SR PHONE | 3.000 | 0.000 | 1.000 | 2.000 | 100.00 | 200.00" }, week);
+            Assert.Contains("SR PHONE | NOS | 3.000 | 0.000 | 0.000 | 1.000", Pdf(start, "STOCK REGISTER |"));
+        }
+
+        [Fact]
+        public void Stock_balance_per_item_and_per_batch_shows_stock_and_value_and_prints_it()
+        {
+            List<string> items = null, batches = null;
+            DateTime start = DateTime.UtcNow.AddSeconds(-2);
+            Use(new frm_stockbalance(), f =>
+            {
+                Pick(f, "dtp_date", DateTime.Now.AddDays(-5));
+                Click(f, "button1");
+                items = Rows(f, "datagrdview_stockregister", "item", "qty", "Amount", "NetAmount");
+                Click(f, "btn_print");
+            }, true);
+            Assert.Equal(new List<string> { "SR CABLE | 15.000 | 300.00 | 330.00", "SR PHONE | 3.000 | 300.00 | 330.00" }, items);
+            Assert.Contains("SR CABLE | MTR | 20.00 | 10.00 | 15.000 | 300.00 | 330.00", Pdf(start, "rep_stockbalance\n"));
+            Use(new frm_stockbalance2(), f =>
+            {
+                Pick(f, "dtp_date", DateTime.Now);
+                Click(f, "button1");
+                batches = Rows(f, "datagrdview_stockregister", "item", "batch", "qty", "Amount");
+                Click(f, "btn_print");
+            }, true);
+            Assert.Equal(new List<string> { "SR CABLE |  | 5.000 | 100.00", "SR CABLE | B2 | 2.000 | 40.00", "SR PHONE | B1 | 2.000 | 200.00" }, batches);
+            Assert.Contains("SR PHONE | B1 | NOS | 100.00 | 10.00 | 2.000", Pdf(start, "rep_stockbalance2"));
+        }
+
+        [Fact]
+        public void Stock_aged_report_splits_stock_by_days_since_bought_and_prints_it()
+        {
+            List<string> rows = null;
+            DateTime start = DateTime.UtcNow.AddSeconds(-2);
+            Use(new frm_StockAgedReport(), f =>
+            {
+                Pick(f, "dtp_date", DateTime.Now.AddDays(40));   // bought 50 days before
+                Click(f, "button1");
+                rows = Rows(f, "datagrdview_stockregister", "item", "qty", "age30", "age60", "age90plus");
+                Click(f, "btn_print");
+            }, true);
+            Assert.Equal(new List<string> { "SR CABLE | 7.000 | 0.000 | 7.000 | 0.000", "SR PHONE | 2.000 | 0.000 | 2.000 | 0.000" }, rows);
+            Assert.Contains("SR CABLE | MTR | 20.00 | 10.00 | 7.000 | 140.00 | 154.00", Pdf(start, "STOCK AGED REPORT |"));
         }
 
         [Fact]

@@ -1,46 +1,429 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Resources;
+using System.Windows.Forms;
+
 namespace lib_reports
 {
-    partial class frm_stockregister
-    {
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
+	public partial class frm_stockregister : System.Windows.Forms.Form
+	{
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
 
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
+		private void InitializeComponent()
+		{
+			this.dtp_fromdate = new System.Windows.Forms.DateTimePicker();
+			this.dtp_todate = new System.Windows.Forms.DateTimePicker();
+			this.checkBox1 = new System.Windows.Forms.CheckBox();
+			this.gb_single = new System.Windows.Forms.GroupBox();
+			this.btn_exit = new System.Windows.Forms.Button();
+			this.button1 = new System.Windows.Forms.Button();
+			this.btn_print = new System.Windows.Forms.Button();
+			this.btn_export = new System.Windows.Forms.Button();
+			this.datagrdview_stockregister = new System.Windows.Forms.DataGridView();
+			this.c1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.c2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.c3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.c4 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.c5 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.c6 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.c7 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.c8 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.c9 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.c10 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.c11 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.c12 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.btn_tab = new System.Windows.Forms.Button();
+			this.folderBrowserDialog1 = new System.Windows.Forms.FolderBrowserDialog();
+			this.lbl_perpage = new System.Windows.Forms.Label();
+			this.cmb_page = new System.Windows.Forms.ComboBox();
+			this.txt_pageno = new System.Windows.Forms.TextBox();
+			this.label3 = new System.Windows.Forms.Label();
+			this.button3 = new System.Windows.Forms.Button();
+			this.button2 = new System.Windows.Forms.Button();
+			this.gb_single.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.datagrdview_stockregister)).BeginInit();
+			this.SuspendLayout();
+			// 
+			// dtp_fromdate
+			// 
+			this.dtp_fromdate.CustomFormat = "dd-MM-yyyy HH:mm:ss";
+			this.dtp_fromdate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+			this.dtp_fromdate.Location = new System.Drawing.Point(10, 28);
+			this.dtp_fromdate.Name = "dtp_fromdate";
+			this.dtp_fromdate.ShowUpDown = true;
+			this.dtp_fromdate.Size = new System.Drawing.Size(125, 20);
+			this.dtp_fromdate.TabIndex = 2;
+			this.dtp_fromdate.ValueChanged += new System.EventHandler(this.dtp_fromdate_ValueChanged);
+			this.dtp_fromdate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dtp_date_KeyDown);
+			this.dtp_fromdate.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dtp_date_MouseDown);
+			// 
+			// dtp_todate
+			// 
+			this.dtp_todate.CustomFormat = "dd-MM-yyyy HH:mm:ss";
+			this.dtp_todate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+			this.dtp_todate.Location = new System.Drawing.Point(140, 28);
+			this.dtp_todate.Name = "dtp_todate";
+			this.dtp_todate.ShowUpDown = true;
+			this.dtp_todate.Size = new System.Drawing.Size(125, 20);
+			this.dtp_todate.TabIndex = 3;
+			this.dtp_todate.ValueChanged += new System.EventHandler(this.dtp_todate_ValueChanged);
+			this.dtp_todate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dtp_date_KeyDown);
+			this.dtp_todate.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dtp_date_MouseDown);
+			// 
+			// checkBox1
+			// 
+			this.checkBox1.AutoSize = true;
+			this.checkBox1.Location = new System.Drawing.Point(270, 30);
+			this.checkBox1.Name = "checkBox1";
+			this.checkBox1.Size = new System.Drawing.Size(62, 17);
+			this.checkBox1.TabIndex = 4;
+			this.checkBox1.Text = "Amount";
+			this.checkBox1.UseVisualStyleBackColor = true;
+			this.checkBox1.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+			// 
+			// gb_single
+			// 
+			this.gb_single.Controls.Add(this.dtp_fromdate);
+			this.gb_single.Controls.Add(this.dtp_todate);
+			this.gb_single.Controls.Add(this.checkBox1);
+			this.gb_single.Controls.Add(this.btn_exit);
+			this.gb_single.Controls.Add(this.button1);
+			this.gb_single.Controls.Add(this.btn_print);
+			this.gb_single.Controls.Add(this.btn_export);
+			this.gb_single.ForeColor = System.Drawing.Color.White;
+			this.gb_single.Location = new System.Drawing.Point(59, 6);
+			this.gb_single.Name = "gb_single";
+			this.gb_single.Size = new System.Drawing.Size(690, 76);
+			this.gb_single.TabIndex = 3;
+			this.gb_single.TabStop = false;
+			this.gb_single.Text = "Stock Register From - To";
+			// 
+			// btn_exit
+			// 
+			this.btn_exit.BackColor = System.Drawing.Color.LightBlue;
+			this.btn_exit.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+			this.btn_exit.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.btn_exit.ForeColor = System.Drawing.Color.Black;
+			this.btn_exit.Image = global::lib_reports.Properties.Resources.Cancel1;
+			this.btn_exit.Location = new System.Drawing.Point(601, 19);
+			this.btn_exit.Name = "btn_exit";
+			this.btn_exit.Size = new System.Drawing.Size(79, 36);
+			this.btn_exit.TabIndex = 14;
+			this.btn_exit.TabStop = false;
+			this.btn_exit.Text = "&Exit";
+			this.btn_exit.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+			this.btn_exit.UseVisualStyleBackColor = false;
+			this.btn_exit.Click += new System.EventHandler(this.btn_exit_Click);
+			// 
+			// button1
+			// 
+			this.button1.BackColor = System.Drawing.Color.LightBlue;
+			this.button1.ForeColor = System.Drawing.Color.Black;
+			this.button1.Image = global::lib_reports.Properties.Resources.search_grey;
+			this.button1.Location = new System.Drawing.Point(344, 19);
+			this.button1.Name = "button1";
+			this.button1.Size = new System.Drawing.Size(79, 36);
+			this.button1.TabIndex = 28;
+			this.button1.Text = "&Search";
+			this.button1.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+			this.button1.UseVisualStyleBackColor = false;
+			this.button1.Click += new System.EventHandler(this.button1_Click);
+			// 
+			// btn_print
+			// 
+			this.btn_print.BackColor = System.Drawing.Color.LightBlue;
+			this.btn_print.ForeColor = System.Drawing.Color.Black;
+			this.btn_print.Image = global::lib_reports.Properties.Resources.Print;
+			this.btn_print.Location = new System.Drawing.Point(429, 19);
+			this.btn_print.Name = "btn_print";
+			this.btn_print.Size = new System.Drawing.Size(79, 36);
+			this.btn_print.TabIndex = 13;
+			this.btn_print.Text = "&Print";
+			this.btn_print.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+			this.btn_print.UseVisualStyleBackColor = false;
+			this.btn_print.Click += new System.EventHandler(this.btn_print_Click);
+			// 
+			// btn_export
+			// 
+			this.btn_export.BackColor = System.Drawing.Color.LightBlue;
+			this.btn_export.ForeColor = System.Drawing.Color.Black;
+			this.btn_export.Image = global::lib_reports.Properties.Resources.page_white_excel;
+			this.btn_export.Location = new System.Drawing.Point(515, 19);
+			this.btn_export.Name = "btn_export";
+			this.btn_export.Size = new System.Drawing.Size(79, 36);
+			this.btn_export.TabIndex = 40;
+			this.btn_export.Text = "&Export";
+			this.btn_export.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+			this.btn_export.UseVisualStyleBackColor = false;
+			this.btn_export.Click += new System.EventHandler(this.btn_export_Click);
+			// 
+			// datagrdview_stockregister
+			// 
+			this.datagrdview_stockregister.AllowUserToAddRows = false;
+			this.datagrdview_stockregister.AllowUserToDeleteRows = false;
+			this.datagrdview_stockregister.AllowUserToResizeColumns = false;
+			this.datagrdview_stockregister.AllowUserToResizeRows = false;
+			this.datagrdview_stockregister.BackgroundColor = System.Drawing.Color.Black;
+			this.datagrdview_stockregister.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+			this.datagrdview_stockregister.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.c1,
+            this.c2,
+            this.c3,
+            this.c4,
+            this.c5,
+            this.c6,
+            this.c7,
+            this.c8,
+            this.c9,
+            this.c10,
+            this.c11,
+            this.c12});
+			this.datagrdview_stockregister.Location = new System.Drawing.Point(8, 88);
+			this.datagrdview_stockregister.Name = "datagrdview_stockregister";
+			this.datagrdview_stockregister.ReadOnly = true;
+			this.datagrdview_stockregister.RowHeadersVisible = false;
+			this.datagrdview_stockregister.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+			this.datagrdview_stockregister.Size = new System.Drawing.Size(784, 313);
+			this.datagrdview_stockregister.TabIndex = 5;
+			// 
+			// c1
+			// 
+			this.c1.DataPropertyName = "item";
+			this.c1.HeaderText = "ItemName";
+			this.c1.Name = "c1";
+			this.c1.ReadOnly = true;
+			this.c1.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+			this.c1.Width = 150;
+			// 
+			// c2
+			// 
+			this.c2.DataPropertyName = "unit";
+			this.c2.HeaderText = "Unit";
+			this.c2.Name = "c2";
+			this.c2.ReadOnly = true;
+			this.c2.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+			this.c2.Width = 50;
+			// 
+			// c3
+			// 
+			this.c3.DataPropertyName = "opening";
+			this.c3.HeaderText = "Opening";
+			this.c3.Name = "c3";
+			this.c3.ReadOnly = true;
+			this.c3.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+			this.c3.Width = 60;
+			// 
+			// c4
+			// 
+			this.c4.DataPropertyName = "purchase";
+			this.c4.HeaderText = "Purchase";
+			this.c4.Name = "c4";
+			this.c4.ReadOnly = true;
+			this.c4.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+			this.c4.Width = 60;
+			// 
+			// c5
+			// 
+			this.c5.DataPropertyName = "purchaseReturn";
+			this.c5.HeaderText = "P.Return";
+			this.c5.Name = "c5";
+			this.c5.ReadOnly = true;
+			this.c5.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+			this.c5.Width = 60;
+			// 
+			// c6
+			// 
+			this.c6.DataPropertyName = "sales";
+			this.c6.HeaderText = "Sales";
+			this.c6.Name = "c6";
+			this.c6.ReadOnly = true;
+			this.c6.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+			this.c6.Width = 60;
+			// 
+			// c7
+			// 
+			this.c7.DataPropertyName = "salesReturn";
+			this.c7.HeaderText = "S.Return";
+			this.c7.Name = "c7";
+			this.c7.ReadOnly = true;
+			this.c7.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+			this.c7.Width = 60;
+			// 
+			// c8
+			// 
+			this.c8.DataPropertyName = "production";
+			this.c8.HeaderText = "Production";
+			this.c8.Name = "c8";
+			this.c8.ReadOnly = true;
+			this.c8.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+			this.c8.Width = 60;
+			// 
+			// c9
+			// 
+			this.c9.DataPropertyName = "adjustment";
+			this.c9.HeaderText = "Adjustment";
+			this.c9.Name = "c9";
+			this.c9.ReadOnly = true;
+			this.c9.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+			this.c9.Width = 60;
+			// 
+			// c10
+			// 
+			this.c10.DataPropertyName = "closing";
+			this.c10.HeaderText = "Closing";
+			this.c10.Name = "c10";
+			this.c10.ReadOnly = true;
+			this.c10.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+			this.c10.Width = 60;
+			// 
+			// c11
+			// 
+			this.c11.DataPropertyName = "rate";
+			this.c11.HeaderText = "Rate";
+			this.c11.Name = "c11";
+			this.c11.ReadOnly = true;
+			this.c11.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+			this.c11.Width = 60;
+			// 
+			// c12
+			// 
+			this.c12.DataPropertyName = "Amount";
+			this.c12.HeaderText = "Amount";
+			this.c12.Name = "c12";
+			this.c12.ReadOnly = true;
+			this.c12.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+			this.c12.Width = 70;
+			// 
+			// btn_tab
+			// 
+			this.btn_tab.Location = new System.Drawing.Point(977, 225);
+			this.btn_tab.Name = "btn_tab";
+			this.btn_tab.Size = new System.Drawing.Size(75, 23);
+			this.btn_tab.TabIndex = 15;
+			this.btn_tab.TabStop = false;
+			this.btn_tab.Text = "button1";
+			this.btn_tab.UseVisualStyleBackColor = true;
+			this.btn_tab.Click += new System.EventHandler(this.btn_tab_Click);
+			// 
+			// lbl_perpage
+			// 
+			this.lbl_perpage.AutoSize = true;
+			this.lbl_perpage.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lbl_perpage.ForeColor = System.Drawing.Color.White;
+			this.lbl_perpage.Location = new System.Drawing.Point(188, 423);
+			this.lbl_perpage.Name = "lbl_perpage";
+			this.lbl_perpage.Size = new System.Drawing.Size(67, 17);
+			this.lbl_perpage.TabIndex = 46;
+			this.lbl_perpage.Text = "Per Page";
+			this.lbl_perpage.Visible = false;
+			// 
+			// cmb_page
+			// 
+			this.cmb_page.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.cmb_page.FormattingEnabled = true;
+			this.cmb_page.Items.AddRange(new object[] {
+            "25",
+            "50",
+            "100",
+            "200",
+            "500",
+            "1000"});
+			this.cmb_page.Location = new System.Drawing.Point(84, 419);
+			this.cmb_page.Name = "cmb_page";
+			this.cmb_page.Size = new System.Drawing.Size(84, 21);
+			this.cmb_page.TabIndex = 45;
+			this.cmb_page.Visible = false;
+			// 
+			// txt_pageno
+			// 
+			this.txt_pageno.Enabled = false;
+			this.txt_pageno.Location = new System.Drawing.Point(427, 423);
+			this.txt_pageno.Name = "txt_pageno";
+			this.txt_pageno.Size = new System.Drawing.Size(68, 20);
+			this.txt_pageno.TabIndex = 50;
+			this.txt_pageno.Text = "1";
+			this.txt_pageno.Visible = false;
+			// 
+			// label3
+			// 
+			this.label3.AutoSize = true;
+			this.label3.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.label3.ForeColor = System.Drawing.Color.White;
+			this.label3.Location = new System.Drawing.Point(382, 423);
+			this.label3.Name = "label3";
+			this.label3.Size = new System.Drawing.Size(45, 17);
+			this.label3.TabIndex = 49;
+			this.label3.Text = "Page:";
+			this.label3.Visible = false;
+			// 
+			// button3
+			// 
+			this.button3.BackColor = System.Drawing.Color.LightBlue;
+			this.button3.ForeColor = System.Drawing.Color.Black;
+			this.button3.Image = global::lib_reports.Properties.Resources.next_green1;
+			this.button3.Location = new System.Drawing.Point(514, 415);
+			this.button3.Name = "button3";
+			this.button3.Size = new System.Drawing.Size(79, 34);
+			this.button3.TabIndex = 48;
+			this.button3.Text = "&Next";
+			this.button3.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+			this.button3.UseVisualStyleBackColor = false;
+			this.button3.Visible = false;
+			this.button3.Click += new System.EventHandler(this.button3_Click);
+			// 
+			// button2
+			// 
+			this.button2.BackColor = System.Drawing.Color.LightBlue;
+			this.button2.ForeColor = System.Drawing.Color.Black;
+			this.button2.Image = global::lib_reports.Properties.Resources.previous_green;
+			this.button2.Location = new System.Drawing.Point(296, 415);
+			this.button2.Name = "button2";
+			this.button2.Size = new System.Drawing.Size(79, 34);
+			this.button2.TabIndex = 47;
+			this.button2.Text = "&Previous";
+			this.button2.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+			this.button2.UseVisualStyleBackColor = false;
+			this.button2.Visible = false;
+			this.button2.Click += new System.EventHandler(this.button2_Click);
+			// 
+			// frm_stockregister
+			// 
+			this.AcceptButton = this.btn_tab;
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.BackColor = System.Drawing.Color.Black;
+			this.CancelButton = this.btn_exit;
+			this.ClientSize = new System.Drawing.Size(799, 465);
+			this.Controls.Add(this.txt_pageno);
+			this.Controls.Add(this.label3);
+			this.Controls.Add(this.button3);
+			this.Controls.Add(this.button2);
+			this.Controls.Add(this.lbl_perpage);
+			this.Controls.Add(this.cmb_page);
+			this.Controls.Add(this.btn_tab);
+			this.Controls.Add(this.datagrdview_stockregister);
+			this.Controls.Add(this.gb_single);
+			this.MaximizeBox = false;
+			this.MaximumSize = new System.Drawing.Size(815, 504);
+			this.MinimizeBox = false;
+			this.MinimumSize = new System.Drawing.Size(815, 504);
+			this.Name = "frm_stockregister";
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+			this.Text = "Stock Register";
+			this.Load += new System.EventHandler(this.frm_stockregister_Load);
+			this.gb_single.ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)(this.datagrdview_stockregister)).EndInit();
+			this.ResumeLayout(false);
+			this.PerformLayout();
 
-        #region Windows Form Designer generated code
-
-        /// <summary>
-        /// Required method for Designer support - do not modify
-        /// the contents of this method with the code editor.
-        /// </summary>
-        private void InitializeComponent()
-        {
-            this.SuspendLayout();
-            // 
-            // frm_stockregister
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(800, 450);
-            this.Name = "frm_stockregister";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "Stock Register";
-            this.ResumeLayout(false);
-        }
-
-        #endregion
-    }
+		}
+	}
 }

@@ -58,6 +58,15 @@ namespace lib_reports
 
 		private Button button2;
 
+		// What the print heads and loads; the forms derived from this one (Stock Balance, Balance
+		// (Batch Wise), Aged Report) set their own, and their own Fetch.
+		protected string title = "STOCK SUMMERY", report = "Print\\rep_stocksummery.rpt";
+
+		protected virtual DataTable Fetch(DateTime date, int start, int end)
+		{
+			return MethordLib.Method.PrintMethod.GetStockSummery(date, Config.comp_id, start, end);
+		}
+
 		public frm_stocksummery2()
 		{
 			InitializeComponent();
@@ -185,7 +194,7 @@ namespace lib_reports
 				// DATEONLYSEARCH "0" keeps the picked time of day. Any other value drops it to
 				// midnight, matching the date-only format set on load.
 				DateTime date = ((Config.DATEONLYSEARCH == "0") ? dtp_date.Value : dtp_date.Value.Date);
-				datagrdview_stockregister.DataSource = MethordLib.Method.PrintMethod.GetStockSummery(date, Config.comp_id, start, end);
+				datagrdview_stockregister.DataSource = Fetch(date, start, end);
 			}
 			catch (Exception ex)
 			{
@@ -225,7 +234,7 @@ namespace lib_reports
 					string[] columns = new string[3] { "type", "date1", "date2" };
 					string[] row = new string[3]
 					{
-						"STOCK SUMMERY",
+						title,
 						fromDate.Day + "-" + fromDate.Month + "-" + fromDate.Year + " " + fromDate.Hour + ":" + fromDate.Minute,
 						toDate.Day + "-" + toDate.Month + "-" + toDate.Year + " " + toDate.Hour + ":" + toDate.Minute
 					};
@@ -235,7 +244,7 @@ namespace lib_reports
 					// The rows are fetched again rather than taken from the grid, so the print
 					// reflects the current picker value and page even if Search was not pressed
 					// after changing them.
-					DataTable stockSummery = MethordLib.Method.PrintMethod.GetStockSummery(fromDate, Config.comp_id, start, end);
+					DataTable stockSummery = Fetch(fromDate, start, end);
 					dataSet.Tables.Add(companyTable);
 					dataSet.Tables.Add(headerTable);
 					dataSet.Tables.Add(stockSummery);
@@ -314,7 +323,7 @@ namespace lib_reports
 					stockSummery.WriteXml(stringWriter, XmlWriteMode.WriteSchema, writeHierarchy: true);
 					Config.write_File(stringWriter, "MZ3.xml");
 					ReportDocument reportDocument = new ReportDocument();
-					reportDocument.Load("Print\\rep_stocksummery.rpt");
+					reportDocument.Load(report);
 					reportDocument.Refresh();
 					frm_print.PrintNow(reportDocument);
 					reportDocument.Dispose();
