@@ -330,6 +330,59 @@ namespace Tests
         }
 
         [Fact]
+        public void Stock_statitics_lists_an_items_movements_with_running_balance_and_prints_them()
+        {
+            List<string> rows = null;
+            DateTime start = DateTime.UtcNow.AddSeconds(-2);
+            Use(new frm_Stock_Report(), f =>
+            {
+                Get<ComboBox>(f, "cmb_item").SelectedValue = "SRT-I2";
+                Pick(f, "dtp_from", DateTime.Now.AddDays(-30));
+                Pick(f, "dtp_to", DateTime.Now);
+                Click(f, "btn_Search");
+                rows = Rows(f, "dgv_report", "type", "no", "qty_in", "qty_out", "balance");
+                Click(f, "btn_print");
+            }, true);
+            Assert.Equal(new List<string> { "Opening |  | 5.000 | 0.000 | 5.000", "Purchase | 7 | 10.000 | 0.000 | 15.000", "Sales | 5 | 0.000 | 8.000 | 7.000" }, rows);
+            Assert.Contains("| Sales | 5 | 0.000 | 8.000 | 7.000", Pdf(start, "STOCK STATITICS SR CABLE"));
+        }
+
+        [Fact]
+        public void Reorder_statement_lists_the_item_under_its_level_and_prints_it()
+        {
+            List<string> rows = null;
+            DateTime start = DateTime.UtcNow.AddSeconds(-2);
+            Use(new frm_ReOrder(), f =>
+            {
+                Get<ComboBox>(f, "cmb_group").SelectedValue = "SRT-G";
+                Click(f, "btn_Search");
+                rows = Rows(f, "dgv_report", "item_name", "stock", "Reorder", "shortage");
+                Click(f, "btn_print");
+            }, true);
+            Assert.Equal(new List<string> { "SR CABLE | 7.000 | 10.000 | 3.000" }, rows);   // SR PHONE: 2 on hand, level 1
+            Assert.Contains("SR CABLE | MTR | 7.000 | 10.000 | 3.000", Pdf(start, "REORDER STATEMENT SR ACCESSORIES"));
+        }
+
+        [Fact]
+        public void Serial_number_is_found_with_its_purchase_and_sale()
+        {
+            List<string> sold = null, instock = null;
+            List<string> seen = Use(new frm_SerialNumberSearch(), f =>
+            {
+                Click(f, "btn_Search");   // nothing typed
+                Get<TextBox>(f, "txt_slno").Text = "SN-1002";
+                Click(f, "btn_Search");
+                sold = Rows(f, "dgv_report", "type", "bill_no", "name", "item_name");
+                Get<TextBox>(f, "txt_slno").Text = "SN-1003";
+                Click(f, "btn_Search");
+                instock = Rows(f, "dgv_report", "type", "bill_no", "name");
+            });
+            Assert.Equal(new List<string> { "Enter Serial Number" }, seen);
+            Assert.Equal(new List<string> { "Purchase | 7 | SR DEALER | SR PHONE", "Sales | 5 | SR CUSTOMER | SR PHONE" }, sold);
+            Assert.Equal(new List<string> { "Purchase | 7 | SR DEALER" }, instock);
+        }
+
+        [Fact]
         public void Reports_with_nothing_found_say_so_instead_of_printing()
         {
             List<string> seen = Use(new frm_stocksummery2(), f =>
