@@ -1,12 +1,13 @@
-using System.Windows.Forms;
-
 namespace lib_reports.V2
 {
-    public partial class Purchase_Tax_Pie_Chart : Form
+    // The chart screen of sales_chart_amount_wise, for Purchase by Tax.
+    public class Purchase_Tax_Pie_Chart : sales_chart_amount_wise
     {
         public Purchase_Tax_Pie_Chart()
         {
-            InitializeComponent();
+            side = "Purchase";
+            by = "Tax";
+            Text = "Purchase Tax Pie Chart";
         }
     }
 }

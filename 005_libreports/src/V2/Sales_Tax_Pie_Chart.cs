@@ -1,12 +1,13 @@
-using System.Windows.Forms;
-
 namespace lib_reports.V2
 {
-    public partial class Sales_Tax_Pie_Chart : Form
+    // The chart screen of sales_chart_amount_wise, for Sales by Tax.
+    public class Sales_Tax_Pie_Chart : sales_chart_amount_wise
     {
         public Sales_Tax_Pie_Chart()
         {
-            InitializeComponent();
+            side = "Sales";
+            by = "Tax";
+            Text = "Sales Tax Pie Chart";
         }
     }
 }

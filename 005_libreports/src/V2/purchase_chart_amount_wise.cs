@@ -1,12 +1,13 @@
-using System.Windows.Forms;
-
 namespace lib_reports.V2
 {
-    public partial class purchase_chart_amount_wise : Form
+    // The chart screen of sales_chart_amount_wise, for Purchase by Amount.
+    public class purchase_chart_amount_wise : sales_chart_amount_wise
     {
         public purchase_chart_amount_wise()
         {
-            InitializeComponent();
+            side = "Purchase";
+            by = "Amount";
+            Text = "Purchase Chart (Amount Wise)";
         }
     }
 }
