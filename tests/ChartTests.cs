@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using lib_reports.V2;
 using Xunit;
@@ -33,12 +32,6 @@ namespace Tests
                 " ('CHT-Q1','CHT','CHT-P1','CHT-A',10,8,5,'Active'), ('CHT-Q2','CHT','CHT-P1','CHT-B',5,80,18,'Active'), ('CHT-Q3','CHT','CHT-P2','CHT-B',1,80,18,'Active');");
         }
 
-        // A control of the chart screen that the six chart classes share.
-        static T Base<T>(Form f, string name)
-        {
-            return (T)typeof(sales_chart_amount_wise).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-        }
-
         // The chart's points ("x=y;...") and the messages seen, after a search between the dates.
         static string Show(Form chart, DateTime from, DateTime to, List<string> seen)
         {
@@ -47,10 +40,10 @@ namespace Tests
             GenConfig.Config.DATEONLYSEARCH = "1";
             seen.AddRange(StartTests.Play(chart, f =>
             {
-                Base<DateTimePicker>(f, "dtp_fromdate").Value = from;
-                Base<DateTimePicker>(f, "dtp_todate").Value = to;
-                Base<Button>(f, "button1").PerformClick();
-                GraphPane pane = Base<ZedGraphControl>(f, "chart1").GraphPane;
+                Field<DateTimePicker>(f, "dtp_fromdate").Value = from;
+                Field<DateTimePicker>(f, "dtp_todate").Value = to;
+                Field<Button>(f, "button1").PerformClick();
+                GraphPane pane = Field<ZedGraphControl>(f, "chart1").GraphPane;
                 points = string.Join(";", pane.CurveList.SelectMany(c => c is PieItem
                     ? new[] { c.Label.Text + "=" + ((PieItem)c).Value.ToString("0.00") }
                     : Enumerable.Range(0, c.Points.Count).Select(i => pane.XAxis.Scale.TextLabels[i] + "=" + c.Points[i].Y.ToString("0.00"))));

@@ -46,12 +46,21 @@ namespace Tests
     {
         internal static T Field<T>(object o, string name)
         {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+            // A form derived from another finds the base form's controls too.
+            for (Type t = o.GetType(); ; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (f != null || t.BaseType == null) return (T)f.GetValue(o);
+            }
         }
 
         internal static object Call(object o, string method, params object[] args)
         {
-            return o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+            for (Type t = o.GetType(); ; t = t.BaseType)
+            {
+                MethodInfo m = t.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (m != null || t.BaseType == null) return m.Invoke(o, args);
+            }
         }
             // Opens a bill form (New Sales, New Order) on an STA thread and plays the user once it is
         // up. Message boxes are closed and their texts returned; a "line printing?" question is
