@@ -83,26 +83,20 @@ namespace Tests
             });
         }
 
-        // A control of the form by its name (the derived stock forms hold theirs in frm_stocksummery2).
-        static T Get<T>(Form f, string name) where T : Control
-        {
-            return (T)f.Controls.Find(name, true)[0];
-        }
-
         static void Pick(Form f, string picker, DateTime value)
         {
-            Get<DateTimePicker>(f, picker).Value = value;
+            Field<DateTimePicker>(f, picker).Value = value;
         }
 
         static void Click(Form f, string button)
         {
-            Get<Button>(f, button).PerformClick();
+            Field<Button>(f, button).PerformClick();
         }
 
         // The grid's rows as "column value | ..." lines over the given DataPropertyNames.
         static List<string> Rows(Form f, string grid, params string[] props)
         {
-            DataGridView g = Get<DataGridView>(f, grid);
+            DataGridView g = Field<DataGridView>(f, grid);
             List<string> rows = new List<string>();
             foreach (DataGridViewRow r in g.Rows)
             {
@@ -336,7 +330,7 @@ namespace Tests
             DateTime start = DateTime.UtcNow.AddSeconds(-2);
             Use(new frm_Stock_Report(), f =>
             {
-                Get<ComboBox>(f, "cmb_item").SelectedValue = "SRT-I2";
+                Field<ComboBox>(f, "cmb_item").SelectedValue = "SRT-I2";
                 Pick(f, "dtp_from", DateTime.Now.AddDays(-30));
                 Pick(f, "dtp_to", DateTime.Now);
                 Click(f, "btn_Search");
@@ -354,7 +348,7 @@ namespace Tests
             DateTime start = DateTime.UtcNow.AddSeconds(-2);
             Use(new frm_ReOrder(), f =>
             {
-                Get<ComboBox>(f, "cmb_group").SelectedValue = "SRT-G";
+                Field<ComboBox>(f, "cmb_group").SelectedValue = "SRT-G";
                 Click(f, "btn_Search");
                 rows = Rows(f, "dgv_report", "item_name", "stock", "Reorder", "shortage");
                 Click(f, "btn_print");
@@ -370,10 +364,10 @@ namespace Tests
             List<string> seen = Use(new frm_SerialNumberSearch(), f =>
             {
                 Click(f, "btn_Search");   // nothing typed
-                Get<TextBox>(f, "txt_slno").Text = "SN-1002";
+                Field<TextBox>(f, "txt_slno").Text = "SN-1002";
                 Click(f, "btn_Search");
                 sold = Rows(f, "dgv_report", "type", "bill_no", "name", "item_name");
-                Get<TextBox>(f, "txt_slno").Text = "SN-1003";
+                Field<TextBox>(f, "txt_slno").Text = "SN-1003";
                 Click(f, "btn_Search");
                 instock = Rows(f, "dgv_report", "type", "bill_no", "name");
             });
