@@ -215,7 +215,7 @@ namespace MethordLib.Method
         {
             SqlConnection conCommon = DataLib.Method.StartConnection();
 
-            SqlCommand cmd = new SqlCommand("sp_select_purchaseinfo_billsearch_date", conCommon);
+            SqlCommand cmd = new SqlCommand("sp_select_serviceinfo_billsearch_date", conCommon);
             SqlDataAdapter da = new SqlDataAdapter();
             DataTable dt = new DataTable();
             try

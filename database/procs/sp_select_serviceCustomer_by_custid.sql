@@ -1,0 +1,10 @@
+-- ServiceCustomerMethod.SelectCustomer(company, id): one service customer.
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE sp_select_serviceCustomer_by_custid(IN company_id VARCHAR(64), IN cust_id VARCHAR(64))
+BEGIN
+  SELECT c.cust_id, c.company_id, c.cust_type, c.cust_name, c.cust_address, c.cust_phone1, c.cust_phone2, c.cust_gstno,
+         c.cust_location, c.cust_regno, c.cust_status, c.cust_remark1, c.cust_remark2, c.cust_remark3, c.cust_remark4
+  FROM service_customer c WHERE c.company_id = company_id AND c.cust_id = cust_id
+  ORDER BY c.cust_name;
+END$$
+DELIMITER ;

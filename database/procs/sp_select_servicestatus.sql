@@ -1,0 +1,9 @@
+-- StatusMethod.SelectServiceStatus: the company's service statuss with one status.
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE sp_select_servicestatus(IN company_id VARCHAR(64), IN status_status VARCHAR(20))
+BEGIN
+  SELECT s.status_id, s.company_id, s.status_name, s.status_description1, s.status_description2, s.status_description3, s.status_status
+  FROM service_status s WHERE s.company_id = company_id AND s.status_status = status_status
+  ORDER BY s.status_name;
+END$$
+DELIMITER ;
