@@ -6,7 +6,6 @@ using lib_accounts;
 using Xunit;
 
 using static Tests.Db;
-using static Tests.Ui;
 
 namespace Tests
 {
@@ -26,7 +25,7 @@ namespace Tests
         {
             GenConfig.Config.comp_id = Comp;
             GenConfig.Config.MULTIWINDOW = "0";
-            return DriveBill(act);
+            return Ui.DriveBill(act);
         }
 
         // A cash account of the company added straight into the table (for the entry screens).
@@ -37,6 +36,27 @@ namespace Tests
             return id;
         }
 
+        // Ui.Field / Ui.Call for a form whose screen is its base class's (frm_Expence, frm_DealerSettlement).
+        static T Field<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                System.Reflection.FieldInfo fi = t.GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
+                if (fi != null) return (T)fi.GetValue(o);
+            }
+            throw new MissingFieldException(name);
+        }
+
+        static object Call(object o, string method, params object[] args)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                System.Reflection.MethodInfo m = t.GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly);
+                if (m != null) return m.Invoke(o, args);
+            }
+            throw new MissingMethodException(method);
+        }
+
         static List<string> Offered(ComboBox c)
         {
             List<string> names = new List<string>();
@@ -45,7 +65,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Account_added_edited_and_deleted_in_user_accounts_is_listed_while_active()
+        public void Account_added_edited_and_deleted_in_user_accounts_is_offered_by_income_while_active()
         {
             string name = "BANK " + GenConfig.Config.genID();
             List<string> boxes = Drive<Frm_UserAccounts>(f =>
@@ -62,6 +82,7 @@ namespace Tests
             Assert.Equal("Active", acc.Rows[0]["status"]);
             string id = acc.Rows[0]["user_ac_id"].ToString();
 
+            Drive<frm_Income>(f => Assert.Contains(name, Offered(Field<ComboBox>(f, "cmb_account"))));
 
             boxes = Drive<Frm_UserAccounts>(f =>
             {
@@ -80,6 +101,7 @@ namespace Tests
             acc = Query("SELECT acc_name, status FROM user_accounts WHERE user_ac_id='" + id + "'");
             Assert.Equal(name + " X", acc.Rows[0]["acc_name"]);
             Assert.Equal("Delete", acc.Rows[0]["status"]);
+            Drive<frm_Income>(f => Assert.DoesNotContain(name + " X", Offered(Field<ComboBox>(f, "cmb_account"))));
         }
 
         [Fact]
@@ -89,6 +111,97 @@ namespace Tests
             List<string> boxes = Drive<Frm_UserAccounts>(f => Field<Button>(f, "btn_save").PerformClick());
             Assert.Equal(new List<string> { "Enter Account Name" }, boxes);
             Assert.Equal(before, Query("SELECT user_ac_id FROM user_accounts WHERE company_id='ACT'").Rows.Count);
+        }
+
+        // Picks the head and the account by id, types amount and remark, clicks Save.
+        static void Voucher(frm_Income f, string head, string account, string amount, string remark)
+        {
+            Field<Button>(f, "btn_new").PerformClick();
+            Field<ComboBox>(f, "cmb_head").SelectedValue = head;
+            if (account != null) Field<ComboBox>(f, "cmb_account").SelectedValue = account;
+            Field<TextBox>(f, "txt_amount").Text = amount;
+            Field<TextBox>(f, "txt_remark").Text = remark;
+            Field<Button>(f, "btn_save").PerformClick();
+        }
+
+        static void Pick(Form f, string grid, string idColumn, string id)
+        {
+            DataGridView g = Field<DataGridView>(f, grid);
+            foreach (DataGridViewRow r in g.Rows)
+                if (id.Equals(r.Cells[idColumn].Value.ToString())) { Call(f, grid + "_CellClick", g, new DataGridViewCellEventArgs(0, r.Index)); return; }
+            throw new Exception(id + " is not listed");
+        }
+
+        [Fact]
+        public void Income_saved_is_listed_with_the_days_sum_posted_edited_and_canceled()
+        {
+            string cash = Account("1", "TILL " + GenConfig.Config.genID());
+            string head = Account("3", "COMMISSION " + GenConfig.Config.genID());
+            decimal before = (decimal)Scalar("SELECT IFNULL(SUM(amount),0) FROM income WHERE company_id='ACT' AND `type`='Income' AND status='Active' AND DATE(`date`)=CURDATE()");
+            string first = null;
+            List<string> boxes = Drive<frm_Income>(f =>
+            {
+                Voucher(f, head, cash, "100", "first");
+                Voucher(f, head, "1", "50.50", "second");
+                DataGridView g = Field<DataGridView>(f, "datagrdview_income");
+                Assert.Equal((before + 150.50m).ToString("0.00"), Field<Label>(f, "lbl_total").Text);
+                first = Query("SELECT income_id FROM income WHERE accCash='" + cash + "'").Rows[0][0].ToString();
+                Pick(f, "datagrdview_income", "col_id", first);
+                Assert.Equal("first", Field<TextBox>(f, "txt_remark").Text);
+                Field<TextBox>(f, "txt_amount").Text = "120";
+                Field<Button>(f, "btn_save").PerformClick();
+                Assert.Equal((before + 170.50m).ToString("0.00"), Field<Label>(f, "lbl_total").Text);
+                Pick(f, "datagrdview_income", "col_id", first);
+                Field<Button>(f, "btn_cancel").PerformClick();
+                Assert.Equal((before + 50.50m).ToString("0.00"), Field<Label>(f, "lbl_total").Text);
+                foreach (DataGridViewRow r in g.Rows) Assert.NotEqual(first, r.Cells["col_id"].Value.ToString());
+            });
+            Assert.Equal(new List<string> { "Income Saved Successfully", "Income Saved Successfully", "Income Saved Successfully" }, boxes);
+            DataTable l = Query("SELECT DR, CR, amount, status FROM ledger WHERE ref='" + first + "'");
+            Assert.Equal(1, l.Rows.Count);
+            Assert.Equal(cash, l.Rows[0]["DR"]);   // a receipt: the cash account debited, the head credited
+            Assert.Equal(head, l.Rows[0]["CR"]);
+            Assert.Equal(120m, l.Rows[0]["amount"]);
+            Assert.Equal("Cancel", l.Rows[0]["status"]);
+            Assert.Equal("Cancel", Scalar("SELECT status FROM income WHERE income_id='" + first + "'"));
+        }
+
+        [Fact]
+        public void Expense_saved_is_listed_with_the_days_sum_and_posted_from_the_account_to_the_head()
+        {
+            string bank = Account("2", "BANK " + GenConfig.Config.genID());
+            string head = Account("4", "RENT " + GenConfig.Config.genID());
+            List<string> boxes = Drive<frm_Expence>(f =>
+            {
+                Assert.Contains("Expense", Offered(Field<ComboBox>(f, "cmb_head")));
+                Assert.DoesNotContain("Income", Offered(Field<ComboBox>(f, "cmb_head")));
+                decimal before = decimal.Parse(Field<Label>(f, "lbl_total").Text);
+                Voucher(f, head, bank, "75", "march rent");
+                Assert.Equal((before + 75).ToString("0.00"), Field<Label>(f, "lbl_total").Text);
+                bool listed = false;
+                foreach (DataGridViewRow r in Field<DataGridView>(f, "datagrdview_income").Rows)
+                    if ("march rent".Equals(r.Cells["col_remark"].Value)) listed = true;
+                Assert.True(listed);
+            });
+            Assert.Equal(new List<string> { "Expense Saved Successfully" }, boxes);
+            DataTable l = Query("SELECT l.DR, l.CR, l.amount FROM ledger l JOIN income i ON i.income_id = l.ref WHERE i.accInEx='" + head + "' AND i.`type`='Expense'");
+            Assert.Equal(1, l.Rows.Count);
+            Assert.Equal(head, l.Rows[0]["DR"]);
+            Assert.Equal(bank, l.Rows[0]["CR"]);
+            Assert.Equal(75m, l.Rows[0]["amount"]);
+        }
+
+        [Fact]
+        public void Voucher_without_account_or_amount_is_refused()
+        {
+            string head = Account("3", "FEES " + GenConfig.Config.genID());
+            List<string> boxes = Drive<frm_Income>(f =>
+            {
+                Voucher(f, head, null, "10", "no account");
+                Voucher(f, head, "1", "", "no amount");
+            });
+            Assert.Equal(new List<string> { "Select Account", "Enter Amount" }, boxes);
+            Assert.Equal(0, Query("SELECT income_id FROM income WHERE accInEx='" + head + "'").Rows.Count);
         }
     }
 }

@@ -1,12 +1,15 @@
-using System.Windows.Forms;
-
 namespace lib_accounts
 {
-    public partial class frm_Expence : Form
+    /// <summary>
+    /// Expense (payment) vouchers: frm_Income's screen with the type "Expense" (its heads, its
+    /// list, and the ledger posted the other way round: the head debited, the account credited).
+    /// </summary>
+    public partial class frm_Expence : frm_Income
     {
         public frm_Expence()
         {
-            InitializeComponent();
+            type_ = "Expense";
+            Text = "Expense (Payment)";
         }
     }
 }
