@@ -203,5 +203,41 @@ namespace Tests
             Assert.Equal(new List<string> { "Select Account", "Enter Amount" }, boxes);
             Assert.Equal(0, Query("SELECT income_id FROM income WHERE accInEx='" + head + "'").Rows.Count);
         }
+
+        [Fact]
+        public void Transfer_is_posted_on_both_accounts_listed_and_shown()
+        {
+            string from = Account("1", "TILL " + GenConfig.Config.genID());
+            string to = Account("2", "BANK " + GenConfig.Config.genID());
+            List<string> boxes = Drive<frm_Transfer>(f =>
+            {
+                Field<ComboBox>(f, "cmb_from").SelectedValue = from;
+                Field<ComboBox>(f, "cmb_to").SelectedValue = to;
+                Field<TextBox>(f, "txt_amount").Text = "250";
+                Field<TextBox>(f, "txt_remark").Text = "deposit";
+                Field<Button>(f, "btn_save").PerformClick();
+                string id = Query("SELECT ledger_id FROM ledger WHERE CR='" + from + "'").Rows[0][0].ToString();
+                Pick(f, "datagrdview_transfer", "col_id", id);
+                Assert.Equal(to, Field<ComboBox>(f, "cmb_to").SelectedValue);
+                Assert.Equal(from, Field<ComboBox>(f, "cmb_from").SelectedValue);
+                Assert.Equal("deposit", Field<TextBox>(f, "txt_remark").Text);
+            });
+            Assert.Equal(new List<string> { "Transfer Saved Successfully" }, boxes);
+            // the "from" account's balance goes down and the "to" account's up by the amount
+            Assert.Equal(-250m, Scalar("SELECT SUM(IF(DR='" + from + "', amount, -amount)) FROM ledger WHERE status='Active' AND (DR='" + from + "' OR CR='" + from + "')"));
+            Assert.Equal(250m, Scalar("SELECT SUM(IF(DR='" + to + "', amount, -amount)) FROM ledger WHERE status='Active' AND (DR='" + to + "' OR CR='" + to + "')"));
+
+            boxes = Drive<frm_Transfer>(f =>
+            {
+                Field<ComboBox>(f, "cmb_from").SelectedValue = from;
+                Field<TextBox>(f, "txt_amount").Text = "10";
+                Field<Button>(f, "btn_save").PerformClick();
+                Field<ComboBox>(f, "cmb_to").SelectedValue = to;
+                Field<TextBox>(f, "txt_amount").Text = "";
+                Field<Button>(f, "btn_save").PerformClick();
+            });
+            Assert.Equal(new List<string> { "Select Account", "Enter Amount" }, boxes);
+            Assert.Equal(1, Query("SELECT ledger_id FROM ledger WHERE CR='" + from + "'").Rows.Count);
+        }
     }
 }
