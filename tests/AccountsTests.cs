@@ -239,5 +239,149 @@ namespace Tests
             Assert.Equal(new List<string> { "Select Account", "Enter Amount" }, boxes);
             Assert.Equal(1, Query("SELECT ledger_id FROM ledger WHERE CR='" + from + "'").Rows.Count);
         }
+
+        // What lib_reports.frm_Due shows as the side's total due by today.
+        static decimal Due(string side)
+        {
+            using (lib_reports.frm_Due f = new lib_reports.frm_Due())
+            {
+                typeof(lib_reports.frm_Due).GetField("type_", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(f, side);
+                Call(f, "frm_Due_Load", f, EventArgs.Empty);
+                return decimal.Parse(Field<Label>(f, "lbl_total").Text);
+            }
+        }
+
+        // The main window's count of the side's bills due by today (p1 / r1).
+        static int DueCount(string side)
+        {
+            Welvetro.frm_main.Oldvalues();
+            return Convert.ToInt32(Welvetro.frm_main.dval.Rows[side == "Payable" ? 0 : 1]["PZero"]);
+        }
+
+        static List<string> Settle<F>(string party, string account, string amount) where F : frm_CustomerSettlement, new()
+        {
+            return Drive<F>(f =>
+            {
+                if (party != null) Field<ComboBox>(f, "cmb_party").SelectedValue = party;
+                if (account != null) Field<ComboBox>(f, "cmb_account").SelectedValue = account;
+                Field<TextBox>(f, "txt_amount").Text = amount;
+                Field<Button>(f, "btn_save").PerformClick();
+            });
+        }
+
+        static string Party(string type)
+        {
+            string id = GenConfig.Config.genID();
+            Sql("INSERT INTO customer_dealer (cust_dlr_id, company_id, cust_name, cust_type, status, days, `limit`) VALUES ('" + id + "','" + Comp + "','" + type.ToUpper() + " " + id + "','" + type + "','Active','0',0)");
+            return id;
+        }
+
+        static string Balance<F>(string party) where F : frm_CustomerSettlement, new()
+        {
+            string balance = null;
+            Drive<F>(f => { Field<ComboBox>(f, "cmb_party").SelectedValue = party; balance = Field<TextBox>(f, "txt_balance").Text; });
+            return balance;
+        }
+
+        [Fact]
+        public void Customer_who_owes_for_a_sales_bill_settles_it_and_his_pending_receipt_goes_down()
+        {
+            Sql("DELETE FROM book WHERE company_id='ACT'; DELETE FROM sales_group WHERE company_id='ACT';" +
+                "INSERT INTO book (book_id, company_id, book_title, status, date_of_creation) VALUES ('ACT-B','ACT','Book A','Active',NOW());" +
+                "INSERT INTO sales_group (sg_id, company_id, group_name, status, `text`) VALUES ('ACT-G','ACT','General','Active','TAX INVOICE');" +
+                "INSERT IGNORE INTO tax_group (tax_grp_id, company_id, taxname, tax_percentage, status, cess) VALUES ('ACT-T5','ACT','GST 5',5,'Active',0);" +
+                "INSERT IGNORE INTO items (item_id, company_id, item_name, tax_grp_id, tax_percentage, status, barCode, MRP, opening_stock) VALUES ('ACT-I1','ACT','LEDGER BOOK','ACT-T5',5,'Active','ACT1',120,100);");
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "accounts-tests");
+            System.IO.Directory.CreateDirectory(dir);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "FontSize.dll"), "10");
+            Environment.CurrentDirectory = dir;
+            GenConfig.Config.username = "tester";
+            GenConfig.Config.user_id = "1";
+            GenConfig.Config.TEXTFONTSIZE = "10";
+            GenConfig.Config.ZEROAMOUNT = "0";
+            GenConfig.Config.DUPLICATE = "1";
+            GenConfig.Config.NEXTTOLINE = "1";
+            GenConfig.Config.PAYMENT = "1";
+            GenConfig.Config.ROUNDOFF = "0";
+            GenConfig.Config.AUTOPRINT = "1";
+            GenConfig.Config.LinePrinter = "0";
+            string customer = Party("Customer");
+            // a credit bill of 100 + 5 % for him in New Sales, nothing paid with it
+            Assert.Empty(Drive<lib_sales.frm_Sales>(f =>
+            {
+                Field<CheckBox>(f, "cb_dealer").Checked = false;
+                typeof(lib_sales.frm_Sales).GetMethod("load_dealer_info", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new[] { typeof(string) }, null).Invoke(f, new object[] { customer });
+                Ui.Sell(f, "ACT1", "1", "100");
+                Field<CheckBox>(f, "cb_paymentDone").Checked = false;
+                System.Windows.Forms.Timer skip = new System.Windows.Forms.Timer { Interval = 100 };
+                skip.Tick += (s, e) =>
+                {
+                    foreach (Form x in Application.OpenForms)
+                        if (x is lib_sales.frm_SettlementWithSale) { skip.Stop(); Field<Button>(x, "btn_exit").PerformClick(); break; }
+                };
+                skip.Start();
+                Field<Button>(f, "btn_save").PerformClick();
+            }));
+            string bill = Query("SELECT sales_info_id FROM sales_info WHERE cust_dlr_id='" + customer + "'").Rows[0][0].ToString();
+            Assert.Equal("105.00", Balance<frm_CustomerSettlement>(customer));
+            decimal due = Due("Receivable");
+            int count = DueCount("Receivable");
+
+            Assert.Equal(new List<string> { "Settlement Saved Successfully" }, Settle<frm_CustomerSettlement>(customer, "1", "40"));
+            Assert.Equal("65.00", Balance<frm_CustomerSettlement>(customer));
+            Assert.Equal(due - 40, Due("Receivable"));
+            Assert.Equal(count, DueCount("Receivable"));     // the bill is still open
+
+            Assert.Equal(new List<string> { "Settlement Saved Successfully" }, Settle<frm_CustomerSettlement>(customer, "1", "65"));
+            Assert.Equal(due - 105, Due("Receivable"));
+            Assert.Equal(count - 1, DueCount("Receivable"));
+            // both payments posted: the cash account debited, the customer credited, against the bill
+            DataTable l = Query("SELECT DR, amount, ref FROM ledger WHERE CR='" + customer + "' AND status='Active' ORDER BY amount");
+            Assert.Equal(2, l.Rows.Count);
+            Assert.Equal("1", l.Rows[0]["DR"]);
+            Assert.Equal(40m, l.Rows[0]["amount"]);
+            Assert.Equal(bill, l.Rows[1]["ref"]);
+            Assert.Equal(105m, Scalar("SELECT SUM(paid_amount) FROM sales_payment WHERE sales_info_id='" + bill + "'"));
+        }
+
+        [Fact]
+        public void Dealer_owed_for_a_purchase_is_settled_and_the_pending_payment_goes_down()
+        {
+            string dealer = Party("Dealer");
+            MethordLib.Data.PurchaseInfoData p = new MethordLib.Data.PurchaseInfoData
+            {
+                pur_info_id = GenConfig.Config.genID(), company_id = Comp, dealer_id = dealer, Name = "DEALER", Phone = "", Address = "", TIN = "", CST = "",
+                purchaseGroup = "1", book_no = "ACT-PB", date = DateTime.Now, amt_tot = "300", discount = "0", roundoff = "0", remark = "", invno = "INV-1",
+                due = DateTime.Now, exp_amt = "0"
+            };
+            MethordLib.Method.PurchaseInfoMethod.Insert(p, "0");
+            Assert.Equal("300.00", Balance<frm_DealerSettlement>(dealer));
+            decimal due = Due("Payable");
+            int count = DueCount("Payable");
+
+            Assert.Equal(new List<string> { "Settlement Saved Successfully" }, Settle<frm_DealerSettlement>(dealer, "1", "120"));
+            Assert.Equal("180.00", Balance<frm_DealerSettlement>(dealer));
+            Assert.Equal(due - 120, Due("Payable"));
+            Assert.Equal(count, DueCount("Payable"));
+
+            Assert.Equal(new List<string> { "Settlement Saved Successfully" }, Settle<frm_DealerSettlement>(dealer, "1", "180"));
+            Assert.Equal("0.00", Balance<frm_DealerSettlement>(dealer));
+            Assert.Equal(due - 300, Due("Payable"));
+            Assert.Equal(count - 1, DueCount("Payable"));
+            DataTable l = Query("SELECT CR, ref FROM ledger WHERE DR='" + dealer + "' AND status='Active'");
+            Assert.Equal(2, l.Rows.Count);
+            Assert.Equal("1", l.Rows[0]["CR"]);          // paid from the cash account, against the purchase
+            Assert.Equal(p.pur_info_id, l.Rows[0]["ref"]);
+        }
+
+        [Fact]
+        public void Settlement_without_party_account_or_amount_is_refused()
+        {
+            string customer = Party("Customer");
+            Assert.Equal(new List<string> { "Select Customer" }, Settle<frm_CustomerSettlement>(null, "1", "10"));
+            Assert.Equal(new List<string> { "Select Account" }, Settle<frm_CustomerSettlement>(customer, null, "10"));
+            Assert.Equal(new List<string> { "Enter Amount" }, Settle<frm_CustomerSettlement>(customer, "1", ""));
+            Assert.Equal(0, Query("SELECT ledger_id FROM ledger WHERE CR='" + customer + "'").Rows.Count);
+        }
     }
 }
