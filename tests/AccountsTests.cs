@@ -6,6 +6,7 @@ using lib_accounts;
 using Xunit;
 
 using static Tests.Db;
+using static Tests.Ui;
 
 namespace Tests
 {
@@ -25,7 +26,7 @@ namespace Tests
         {
             GenConfig.Config.comp_id = Comp;
             GenConfig.Config.MULTIWINDOW = "0";
-            return Ui.DriveBill(act);
+            return DriveBill(act);
         }
 
         // A cash account of the company added straight into the table (for the entry screens).
@@ -34,27 +35,6 @@ namespace Tests
             string id = GenConfig.Config.genID();
             Sql("INSERT INTO user_accounts (user_ac_id, company_id, am_id, acc_name, acc_desc, `date`, status) VALUES ('" + id + "','" + Comp + "','" + am_id + "','" + name + "','',NOW(),'Active')");
             return id;
-        }
-
-        // Ui.Field / Ui.Call for a form whose screen is its base class's (frm_Expence, frm_DealerSettlement).
-        static T Field<T>(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                System.Reflection.FieldInfo fi = t.GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
-                if (fi != null) return (T)fi.GetValue(o);
-            }
-            throw new MissingFieldException(name);
-        }
-
-        static object Call(object o, string method, params object[] args)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                System.Reflection.MethodInfo m = t.GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly);
-                if (m != null) return m.Invoke(o, args);
-            }
-            throw new MissingMethodException(method);
         }
 
         static List<string> Offered(ComboBox c)
@@ -311,7 +291,7 @@ namespace Tests
             {
                 Field<CheckBox>(f, "cb_dealer").Checked = false;
                 typeof(lib_sales.frm_Sales).GetMethod("load_dealer_info", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new[] { typeof(string) }, null).Invoke(f, new object[] { customer });
-                Ui.Sell(f, "ACT1", "1", "100");
+                Sell(f, "ACT1", "1", "100");
                 Field<CheckBox>(f, "cb_paymentDone").Checked = false;
                 System.Windows.Forms.Timer skip = new System.Windows.Forms.Timer { Interval = 100 };
                 skip.Tick += (s, e) =>
