@@ -286,12 +286,12 @@ namespace Tests
             GenConfig.Config.AUTOPRINT = "1";
             GenConfig.Config.LinePrinter = "0";
             string customer = Party("Customer");
-            // a credit bill of 100 + 5 % for him in New Sales, nothing paid with it
+            // a credit bill of 104 + 5 % = 109.20, rounded off to 109.00, for him in New Sales, nothing paid with it
             Assert.Empty(Drive<lib_sales.frm_Sales>(f =>
             {
                 Field<CheckBox>(f, "cb_dealer").Checked = false;
                 typeof(lib_sales.frm_Sales).GetMethod("load_dealer_info", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new[] { typeof(string) }, null).Invoke(f, new object[] { customer });
-                Sell(f, "ACT1", "1", "100");
+                Sell(f, "ACT1", "1", "104");
                 Field<CheckBox>(f, "cb_paymentDone").Checked = false;
                 System.Windows.Forms.Timer skip = new System.Windows.Forms.Timer { Interval = 100 };
                 skip.Tick += (s, e) =>
@@ -303,25 +303,25 @@ namespace Tests
                 Field<Button>(f, "btn_save").PerformClick();
             }));
             string bill = Query("SELECT sales_info_id FROM sales_info WHERE cust_dlr_id='" + customer + "'").Rows[0][0].ToString();
-            Assert.Equal("105.00", Balance<frm_CustomerSettlement>(customer));
+            Assert.Equal("109.00", Balance<frm_CustomerSettlement>(customer));
             decimal due = Due("Receivable");
             int count = DueCount("Receivable");
 
             Assert.Equal(new List<string> { "Settlement Saved Successfully" }, Settle<frm_CustomerSettlement>(customer, "1", "40"));
-            Assert.Equal("65.00", Balance<frm_CustomerSettlement>(customer));
+            Assert.Equal("69.00", Balance<frm_CustomerSettlement>(customer));
             Assert.Equal(due - 40, Due("Receivable"));
             Assert.Equal(count, DueCount("Receivable"));     // the bill is still open
 
-            Assert.Equal(new List<string> { "Settlement Saved Successfully" }, Settle<frm_CustomerSettlement>(customer, "1", "65"));
-            Assert.Equal(due - 105, Due("Receivable"));
-            Assert.Equal(count - 1, DueCount("Receivable"));
+            Assert.Equal(new List<string> { "Settlement Saved Successfully" }, Settle<frm_CustomerSettlement>(customer, "1", "69"));
+            Assert.Equal(due - 109, Due("Receivable"));
+            Assert.Equal(count - 1, DueCount("Receivable"));   // paid in full: the rounded-off total
             // both payments posted: the cash account debited, the customer credited, against the bill
             DataTable l = Query("SELECT DR, amount, ref FROM ledger WHERE CR='" + customer + "' AND status='Active' ORDER BY amount");
             Assert.Equal(2, l.Rows.Count);
             Assert.Equal("1", l.Rows[0]["DR"]);
             Assert.Equal(40m, l.Rows[0]["amount"]);
             Assert.Equal(bill, l.Rows[1]["ref"]);
-            Assert.Equal(105m, Scalar("SELECT SUM(paid_amount) FROM sales_payment WHERE sales_info_id='" + bill + "'"));
+            Assert.Equal(109m, Scalar("SELECT SUM(paid_amount) FROM sales_payment WHERE sales_info_id='" + bill + "'"));
         }
 
         [Fact]
