@@ -17,11 +17,6 @@ namespace Tests
     {
         const string Comp = "ACT";
 
-        static AccountsTests()
-        {
-            GenConfig.Config.comp_id = Comp;
-        }
-
         static List<string> Drive<F>(Action<F> act) where F : Form, new()
         {
             GenConfig.Config.comp_id = Comp;
@@ -29,7 +24,7 @@ namespace Tests
             return DriveBill(act);
         }
 
-        // A cash account of the company added straight into the table (for the entry screens).
+        // An account of the company under group am_id, added straight into the table (for the entry screens).
         static string Account(string am_id, string name)
         {
             string id = GenConfig.Config.genID();
@@ -223,6 +218,7 @@ namespace Tests
         // What lib_reports.frm_Due shows as the side's total due by today.
         static decimal Due(string side)
         {
+            GenConfig.Config.comp_id = Comp;
             using (lib_reports.frm_Due f = new lib_reports.frm_Due())
             {
                 typeof(lib_reports.frm_Due).GetField("type_", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(f, side);
@@ -234,6 +230,7 @@ namespace Tests
         // The main window's count of the side's bills due by today (p1 / r1).
         static int DueCount(string side)
         {
+            GenConfig.Config.comp_id = Comp;
             Welvetro.frm_main.Oldvalues();
             return Convert.ToInt32(Welvetro.frm_main.dval.Rows[side == "Payable" ? 0 : 1]["PZero"]);
         }
