@@ -44,14 +44,20 @@ namespace Tests
 
     static class Ui
     {
+        // A form derived from another (Estimate from New Order) reaches the fields and handlers of
+        // the form it derives from too.
         internal static T Field<T>(object o, string name)
         {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+            Type t = o.GetType();
+            while (t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance) == null) t = t.BaseType;
+            return (T)t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
         }
 
         internal static object Call(object o, string method, params object[] args)
         {
-            return o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+            Type t = o.GetType();
+            while (t.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance) == null) t = t.BaseType;
+            return t.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
         }
             // Opens a bill form (New Sales, New Order) on an STA thread and plays the user once it is
         // up. Message boxes are closed and their texts returned; a "line printing?" question is

@@ -235,7 +235,8 @@ namespace lib_reports
                     dtp_date.Value = DateTime.Parse(dr.Rows[0]["date"].ToString());
                     txt_estimatebill2.Text = txt_estimatebill.Text;
                     txt_estimateno2.Text = cmb_estimateno.Text;
-                    string sales_info_id = dr.Rows[0]["Estimate_info_id"].ToString();
+                    // Print reads the id from lbl_info_id, as after a click in the date list.
+                    string sales_info_id = lbl_info_id.Text = dr.Rows[0]["Estimate_info_id"].ToString();
                     datagrdview_estimatecancel.DataSource = Method.EstimateMethod.select_estimatebillsearch_customer_billno(Config.comp_id, sales_info_id);
                 }
                 else

@@ -30,13 +30,18 @@ namespace lib_sales
         {
             this.SuspendLayout();
             // 
+            // cb_paymentDone
+            // 
+            this.cb_paymentDone.Checked = true;
+            this.cb_paymentDone.Visible = false;
+            // 
+            // cb_gst
+            // 
+            this.cb_gst.Visible = false;
+            // 
             // frm_Estimate
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(800, 450);
             this.Name = "frm_Estimate";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Estimate";
             this.ResumeLayout(false);
         }

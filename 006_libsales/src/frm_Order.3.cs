@@ -142,7 +142,7 @@ namespace lib_sales
                             if (this.cb_paymentDone.Checked)
                             {
                                 type = 0;
-                                dt = OrederMethod.InsertOrderInfo(orderinfoitem, Config.ROUNDOFF);
+                                dt = InsertInfo(orderinfoitem);
 
                             }
                             else
@@ -204,7 +204,7 @@ namespace lib_sales
                                             orderItem.ISIGST = this.cb_igst.Checked ? "YES" : "NO";
                                             orderItem.exp_date = Math.RetrunDate(this.datagrdview_purchase["cell_date", i].Value);
 
-                                            if (OrederMethod.Insertorderdata(orderItem))
+                                            if (InsertData(orderItem))
                                             {
                                                 p++;
                                             }
@@ -257,7 +257,7 @@ namespace lib_sales
                                 else
                                 {
                                     MyMessageBox.ShowMessage("Saving Failed Unknown Reason", "error");
-                                    OrederMethod.Deleteorder(Config.comp_id, info_id);
+                                    DeleteSaved(info_id);
                                 }
                             }
                             else
@@ -524,6 +524,28 @@ namespace lib_sales
                 Config.Error(this.Text, ex.Message);
               
             }
+        }
+
+        // What a new paid bill is saved, dropped and numbered with: an order here; frm_Estimate and
+        // frm_Estimate2 derive from this form and save an estimate instead.
+        protected virtual DataTable InsertInfo(SalesInfoData info)
+        {
+            return OrederMethod.InsertOrderInfo(info, Config.ROUNDOFF);
+        }
+
+        protected virtual bool InsertData(SalesDataData line)
+        {
+            return OrederMethod.Insertorderdata(line);
+        }
+
+        protected virtual void DeleteSaved(string info_id)
+        {
+            OrederMethod.Deleteorder(Config.comp_id, info_id);
+        }
+
+        protected virtual DataTable NextNumber(string book_id)
+        {
+            return MethordLib.Method.SalesInfoMethod.select_lastsaleseNo(GenConfig.Config.comp_id, book_id, cmb_purchasegroupname.SelectedValue.ToString());
         }
 
         /// <summary>

@@ -11,7 +11,7 @@ namespace lib_sales
         /// either through the report or as plain text on a line printer, depending on checkBox1 and
         /// the DIGITALLINEPRINT setting.
         /// </summary>
-        private void Print(string info_id)
+        protected virtual void Print(string info_id)
         {
             #region declaratioon
 

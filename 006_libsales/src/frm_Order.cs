@@ -72,7 +72,7 @@ namespace lib_sales
         private System.Windows.Forms.Label label14;
         private System.Windows.Forms.Label label9;
         private System.Windows.Forms.DataGridView datagrdview_purchase;
-        private System.Windows.Forms.CheckBox cb_paymentDone;
+        protected System.Windows.Forms.CheckBox cb_paymentDone;
         private System.Windows.Forms.CheckBox checkBox1;
         private System.Windows.Forms.Label lbl_sales_info_id;
         private System.Windows.Forms.TextBox txt_remarks;
@@ -137,7 +137,7 @@ namespace lib_sales
         private System.Windows.Forms.DataGridViewTextBoxColumn cell_date;
         private System.Windows.Forms.DataGridViewTextBoxColumn cell_total;
         private System.Windows.Forms.TextBox txt_cessAmount;
-        private System.Windows.Forms.CheckBox cb_gst;
+        protected System.Windows.Forms.CheckBox cb_gst;
 
         public frm_Order()
         {
@@ -726,7 +726,7 @@ namespace lib_sales
                 // The bill number depends on the sales group selected here. If the combo has no
                 // groups, SelectedValue is null, and the exception is caught, leaving the previous
                 // bill number on screen.
-                dt = MethordLib.Method.SalesInfoMethod.select_lastsaleseNo(GenConfig.Config.comp_id, lbl_book_id.Text, cmb_purchasegroupname.SelectedValue.ToString());//LastPurchase
+                dt = NextNumber(lbl_book_id.Text);//LastPurchase
                 if (dt.Rows.Count != 0)
                 {
                     try

@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using lib_sales;
+using Xunit;
+
+using static Tests.Db;
+using static Tests.Ui;
+
+namespace Tests
+{
+    // Orders and estimates: Estimate and Estimate II saved and printed from the bill form, then
+    // found, reprinted and cancelled by their searches; an order found by Order Search and turned
+    // into a sales bill by Order to Sale.
+    public class EstimateOrderTests
+    {
+        // A company of its own: a book, a sales group, a 5 % tax and two items with 100 in stock.
+        static void Shop(string c)
+        {
+            Sql("DELETE FROM items WHERE company_id='" + c + "'; DELETE FROM tax_group WHERE company_id='" + c + "';" +
+                "DELETE FROM book WHERE company_id='" + c + "'; DELETE FROM sales_group WHERE company_id='" + c + "';" +
+                "INSERT INTO book (book_id, company_id, book_title, status, date_of_creation) VALUES ('" + c + "-B','" + c + "','Book " + c + "','Active',NOW());" +
+                "INSERT INTO sales_group (sg_id, company_id, group_name, status, `text`) VALUES ('" + c + "-G','" + c + "','General','Active','INVOICE');" +
+                "INSERT INTO tax_group (tax_grp_id, company_id, taxname, tax_percentage, status, cess) VALUES ('" + c + "-T5','" + c + "','GST 5',5,'Active',0);" +
+                "INSERT INTO items (item_id, company_id, item_name, tax_grp_id, tax_percentage, status, barCode, MRP, opening_stock) VALUES " +
+                "('" + c + "-I1','" + c + "','DIARY','" + c + "-T5',5,'Active','" + c + "1',60,100),('" + c + "-I2','" + c + "','ERASER','" + c + "-T5',5,'Active','" + c + "2',10,100);");
+            GenConfig.Config.comp_id = c;
+            GenConfig.Config.username = "tester";
+            GenConfig.Config.user_id = "1";
+            GenConfig.Config.ZEROAMOUNT = "0";
+            GenConfig.Config.PAYMENT = "1";
+            GenConfig.Config.ROUNDOFF = "0";
+            GenConfig.Config.LinePrinter = "0";
+            GenConfig.Config.DATEONLYSEARCH = "1";
+            GenConfig.Config.NEXTTOLINE = "1";
+            GenConfig.Config.DUPLICATE = "1";
+        }
+
+        static decimal Stock(string c, string item)
+        {
+            return Convert.ToDecimal(MethordLib.Method.TempMethod.Select_ItemBalance(c, item, DateTime.Now).Rows[0][0]);
+        }
+
+        // Plays the user on form; every report shown (frm_print) is read and closed.
+        static List<string> Run(Form form, Action<Form> step, List<string> printed)
+        {
+            Exception failure = null;
+            List<string> seen = StartTests.Play(form, f => { try { step(f); } catch (Exception ex) { failure = ex; } }, f =>
+            {
+                if (f is GenConfig.frm_print) printed.Add(Field<CrystalDecisions.Windows.Forms.CrystalReportViewer>(f, "crystalReportViewer1").Controls[0].Text);
+                return false;
+            });
+            if (failure != null) throw new Exception("playing " + form.GetType().Name, failure);
+            return seen;
+        }
+
+        // An estimate of two lines saved on the bill form (Estimate or Estimate II), and the
+        // message boxes and reports it raised.
+        static List<string> Save(Form bill, List<string> printed)
+        {
+            return Run(bill, f =>
+            {
+                Sell(f, GenConfig.Config.comp_id + "1", "2", "50");
+                Sell(f, GenConfig.Config.comp_id + "2", "3", "10");
+                Field<Button>(f, "btn_save").PerformClick();
+            }, printed);
+        }
+
+        // Estimate Search (and Estimate II Search): by number the estimate is viewed and printed,
+        // from the date list it is picked and cancelled.
+        static List<string> Search(Form search, string c, string no, List<string> printed)
+        {
+            return Run(search, f =>
+            {
+                Field<ComboBox>(f, "cmb_estimateno").SelectedValue = c + "-B";
+                Field<TextBox>(f, "txt_estimatebill").Text = no;
+                Field<Button>(f, "btn_view").PerformClick();
+                Assert.Equal("Cash Customer", Field<TextBox>(f, "txt_name").Text);
+                Field<Button>(f, "btn_print").PerformClick();
+                Field<RadioButton>(f, "rdbtn_searchdate").Checked = true;
+                DataGridView list = Field<DataGridView>(f, "datagrdview_estimatesearch");
+                Assert.Equal(1, list.Rows.Count);
+                list.CurrentCell = list["bill_no", 0];
+                Call(f, "datagrdview_estimatesearch_CellClick", list, new DataGridViewCellEventArgs(1, 0));
+                Field<Button>(f, "btn_cancel").PerformClick();
+            }, printed);
+        }
+
+        [Fact]
+        public void Estimate_is_saved_and_printed_then_found_reprinted_and_cancelled_by_Estimate_Search()
+        {
+            Shop("E12");
+            Sql("DELETE FROM estimate_data WHERE company_id='E12'; DELETE FROM estimate_info WHERE company_id='E12';");
+            List<string> printed = new List<string>();
+            List<string> seen = Save(new frm_Estimate(), printed);
+            Assert.Equal(new[] { "Print" }, seen);
+            DataTable info = Query("SELECT estimate_info_id, bill_no, amt_tot, status FROM estimate_info WHERE company_id='E12'");
+            Assert.Equal(1, info.Rows.Count);
+            Assert.Equal(136.50m, info.Rows[0]["amt_tot"]);
+            Assert.Equal(2L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM estimate_data WHERE estimate_info_id='" + info.Rows[0]["estimate_info_id"] + "'")));
+            Assert.Single(printed);
+            Assert.Contains("Estimate", printed[0]);
+            Assert.Contains("ERASER", printed[0]);
+            Assert.Contains("Estimate only valid for 15 Days", printed[0]);
+            Assert.Equal(100m, Stock("E12", "E12-I1"));
+
+            printed.Clear();
+            seen = Search(new lib_reports.frm_estimatesearch(), "E12", info.Rows[0]["bill_no"].ToString(), printed);
+            Assert.Equal(new[] { "Print", "Entry Deleted." }, seen);
+            Assert.Single(printed);
+            Assert.Contains("ERASER", printed[0]);
+            Assert.Equal("Cancel", Scalar("SELECT status FROM estimate_info WHERE company_id='E12'"));
+            Assert.Equal(100m, Stock("E12", "E12-I1"));
+        }
+
+        [Fact]
+        public void Estimate_without_lines_is_refused()
+        {
+            Shop("E12N");
+            Sql("DELETE FROM estimate_info WHERE company_id='E12N';");
+            List<string> printed = new List<string>();
+            Assert.Equal(new[] { "Choose Product Before Saving" }, Run(new frm_Estimate(), f => Field<Button>(f, "btn_save").PerformClick(), printed));
+            Assert.Empty(printed);
+            Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM estimate_info WHERE company_id='E12N'")));
+        }
+    }
+}
