@@ -124,5 +124,95 @@ namespace Tests
             Assert.Empty(printed);
             Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM estimate_info WHERE company_id='E12N'")));
         }
+
+        // An order of 2 DIARY at 50 and 3 ERASER at 10 (+ 5 %), number 1 of the book and group.
+        static void Order(string c)
+        {
+            Sql("DELETE FROM order_data WHERE company_id='" + c + "'; DELETE FROM order_info WHERE company_id='" + c + "';" +
+                "DELETE FROM sales_payment WHERE company_id='" + c + "'; DELETE FROM sales_data WHERE company_id='" + c + "'; DELETE FROM sales_info WHERE company_id='" + c + "';" +
+                "INSERT INTO order_info (sales_info_id, company_id, cust_dlr_id, name, sg_id, book_no, bill_no, `date`, amt_tot, discount, roundoff, status) " +
+                "VALUES ('" + c + "-O1','" + c + "','0','ANU','" + c + "-G','" + c + "-B',1,NOW(),136.50,0,0.50,'Active');" +
+                "INSERT INTO order_data (sales_data_id, company_id, sales_info_id, item_id, qty, rate, taxper, status, ISIGST) VALUES " +
+                "('" + c + "-O1-1','" + c + "','" + c + "-O1','" + c + "-I1',2,50,5,'Active','NO'),('" + c + "-O1-2','" + c + "','" + c + "-O1','" + c + "-I2',3,10,5,'Active','NO');");
+        }
+
+        // Order Search: the order number typed and viewed (or none), then Order to Sales, where the
+        // amount paid is typed and Save as Sales clicked.
+        static List<string> ToSale(string c, string no, string paid, List<string> printed)
+        {
+            return StartTests.Play(new frm_OrderSearch(), f =>
+            {
+                Field<ComboBox>(f, "cmb_bookno").SelectedValue = c + "-B";
+                Field<ComboBox>(f, "cmb_salesGroup").SelectedValue = c + "-G";
+                Field<TextBox>(f, "txt_billno1").Text = no;
+                if (no != "") Field<Button>(f, "btn_view").PerformClick();
+                Field<Button>(f, "btn_OrdertoSales").PerformClick();
+            }, f =>
+            {
+                if (f is GenConfig.frm_print) printed.Add(Field<CrystalDecisions.Windows.Forms.CrystalReportViewer>(f, "crystalReportViewer1").Controls[0].Text);
+                if (!(f is frm_OrdertoSale)) return false;
+                f.BeginInvoke((Action)(() =>
+                {
+                    Field<TextBox>(f, "txt_paid_amount").Text = paid;
+                    Field<Button>(f, "btn_save").PerformClick();
+                    if (f.Visible) f.Close();
+                }));
+                return true;
+            });
+        }
+
+        [Fact]
+        public void Order_found_by_Order_Search_becomes_a_paid_sales_bill()
+        {
+            Shop("O12");
+            Order("O12");
+            List<string> printed = new List<string>();
+            // "Enable Partial Payment" is frm_OrdertoSale's title.
+            Assert.Equal(new[] { "Enable Partial Payment", "Print" }, ToSale("O12", "1", "137", printed));
+            DataTable bill = Query("SELECT bill_no, amt_tot, status, is_paid FROM sales_info WHERE sales_info_id='O12-O1'");
+            Assert.Equal(1, bill.Rows.Count);
+            Assert.Equal(136.50m, bill.Rows[0]["amt_tot"]);
+            Assert.Equal("Active", bill.Rows[0]["status"]);
+            Assert.Equal(137m, Scalar("SELECT paid_amount FROM sales_payment WHERE sales_info_id='O12-O1'"));
+            Assert.Equal(98m, Stock("O12", "O12-I1"));
+            Assert.Equal(97m, Stock("O12", "O12-I2"));
+            Assert.Equal("Converted", Scalar("SELECT status FROM order_info WHERE sales_info_id='O12-O1'"));
+            Assert.Single(printed);
+            Assert.Contains("ERASER", printed[0]);
+
+            // Picked again, the converted order is not turned into a second bill.
+            Assert.Equal(new[] { "Enable Partial Payment", "Saving Failed " }, ToSale("O12", "1", "137", printed));
+            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM sales_info WHERE company_id='O12'")));
+        }
+
+        [Fact]
+        public void Order_to_Sales_with_no_order_picked_is_refused()
+        {
+            Shop("O12N");
+            Order("O12N");
+            List<string> printed = new List<string>();
+            Assert.Equal(new[] { "Enable Partial Payment", "Invalid Bill Selected" }, ToSale("O12N", "", "137", printed));
+            Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM sales_info WHERE company_id='O12N'")));
+            Assert.Equal("Active", Scalar("SELECT status FROM order_info WHERE sales_info_id='O12N-O1'"));
+        }
+
+        [Fact]
+        public void New_Order_as_GST_Bill_becomes_a_sales_bill_at_once()
+        {
+            Shop("G12");
+            Sql("DELETE FROM order_info WHERE company_id='G12'; DELETE FROM sales_info WHERE company_id='G12'; DELETE FROM sales_data WHERE company_id='G12';");
+            List<string> printed = new List<string>();
+            Assert.Equal(new[] { "Print" }, Run(new frm_Order(), f =>
+            {
+                Sell(f, "G121", "2", "50");
+                Field<CheckBox>(f, "cb_gst").Checked = true;
+                Field<Button>(f, "btn_save").PerformClick();
+            }, printed));
+            object id = Scalar("SELECT sales_info_id FROM order_info WHERE company_id='G12'");
+            Assert.Equal("Converted", Scalar("SELECT status FROM order_info WHERE company_id='G12'"));
+            Assert.Equal(105m, Scalar("SELECT amt_tot FROM sales_info WHERE sales_info_id='" + id + "'"));
+            Assert.Equal(98m, Stock("G12", "G12-I1"));
+            Assert.Contains("DIARY", printed[0]);
+        }
     }
 }
