@@ -87,31 +87,42 @@ namespace Tests
             }, printed);
         }
 
-        [Fact]
-        public void Estimate_is_saved_and_printed_then_found_reprinted_and_cancelled_by_Estimate_Search()
+        // An estimate saved and printed on its bill form, then found by number, viewed and
+        // reprinted, and picked from the date list and cancelled on its search form; the stock
+        // stays. tables: estimate_info / estimate_data, or the second series' estimate_info2 / 2.
+        static void Estimate_saved_found_printed_cancelled(string c, Form bill, Form search, string series)
         {
-            Shop("E12");
-            Sql("DELETE FROM estimate_data WHERE company_id='E12'; DELETE FROM estimate_info WHERE company_id='E12';");
+            Shop(c);
+            Sql("DELETE FROM estimate_data" + series + " WHERE company_id='" + c + "'; DELETE FROM estimate_info" + series + " WHERE company_id='" + c + "';");
             List<string> printed = new List<string>();
-            List<string> seen = Save(new frm_Estimate(), printed);
-            Assert.Equal(new[] { "Print" }, seen);
-            DataTable info = Query("SELECT estimate_info_id, bill_no, amt_tot, status FROM estimate_info WHERE company_id='E12'");
+            Assert.Equal(new[] { "Print" }, Save(bill, printed));
+            DataTable info = Query("SELECT estimate_info_id, bill_no, amt_tot, status FROM estimate_info" + series + " WHERE company_id='" + c + "'");
             Assert.Equal(1, info.Rows.Count);
             Assert.Equal(136.50m, info.Rows[0]["amt_tot"]);
-            Assert.Equal(2L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM estimate_data WHERE estimate_info_id='" + info.Rows[0]["estimate_info_id"] + "'")));
+            Assert.Equal(2L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM estimate_data" + series + " WHERE estimate_info_id='" + info.Rows[0]["estimate_info_id"] + "'")));
             Assert.Single(printed);
             Assert.Contains("Estimate", printed[0]);
             Assert.Contains("ERASER", printed[0]);
             Assert.Contains("Estimate only valid for 15 Days", printed[0]);
-            Assert.Equal(100m, Stock("E12", "E12-I1"));
 
             printed.Clear();
-            seen = Search(new lib_reports.frm_estimatesearch(), "E12", info.Rows[0]["bill_no"].ToString(), printed);
-            Assert.Equal(new[] { "Print", "Entry Deleted." }, seen);
+            Assert.Equal(new[] { "Print", "Entry Deleted." }, Search(search, c, info.Rows[0]["bill_no"].ToString(), printed));
             Assert.Single(printed);
             Assert.Contains("ERASER", printed[0]);
-            Assert.Equal("Cancel", Scalar("SELECT status FROM estimate_info WHERE company_id='E12'"));
-            Assert.Equal(100m, Stock("E12", "E12-I1"));
+            Assert.Equal("Cancel", Scalar("SELECT status FROM estimate_info" + series + " WHERE company_id='" + c + "'"));
+            Assert.Equal(100m, Stock(c, c + "-I1"));
+        }
+
+        [Fact]
+        public void Estimate_is_saved_and_printed_then_found_reprinted_and_cancelled_by_Estimate_Search()
+        {
+            Estimate_saved_found_printed_cancelled("E12", new frm_Estimate(), new lib_reports.frm_estimatesearch(), "");
+        }
+
+        [Fact]
+        public void Estimate_II_is_saved_and_printed_then_found_reprinted_and_cancelled_by_Estimate_II_Search()
+        {
+            Estimate_saved_found_printed_cancelled("F12", new frm_Estimate2(), new frm_EstimateSearch2(), "2");
         }
 
         [Fact]

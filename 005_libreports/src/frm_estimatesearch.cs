@@ -209,7 +209,7 @@ namespace lib_reports
         {
             try
             {
-                datagrdview_estimatesearch.DataSource = MethordLib.Method.EstimateMethod.estimatesalesinfo_billsearch_bydate(Config.comp_id, dtp_fromdate.Value, dtp_todate.Value);
+                datagrdview_estimatesearch.DataSource = estimatesalesinfo_billsearch_bydate(Config.comp_id, dtp_fromdate.Value, dtp_todate.Value);
             }
             catch (Exception exc) { Config.Error(this.Text, exc.Message); }
         }
@@ -221,7 +221,7 @@ namespace lib_reports
             {
                 // If the combo has no selection, SelectedValue is null and ToString throws. The
                 // catch reports that through Config.Error.
-                DataTable dr = Method.EstimateMethod.estimatesalesinfo_bybillsearch(Config.comp_id, cmb_estimateno.SelectedValue.ToString(), txt_estimatebill.Text);
+                DataTable dr = estimatesalesinfo_bybillsearch(Config.comp_id, cmb_estimateno.SelectedValue.ToString(), txt_estimatebill.Text);
                 if (dr.Rows.Count != 0)
                 {
                     txt_name.Text = dr.Rows[0]["name"].ToString();
@@ -237,7 +237,7 @@ namespace lib_reports
                     txt_estimateno2.Text = cmb_estimateno.Text;
                     // Print reads the id from lbl_info_id, as after a click in the date list.
                     string sales_info_id = lbl_info_id.Text = dr.Rows[0]["Estimate_info_id"].ToString();
-                    datagrdview_estimatecancel.DataSource = Method.EstimateMethod.select_estimatebillsearch_customer_billno(Config.comp_id, sales_info_id);
+                    datagrdview_estimatecancel.DataSource = select_estimatebillsearch_customer_billno(Config.comp_id, sales_info_id);
                 }
                 else
                 {
@@ -278,7 +278,7 @@ namespace lib_reports
                 // lbl_info_id, which Print reads.
                 sales_info_id = this.datagrdview_estimatesearch["Column1", this.datagrdview_estimatesearch.CurrentRow.Index].Value.ToString();
                 lbl_info_id.Text = sales_info_id;
-                DataTable dr = Method.EstimateMethod.estimatecustomer_sales_billsearch_date(Config.comp_id, sales_info_id);
+                DataTable dr = estimatecustomer_sales_billsearch_date(Config.comp_id, sales_info_id);
                 // An id with no customer row makes Rows[0] throw. The catch below reports it
                 // through Config.Error and leaves the panel unchanged.
                 txt_name.Text = dr.Rows[0]["name"].ToString();
@@ -290,7 +290,7 @@ namespace lib_reports
                 dtp_date.Value = DateTime.Parse(dr.Rows[0]["date"].ToString());
                 txt_estimatebill2.Text = txt_estimatebill.Text;
                 txt_estimateno2.Text = cmb_estimateno.Text;
-                datagrdview_estimatecancel.DataSource = Method.EstimateMethod.select_estimate_billsearch_customer_billno(Config.comp_id, sales_info_id);
+                datagrdview_estimatecancel.DataSource = select_estimate_billsearch_customer_billno(Config.comp_id, sales_info_id);
             }
             catch(Exception exc)
             {
@@ -314,7 +314,7 @@ namespace lib_reports
             {
                 if (rdbtn_searchestimateno.Checked)
                 {
-                    if (Method.EstimateMethod.estimate_update_billno_bookno(Config.comp_id, cmb_estimateno.SelectedValue.ToString(), txt_estimatebill.Text, "Cancel"))
+                    if (estimate_update_billno_bookno(Config.comp_id, cmb_estimateno.SelectedValue.ToString(), txt_estimatebill.Text, "Cancel"))
                     {
                         MyMessageBox.ShowMessage("Entry Deleted.","");
                     }
@@ -325,7 +325,7 @@ namespace lib_reports
                 }
                 else if (rdbtn_searchdate.Checked)
                 {
-                    if (Method.EstimateMethod.estimateupdate_billcancel_date(Config.comp_id,sales_info_id, "Cancel"))
+                    if (estimateupdate_billcancel_date(Config.comp_id,sales_info_id, "Cancel"))
                     {
                         MyMessageBox.ShowMessage("Entry Deleted.","");
                     }
@@ -340,6 +340,53 @@ namespace lib_reports
                 Config.Error(this.Text, exc.Message);
             }
         }
+        // The estimate calls, over EstimateMethod and PrintMethod.Estimate here; Estimate II Search
+        // (lib_sales.frm_EstimateSearch2) derives from this form and makes them over the second series.
+        protected virtual DataTable estimatesalesinfo_billsearch_bydate(string comp_id, DateTime date1, DateTime date2)
+        {
+            return Method.EstimateMethod.estimatesalesinfo_billsearch_bydate(comp_id, date1, date2);
+        }
+
+        protected virtual DataTable estimatesalesinfo_bybillsearch(string comp_id, string estimateno, string estbillno)
+        {
+            return Method.EstimateMethod.estimatesalesinfo_bybillsearch(comp_id, estimateno, estbillno);
+        }
+
+        protected virtual DataTable select_estimatebillsearch_customer_billno(string comp_id, string id)
+        {
+            return Method.EstimateMethod.select_estimatebillsearch_customer_billno(comp_id, id);
+        }
+
+        protected virtual DataTable estimatecustomer_sales_billsearch_date(string comp_id, string id)
+        {
+            return Method.EstimateMethod.estimatecustomer_sales_billsearch_date(comp_id, id);
+        }
+
+        protected virtual DataTable select_estimate_billsearch_customer_billno(string comp_id, string id)
+        {
+            return Method.EstimateMethod.select_estimate_billsearch_customer_billno(comp_id, id);
+        }
+
+        protected virtual bool estimate_update_billno_bookno(string comp_id, string b1, string b2, string Status)
+        {
+            return Method.EstimateMethod.estimate_update_billno_bookno(comp_id, b1, b2, Status);
+        }
+
+        protected virtual bool estimateupdate_billcancel_date(string comp_id, string id, string Status)
+        {
+            return Method.EstimateMethod.estimateupdate_billcancel_date(comp_id, id, Status);
+        }
+
+        protected virtual DataTable Print_info(string info_id, string comp_id)
+        {
+            return PrintMethod.Estimate.Info(info_id, comp_id);
+        }
+
+        protected virtual DataTable Print_data(string info_id, string comp_id)
+        {
+            return PrintMethod.Estimate.Data(info_id, comp_id);
+        }
+
         /// <summary>
         /// The report reads its data from XML files. Each table is written with its schema. Old
         /// files are deleted first, and a failed delete is ignored.
@@ -360,8 +407,8 @@ namespace lib_reports
             DataSet ds = new DataSet();
             DataTable dt_company = Method.CompanyMethod.company_by_companyid(Config.comp_id);
             DataTable dt_tc = Data_Table.CovertToDataTable(type, type_value);
-            DataTable dt1 = PrintMethod.Estimate.Info(info_id, Config.comp_id);
-            DataTable dt2 = PrintMethod.Estimate.Data(info_id, Config.comp_id);
+            DataTable dt1 = Print_info(info_id, Config.comp_id);
+            DataTable dt2 = Print_data(info_id, Config.comp_id);
             ds.Tables.Add(dt_company);
             ds.Tables.Add(dt_tc);
             ds.Tables.Add(dt1);
