@@ -197,6 +197,31 @@ namespace Tests
         }
 
         [Fact]
+        public void Order_Search_reprints_and_deletes_an_order()
+        {
+            Shop("C12");
+            Order("C12");
+            List<string> printed = new List<string>();
+            Assert.Equal(new[] { "Print", "Delete", "Bill Successfully Deleted" }, StartTests.Play(new frm_OrderSearch(), f =>
+            {
+                Field<ComboBox>(f, "cmb_bookno").SelectedValue = "C12-B";
+                Field<ComboBox>(f, "cmb_salesGroup").SelectedValue = "C12-G";
+                Field<TextBox>(f, "txt_billno1").Text = "1";
+                Field<Button>(f, "btn_view").PerformClick();
+                Field<Button>(f, "btn_print").PerformClick();
+                Field<Button>(f, "btn_Delete").PerformClick();
+            }, f =>
+            {
+                if (f is GenConfig.frm_print) printed.Add(Field<CrystalDecisions.Windows.Forms.CrystalReportViewer>(f, "crystalReportViewer1").Controls[0].Text);
+                if (f.Text != "Delete") return false;
+                f.DialogResult = DialogResult.Yes;   // "Conform Delete ?"
+                return true;
+            }));
+            Assert.Contains("DIARY", printed[0]);
+            Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM order_info WHERE sales_info_id='C12-O1'")));
+        }
+
+        [Fact]
         public void Order_to_Sales_with_no_order_picked_is_refused()
         {
             Shop("O12N");
