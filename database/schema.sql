@@ -227,7 +227,8 @@ CREATE TABLE employee (
   status        VARCHAR(20)  NULL
 );
 
--- salary postings (SalaryDataMethod and its "_"-suffixed twins use this same table)
+-- salary postings: allocations (SalaryData_Method, the "_"-suffixed procedures) have no acc_id,
+-- payments (SalaryDataMethod) name the account they were paid from
 CREATE TABLE salary_data (
   salary_data_id VARCHAR(64)  NOT NULL PRIMARY KEY,
   company_id     VARCHAR(64)  NULL,

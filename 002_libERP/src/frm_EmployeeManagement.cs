@@ -25,9 +25,9 @@ namespace lib_ERP
         {
             try
             {
-                // SelectionChanged also fires while the grid is rebound, so the row count is
-                // checked before reading the current row.
-                if (datagrdview_employeelist.Rows.Count > 0)
+                // SelectionChanged also fires while the grid is rebound, so the row count and the
+                // current row are checked before reading the current row.
+                if (datagrdview_employeelist.Rows.Count > 0 && datagrdview_employeelist.CurrentRow != null)
                 {
 
                     // The emp_id column is hidden but still bound, so its cell carries the key
