@@ -16,7 +16,7 @@ namespace lib_pr
 
         #region Designer Generated Code
 
-        private DataGridView datagrdview_purchase;
+        protected DataGridView datagrdview_purchase;
         private DataGridViewTextBoxColumn Column10;
         private DataGridViewTextBoxColumn dataGridViewTextBoxColumn16;
         private DataGridViewTextBoxColumn dataGridViewTextBoxColumn15;
@@ -87,7 +87,7 @@ namespace lib_pr
         private Label label16;
         private Panel gb_3;
         private Label lbl_cst;
-        private Button btn_search;
+        protected Button btn_search;
         private Button button3;
         private Button button4;
         private TextBox txt_cessAmount;
@@ -1446,7 +1446,7 @@ namespace lib_pr
                 }
                 // The number read back is shown as is, with no increment. It falls back to 1 when
                 // there are no rows or the value does not parse as an int.
-                DataTable dt2 = MethordLib.Method.PurchaserReturnInfoMethod.select_lastPurchaseNo(GenConfig.Config.comp_id, lbl_book_id.Text);
+                DataTable dt2 = LastNo(GenConfig.Config.comp_id, lbl_book_id.Text);
 
                 int Pur_No = 1;
 
@@ -2953,7 +2953,7 @@ namespace lib_pr
                         p.roundoff = txt_round.Text;
                         p.remark = txt_remarks.Text;
 
-                        DataTable dt3 = MethordLib.Method.PurchaserReturnInfoMethod.Insert(p);
+                        DataTable dt3 = InsertInfo(p);
 
                         if (dt3.Rows.Count != 0)
                         {
@@ -3008,7 +3008,7 @@ namespace lib_pr
 
                                     d.ISIGST = cb_igst.Checked ? "YES" : "NO";
 
-                                    if (MethordLib.Method.PurchaseReturnDataMethod.Insert(d) == true)
+                                    if (InsertData(d, i) == true)
                                     {
                                         ro++;
                                     }
@@ -3029,7 +3029,7 @@ namespace lib_pr
                             else
                             {
                                 GenConfig.MyMessageBox.ShowMessage("Saving Failed Unknown Reason", "error");
-                                MethordLib.Method.PurchaseReturnDataMethod.Delete(GenConfig.Config.comp_id, pur_info_id);
+                                DeleteData(GenConfig.Config.comp_id, pur_info_id);
                             }
                         }
                         else
@@ -3194,7 +3194,7 @@ namespace lib_pr
 
                                     d.ISIGST = cb_igst.Checked ? "YES" : "NO";
 
-                                    if (MethordLib.Method.PurchaseReturnDataMethod.Insert(d) == true)
+                                    if (InsertData(d, i) == true)
                                     {
                                         ro++;
                                     }
@@ -3269,16 +3269,16 @@ namespace lib_pr
             string tc4 = "";
             string tc5 = "";
 
-            // tc1 to tc5 are empty. Only "DEBIT NOTE" in the type column carries meaning to the
+            // tc1 to tc5 are empty. Only the heading ("DEBIT NOTE") in the type column carries meaning to the
             // report.
-            String[] colValue = {"DEBIT NOTE", tc1, tc2, tc3, tc4, tc5};
+            String[] colValue = {Heading, tc1, tc2, tc3, tc4, tc5};
 
             DataSet ds = new DataSet();
 
             DataTable dt = MethordLib.Method.CompanyMethod.company_by_companyid(GenConfig.Config.comp_id);
             DataTable dt2 = GenConfig.Data_Table.CovertToDataTable(colName, colValue);
-            DataTable dt_info_print = MethordLib.PrintMethod.PurchaseReturn.Info(info_id, GenConfig.Config.comp_id);
-            DataTable dt_data_print = MethordLib.PrintMethod.PurchaseReturn.Data(info_id, GenConfig.Config.comp_id);
+            DataTable dt_info_print = PrintInfo(info_id);
+            DataTable dt_data_print = PrintData(info_id);
 
             ds.Tables.Add(dt);
             ds.Tables.Add(dt2);
@@ -3375,12 +3375,67 @@ namespace lib_pr
             ReportDocument rd_current = new ReportDocument();
 
             // The report path is relative to the working directory, not the executable's folder.
-            rd_current.Load("Print\\PurchaseReturn.rpt");
+            rd_current.Load("Print\\" + Report + ".rpt");
             rd_current.Refresh();
             GenConfig.frm_print.PrintNow(rd_current);
 
             rd_current.Dispose();
         }
+
+        #region Purchase or return
+
+        // New Purchase (frm_Purchase) is this form with the purchase calls: it overrides these.
+
+        protected virtual string Heading { get { return "DEBIT NOTE"; } }
+
+        protected virtual string Report { get { return "PurchaseReturn"; } }
+
+        protected virtual DataTable LastNo(string company_id, string book_id)
+        {
+            return MethordLib.Method.PurchaserReturnInfoMethod.select_lastPurchaseNo(company_id, book_id);
+        }
+
+        protected virtual DataTable InsertInfo(MethordLib.Data.PurchaserReturnInfoData p)
+        {
+            return MethordLib.Method.PurchaserReturnInfoMethod.Insert(p);
+        }
+
+        protected virtual bool InsertData(MethordLib.Data.PurchaseReturnDataData d, int row)
+        {
+            return MethordLib.Method.PurchaseReturnDataMethod.Insert(d);
+        }
+
+        protected virtual void DeleteData(string company_id, string info_id)
+        {
+            MethordLib.Method.PurchaseReturnDataMethod.Delete(company_id, info_id);
+        }
+
+        protected virtual DataTable PrintInfo(string info_id)
+        {
+            return MethordLib.PrintMethod.PurchaseReturn.Info(info_id, GenConfig.Config.comp_id);
+        }
+
+        protected virtual DataTable PrintData(string info_id)
+        {
+            return MethordLib.PrintMethod.PurchaseReturn.Data(info_id, GenConfig.Config.comp_id);
+        }
+
+        protected virtual DataTable BillByNo(string company_id, string book_id, string group, string bill_no)
+        {
+            return MethordLib.Method.PurchaserReturnInfoMethod.SelectPurchaseReturnInfoByBillNo(company_id, book_id, group, bill_no);
+        }
+
+        protected virtual DataTable BillLines(string company_id, string info_id)
+        {
+            return MethordLib.Method.PurchaserReturnInfoMethod.Select_PurchaseData(company_id, info_id);
+        }
+
+        protected virtual string SearchBillNo()
+        {
+            return frm_search_return.Show();
+        }
+
+        #endregion
 
         #region NEXT - PREVIOUS
 
@@ -3416,7 +3471,7 @@ namespace lib_pr
             try
             {
                 bool rs = false;
-                DataTable dt2 = MethordLib.Method.PurchaserReturnInfoMethod.SelectPurchaseReturnInfoByBillNo(GenConfig.Config.comp_id,
+                DataTable dt2 = BillByNo(GenConfig.Config.comp_id,
                                                                                        lbl_book_id.Text,
                                                                                        cmb_purchasegroupname.
                                                                                            SelectedValue.ToString(),
@@ -3460,20 +3515,20 @@ namespace lib_pr
                         txt_discount.Text = dt2.Rows[0]["discount"].ToString();
                         lbl_sales_info_id.Text = dt2.Rows[0]["pur_ret_info_id"].ToString();
                         rs = true;
-                        DataTable dt3 = MethordLib.Method.PurchaserReturnInfoMethod.Select_PurchaseData(GenConfig.Config.comp_id,
+                        DataTable dt3 = BillLines(GenConfig.Config.comp_id,
                                                                                               invoice_id);
                         DisplayGrid(dt3);
                     }
                     else
                     {
                         rs = true;
-                        GenConfig.MyMessageBox.ShowMessage("Selected Purchase Return Can't Editable.", "error");
+                        GenConfig.MyMessageBox.ShowMessage("Selected " + Text + " Can't Editable.", "error");
                     }
                 }
                 else
                 {
                     datagrdview_purchase.DataSource = null;
-                    GenConfig.MyMessageBox.ShowMessage("Purchase Return Information Not Found.", "error");
+                    GenConfig.MyMessageBox.ShowMessage(Text + " Information Not Found.", "error");
                     rs = false;
                 }
                 return rs;
@@ -3615,7 +3670,7 @@ namespace lib_pr
 
         private void btn_search_Click(object sender, EventArgs e)
         {
-            string no_d = frm_search_return.Show();
+            string no_d = SearchBillNo();
             // "0" or an empty result means the search was cancelled.
             if (no_d != "0" && no_d != "")
             {

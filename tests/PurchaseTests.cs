@@ -1,0 +1,180 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using lib_pr;
+using Xunit;
+
+using static Tests.Db;
+using static Tests.Ui;
+
+namespace Tests
+{
+    // Inventory > Purchase: New Purchase, Purchase Return and their searches, driven as a user
+    // fills them: the dealer picked from the picker, barcodes scanned into the grid, quantity and
+    // rate typed, Save clicked, the bill printed from the print window.
+    public class PurchaseTests
+    {
+        const string Comp = "PUT";
+
+        static PurchaseTests()
+        {
+            Sql("DELETE FROM items WHERE company_id='PUT'; DELETE FROM tax_group WHERE company_id='PUT';" +
+                "DELETE FROM book WHERE company_id='PUT'; DELETE FROM purchase_group WHERE company_id='PUT';" +
+                "DELETE FROM customer_dealer WHERE company_id='PUT';" +
+                "INSERT INTO book (book_id, company_id, book_title, status, date_of_creation) VALUES ('PUT-B','PUT','Book P','Active',NOW());" +
+                "INSERT INTO purchase_group (pg_id, company_id, pg_name, status) VALUES ('PUT-G','PUT','Local','Active');" +
+                "INSERT INTO tax_group (tax_grp_id, company_id, taxname, tax_percentage, status, cess) VALUES ('PUT-T5','PUT','GST 5',5,'Active',0);" +
+                "INSERT INTO items (item_id, company_id, item_name, tax_grp_id, tax_percentage, status, barCode, MRP, purchaseAt, opening_stock) VALUES " +
+                "('PUT-I1','PUT','GREEN TEA 100G','PUT-T5',5,'Active','PUT1',120,90,10);" +
+                "INSERT INTO customer_dealer (cust_dlr_id, company_id, cust_name, cust_type, status) VALUES ('PUT-D1','PUT','ZEN WHOLESALE','Dealer','Active');");
+        }
+
+        static decimal Stock(string item)
+        {
+            return Convert.ToDecimal(Query("CALL sp_get_itembalance('PUT','" + item + "',NOW())").Rows[0][0]);
+        }
+
+        static decimal Owed(string dealer)
+        {
+            return Convert.ToDecimal(Query("CALL sp_select_CustomerDealer_by_custdlrid('PUT','" + dealer + "')").Rows[0]["balance2"]);
+        }
+
+        // Opens form F on an STA thread and plays the user once it is up. Message boxes are
+        // closed and their texts returned; the dealer picker picks its first row; the print
+        // window prints (to the PDF printer).
+        static List<string> Drive<F>(Action<F> act) where F : Form, new()
+        {
+            GenConfig.Config.comp_id = Comp;
+            GenConfig.Config.TEXTFONTSIZE = "10";
+            GenConfig.Config.ZEROAMOUNT = "0";
+            GenConfig.Config.ROUNDOFF = "0";
+            GenConfig.Config.DATEONLYSEARCH = "1";
+            Exception failure = null;
+            List<string> boxes = new List<string>();
+            Thread t = new Thread(() =>
+            {
+                System.Windows.Forms.Timer actor = new System.Windows.Forms.Timer { Interval = 200 };
+                System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
+                actor.Tick += (s, e) =>
+                {
+                    actor.Stop();
+                    foreach (Form f in Application.OpenForms)
+                        if (f is F)
+                        {
+                            try { act((F)f); } catch (Exception ex) { failure = ex; }
+                            f.Close();
+                            break;
+                        }
+                };
+                closer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (f is GenConfig.MyMessageBox) { boxes.Add(Field<Label>(f, "lbl_message").Text); f.Close(); }
+                        else if (f is frm_Dealers) Call(f, "txt_search_KeyDown", null, new KeyEventArgs(Keys.Return));
+                        else if (f is GenConfig.frm_print) Field<Button>(f, "btn_print").PerformClick();
+                        else if (!(f is F))
+                            foreach (Control c in f.Controls)
+                                if (c is Button && c.Text.Replace("&", "") == "Yes") { ((Button)c).PerformClick(); break; }
+                    }
+                };
+                actor.Start();
+                closer.Start();
+                try { using (F form = new F()) form.ShowDialog(); } catch (Exception ex) { failure = ex; }
+                closer.Stop();
+            });
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            t.Join();
+            if (failure != null) throw new Exception("driving " + typeof(F).Name, failure);
+            return boxes;
+        }
+
+        // The dealer typed into the party box (the picker opens and the first match is picked).
+        static void PickDealer(Form f, char first)
+        {
+            Call(f, "txt_customername_KeyPress", null, new KeyPressEventArgs(first));
+        }
+
+        // A barcode scanned into the last (blank) row, then quantity and rate typed into it.
+        static void Line(Form f, string barcode, string qty, string rate)
+        {
+            DataGridView g = Field<DataGridView>(f, "datagrdview_purchase");
+            int row = g.Rows.Count - 1;
+            foreach (string[] cell in new[] { new[] { "cell_barcode", barcode }, new[] { "cell_qty", qty }, new[] { "cell_rate1", rate } })
+            {
+                g.CurrentCell = g[cell[0], row];
+                g[cell[0], row].Value = cell[1];
+                Call(f, "datagrdview_purchase_CellEndEdit", g, new DataGridViewCellEventArgs(g.Columns[cell[0]].Index, row));
+            }
+        }
+
+        // The text of the PDF printed since start that holds mark.
+        static string Printed(DateTime start, string mark)
+        {
+            string pdfs = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+            for (int i = 0; i < 60; i++)
+            {
+                Thread.Sleep(500);
+                if (!Directory.Exists(pdfs)) continue;
+                foreach (string pdf in Directory.GetFiles(pdfs, "*.pdf").Where(x => File.GetLastWriteTimeUtc(x) >= start))
+                {
+                    Process p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+                    string text = p.StandardOutput.ReadToEnd();
+                    p.WaitForExit();
+                    if (text.Contains(mark)) return text;
+                }
+            }
+            throw new Exception("no PDF printed holds " + mark);
+        }
+
+        [Fact]
+        public void Purchase_return_is_saved_and_printed_as_a_debit_note()
+        {
+            Sql("INSERT INTO purchase_info (pur_info_id, company_id, dealer_id, pur_no, `date`, status, amt_tot) VALUES ('PUT-P0','PUT','PUT-D1',0,NOW() - INTERVAL 1 DAY,'Active',100);" +
+                "INSERT INTO purchase_data (pur_data_id, company_id, pur_info_id, item_id, qty, rate, rate1, batch, status) VALUES ('PUT-PD0','PUT','PUT-P0','PUT-I1',10,80,80,'B0','Active');");
+            DateTime start = DateTime.UtcNow.AddSeconds(-2);
+            List<string> boxes = Drive<frm_PurchaseReturn>(f =>
+            {
+                PickDealer(f, 'Z');
+                Assert.Equal("ZEN WHOLESALE", Field<TextBox>(f, "txt_customername").Text);
+                Line(f, "PUT1", "3", "80");
+                DataGridView g = Field<DataGridView>(f, "datagrdview_purchase");
+                Assert.Equal("GREEN TEA 100G", g["cell_item", 0].Value);
+                Assert.Equal("252.00", Field<TextBox>(f, "txt_grandtotal").Text);   // 3 x 80 + 5 %
+                Field<Button>(f, "btn_save").PerformClick();
+            });
+            Assert.Equal(new List<string> { "Information Saved Successfully" }, boxes);
+            DataTable info = Query("SELECT pur_ret_info_id, dealer_id, amt_tot, status FROM purchase_return_info WHERE company_id='PUT' ORDER BY pur_ret_no DESC LIMIT 1");
+            Assert.Equal("PUT-D1", info.Rows[0]["dealer_id"]);
+            Assert.Equal(252m, info.Rows[0]["amt_tot"]);
+            DataTable lines = Query("SELECT item_id, qty, rate FROM purchase_return_data WHERE pur_ret_info_id='" + info.Rows[0]["pur_ret_info_id"] + "'");
+            Assert.Equal(1, lines.Rows.Count);
+            Assert.Equal(3m, lines.Rows[0]["qty"]);
+            Assert.Equal(80m, lines.Rows[0]["rate"]);
+            string pdf = Printed(start, "DEBIT NOTE");
+            Assert.Contains("GREEN TEA 100G", pdf);
+        }
+
+        [Fact]
+        public void Purchase_return_without_dealer_or_lines_is_refused()
+        {
+            int before = Query("SELECT pur_ret_info_id FROM purchase_return_info WHERE company_id='PUT'").Rows.Count;
+            List<string> boxes = Drive<frm_PurchaseReturn>(f =>
+            {
+                Line(f, "PUT1", "1", "80");
+                Field<Button>(f, "btn_save").PerformClick();
+                Field<Button>(f, "btn__new").PerformClick();
+                PickDealer(f, 'Z');
+                Field<Button>(f, "btn_save").PerformClick();
+            });
+            Assert.Equal(new List<string> { "Dealer Name Not Found", "Choose Product Before Saving" }, boxes);
+            Assert.Equal(before, Query("SELECT pur_ret_info_id FROM purchase_return_info WHERE company_id='PUT'").Rows.Count);
+        }
+    }
+}
