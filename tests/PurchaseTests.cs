@@ -10,7 +10,6 @@ using lib_pr;
 using Xunit;
 
 using static Tests.Db;
-using static Tests.Ui;
 
 namespace Tests
 {
@@ -32,6 +31,25 @@ namespace Tests
                 "INSERT INTO items (item_id, company_id, item_name, tax_grp_id, tax_percentage, status, barCode, MRP, purchaseAt, opening_stock) VALUES " +
                 "('PUT-I1','PUT','GREEN TEA 100G','PUT-T5',5,'Active','PUT1',120,90,10);" +
                 "INSERT INTO customer_dealer (cust_dlr_id, company_id, cust_name, cust_type, status) VALUES ('PUT-D1','PUT','ZEN WHOLESALE','Dealer','Active');");
+        }
+
+        // Ui.Field / Ui.Call that also reach the controls and handlers frm_Purchase inherits.
+        static T Field<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); ; t = t.BaseType)
+            {
+                System.Reflection.FieldInfo f = t.GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
+                if (f != null) return (T)f.GetValue(o);
+            }
+        }
+
+        static object Call(object o, string method, params object[] args)
+        {
+            for (Type t = o.GetType(); ; t = t.BaseType)
+            {
+                System.Reflection.MethodInfo m = t.GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly);
+                if (m != null) return m.Invoke(o, args);
+            }
         }
 
         static decimal Stock(string item)
@@ -131,6 +149,62 @@ namespace Tests
                 }
             }
             throw new Exception("no PDF printed holds " + mark);
+        }
+
+        // A purchase of qty at rate (+ 5 %) from the dealer through New Purchase; its info id.
+        static string Buy(string qty, string rate, List<string> boxes)
+        {
+            boxes.AddRange(Drive<frm_Purchase>(f =>
+            {
+                PickDealer(f, 'Z');
+                Line(f, "PUT1", qty, rate);
+                Field<Button>(f, "btn_save").PerformClick();
+            }));
+            return Query("SELECT pur_info_id FROM purchase_info WHERE company_id='PUT' ORDER BY pur_no DESC LIMIT 1").Rows[0][0].ToString();
+        }
+
+        [Fact]
+        public void Purchase_is_saved_into_stock_and_the_dealers_account_and_printed()
+        {
+            decimal stock = Stock("PUT-I1"), owed = Owed("PUT-D1");
+            DateTime start = DateTime.UtcNow.AddSeconds(-2);
+            List<string> boxes = new List<string>();
+            string id = Buy("4", "90", boxes);
+            Assert.Equal(new List<string> { "Information Saved Successfully" }, boxes);
+            DataTable info = Query("SELECT dealer_id, name, pg_id, book_no, amt_tot, roundoff, status FROM purchase_info WHERE pur_info_id='" + id + "'");
+            Assert.Equal("ZEN WHOLESALE", info.Rows[0]["name"]);
+            Assert.Equal("PUT-G", info.Rows[0]["pg_id"]);
+            Assert.Equal(378m, info.Rows[0]["amt_tot"]);   // 4 x 90 + 5 %
+            DataTable lines = Query("SELECT d.item_id, d.qty, d.rate, b.m_p1 FROM purchase_data d JOIN batch_data b ON b.data_id = d.pur_data_id WHERE d.pur_info_id='" + id + "'");
+            Assert.Equal(1, lines.Rows.Count);
+            Assert.Equal(4m, lines.Rows[0]["qty"]);
+            Assert.Equal(90m, lines.Rows[0]["rate"]);
+            Assert.Equal(120m, lines.Rows[0]["m_p1"]);
+            Assert.Equal(stock + 4, Stock("PUT-I1"));
+            Assert.Equal(owed + 378, Owed("PUT-D1"));
+            string pdf = Printed(start, "PURCHASE");
+            Assert.Contains("GREEN TEA 100G", pdf);
+        }
+
+        [Fact]
+        public void Purchase_without_dealer_or_lines_is_refused_and_previous_bill_loads()
+        {
+            List<string> boxes = new List<string>();
+            Buy("2", "95", boxes);
+            int before = Query("SELECT pur_info_id FROM purchase_info WHERE company_id='PUT'").Rows.Count;
+            boxes = Drive<frm_Purchase>(f =>
+            {
+                Line(f, "PUT1", "1", "80");
+                Field<Button>(f, "btn_save").PerformClick();
+                Field<Button>(f, "btn__new").PerformClick();
+                PickDealer(f, 'Z');
+                Field<Button>(f, "btn_save").PerformClick();
+                Field<Button>(f, "btn_prevouse").PerformClick();
+                Assert.Equal("GREEN TEA 100G", Field<DataGridView>(f, "datagrdview_purchase")["cell_item", 0].Value);
+                Assert.Equal("199.50", Field<TextBox>(f, "txt_netAmount").Text);   // 2 x 95 + 5 %
+            });
+            Assert.Equal(new List<string> { "Dealer Name Not Found", "Choose Product Before Saving" }, boxes);
+            Assert.Equal(before, Query("SELECT pur_info_id FROM purchase_info WHERE company_id='PUT'").Rows.Count);
         }
 
         [Fact]
