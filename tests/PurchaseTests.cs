@@ -132,7 +132,7 @@ namespace Tests
             }
         }
 
-        // The text of the PDF printed since start that holds mark.
+        // The text of the PDF printed since start that holds mark (the bill's id).
         static string Printed(DateTime start, string mark)
         {
             string pdfs = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
@@ -182,7 +182,8 @@ namespace Tests
             Assert.Equal(120m, lines.Rows[0]["m_p1"]);
             Assert.Equal(stock + 4, Stock("PUT-I1"));
             Assert.Equal(owed + 378, Owed("PUT-D1"));
-            string pdf = Printed(start, "PURCHASE");
+            string pdf = Printed(start, id);
+            Assert.Contains("PURCHASE", pdf);
             Assert.Contains("GREEN TEA 100G", pdf);
         }
 
@@ -207,13 +208,50 @@ namespace Tests
             Assert.Equal(before, Query("SELECT pur_info_id FROM purchase_info WHERE company_id='PUT'").Rows.Count);
         }
 
-        [Fact]
-        public void Purchase_return_is_saved_and_printed_as_a_debit_note()
+        // The row of the bill search grid that holds this bill id.
+        static int BillRow(DataGridView g, string id)
         {
-            Sql("INSERT INTO purchase_info (pur_info_id, company_id, dealer_id, pur_no, `date`, status, amt_tot) VALUES ('PUT-P0','PUT','PUT-D1',0,NOW() - INTERVAL 1 DAY,'Active',100);" +
-                "INSERT INTO purchase_data (pur_data_id, company_id, pur_info_id, item_id, qty, rate, rate1, batch, status) VALUES ('PUT-PD0','PUT','PUT-P0','PUT-I1',10,80,80,'B0','Active');");
+            foreach (DataGridViewRow r in g.Rows)
+                if (Convert.ToString(r.Cells["Column1"].Value) == id) return r.Index;
+            throw new Exception(id + " not listed");
+        }
+
+        [Fact]
+        public void Purchase_is_found_by_date_reprinted_and_cancelled_out_of_stock_and_account()
+        {
+            List<string> boxes = new List<string>();
+            string id = Buy("5", "100", boxes);
+            decimal stock = Stock("PUT-I1"), owed = Owed("PUT-D1");
             DateTime start = DateTime.UtcNow.AddSeconds(-2);
-            List<string> boxes = Drive<frm_PurchaseReturn>(f =>
+            boxes = Drive<frm_PurchaseSearch>(f =>
+            {
+                Field<RadioButton>(f, "rdbtn_searchdate").Checked = true;
+                DataGridView bills = Field<DataGridView>(f, "datagrdview_billsearch");
+                int row = BillRow(bills, id);
+                bills.CurrentCell = bills[1, row];
+                Call(f, "datagrdview_billsearch_CellClick", bills, new DataGridViewCellEventArgs(1, row));
+                Assert.Equal("ZEN WHOLESALE", Field<TextBox>(f, "txt_name").Text);
+                Assert.Equal("525.00", Field<TextBox>(f, "txt_paid").Text);   // 5 x 100 + 5 %
+                DataGridView lines = Field<DataGridView>(f, "datagrdview_purchase");
+                Assert.Equal("GREEN TEA 100G", lines[0, 0].Value);
+                Field<Button>(f, "btn_print").PerformClick();
+                Field<Button>(f, "btn_cancel").PerformClick();
+            });
+            Assert.Equal(new List<string> { "Bill Successfully Canceled" }, boxes);
+            Assert.Equal("Cancel", Scalar("SELECT status FROM purchase_info WHERE pur_info_id='" + id + "'"));
+            Assert.Equal(stock - 5, Stock("PUT-I1"));
+            Assert.Equal(owed - 525, Owed("PUT-D1"));
+            Assert.Contains("GREEN TEA 100G", Printed(start, id));
+        }
+
+        [Fact]
+        public void Purchase_return_of_a_purchase_is_saved_printed_then_found_by_number_and_cancelled()
+        {
+            List<string> boxes = new List<string>();
+            Buy("10", "80", boxes);
+            decimal stock = Stock("PUT-I1");
+            DateTime start = DateTime.UtcNow.AddSeconds(-2);
+            boxes = Drive<frm_PurchaseReturn>(f =>
             {
                 PickDealer(f, 'Z');
                 Assert.Equal("ZEN WHOLESALE", Field<TextBox>(f, "txt_customername").Text);
@@ -224,15 +262,32 @@ namespace Tests
                 Field<Button>(f, "btn_save").PerformClick();
             });
             Assert.Equal(new List<string> { "Information Saved Successfully" }, boxes);
-            DataTable info = Query("SELECT pur_ret_info_id, dealer_id, amt_tot, status FROM purchase_return_info WHERE company_id='PUT' ORDER BY pur_ret_no DESC LIMIT 1");
+            DataTable info = Query("SELECT pur_ret_info_id, pur_ret_no, dealer_id, amt_tot FROM purchase_return_info WHERE company_id='PUT' ORDER BY pur_ret_no DESC LIMIT 1");
+            string id = info.Rows[0]["pur_ret_info_id"].ToString();
             Assert.Equal("PUT-D1", info.Rows[0]["dealer_id"]);
             Assert.Equal(252m, info.Rows[0]["amt_tot"]);
-            DataTable lines = Query("SELECT item_id, qty, rate FROM purchase_return_data WHERE pur_ret_info_id='" + info.Rows[0]["pur_ret_info_id"] + "'");
+            DataTable lines = Query("SELECT item_id, qty, rate FROM purchase_return_data WHERE pur_ret_info_id='" + id + "'");
             Assert.Equal(1, lines.Rows.Count);
             Assert.Equal(3m, lines.Rows[0]["qty"]);
             Assert.Equal(80m, lines.Rows[0]["rate"]);
-            string pdf = Printed(start, "DEBIT NOTE");
+            Assert.Equal(stock - 3, Stock("PUT-I1"));
+            string pdf = Printed(start, id);
+            Assert.Contains("DEBIT NOTE", pdf);
             Assert.Contains("GREEN TEA 100G", pdf);
+
+            boxes = Drive<PRSearch>(f =>
+            {
+                Field<TextBox>(f, "txt_billno1").Text = info.Rows[0]["pur_ret_no"].ToString();
+                Field<Button>(f, "btn_view").PerformClick();
+                Assert.Equal("ZEN WHOLESALE", Field<TextBox>(f, "txt_name").Text);
+                Assert.Equal("GREEN TEA 100G", Field<DataGridView>(f, "datagrdview_purchase")[0, 0].Value);
+                Field<Button>(f, "btn_cancel").PerformClick();
+                Field<TextBox>(f, "txt_billno1").Text = "99999";
+                Field<Button>(f, "btn_view").PerformClick();
+            });
+            Assert.Equal(new List<string> { "Bill Successfully Canceled", "Bill Information Not Found." }, boxes);
+            Assert.Equal("Cancel", Scalar("SELECT status FROM purchase_return_info WHERE pur_ret_info_id='" + id + "'"));
+            Assert.Equal(stock, Stock("PUT-I1"));
         }
 
         [Fact]

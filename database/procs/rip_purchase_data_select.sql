@@ -9,7 +9,7 @@ BEGIN
          d.batch, d.`date` AS Exp_Date, d.slNos, d.remark, d.pk, d.ISIGST,
          CAST(d.qty * d.rate AS DECIMAL(18,2)) AS amount,
          CAST(d.qty * d.rate * IFNULL(d.taxper, 0) / 100 AS DECIMAL(18,2)) AS tax_amount,
-         CAST(d.qty * d.rate * (100 + IFNULL(d.taxper, 0) + IFNULL(d.cess, 0)) / 100 AS DECIMAL(18,2)) AS total
+         CAST(d.qty * d.rate * (100 + IFNULL(d.taxper, 0) + IFNULL(d.cess, 0)) / 100 AS DECIMAL(18,2)) AS total_with
   FROM purchase_data d JOIN items i ON i.item_id = d.item_id
   WHERE d.company_id = company_id AND d.pur_info_id = pur_info_Id
   ORDER BY d.pur_data_id;
