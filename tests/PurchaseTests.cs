@@ -30,6 +30,9 @@ namespace Tests
                 "INSERT INTO tax_group (tax_grp_id, company_id, taxname, tax_percentage, status, cess) VALUES ('PUT-T5','PUT','GST 5',5,'Active',0);" +
                 "INSERT INTO items (item_id, company_id, item_name, tax_grp_id, tax_percentage, status, barCode, MRP, purchaseAt, opening_stock) VALUES " +
                 "('PUT-I1','PUT','GREEN TEA 100G','PUT-T5',5,'Active','PUT1',120,90,10);" +
+                "DELETE FROM item_group WHERE company_id='PUT'; INSERT INTO item_group (item_grp_id, company_id, item_grp_name, status) VALUES ('PUT-IG','PUT','SOAPS','Active');" +
+                "INSERT INTO items (item_id, company_id, item_grp_id, item_name, tax_grp_id, status, barCode, itemCode, unit, MRP) VALUES " +
+                "('PUT-I2','PUT','PUT-IG','HERBAL SOAP','PUT-T5','Active','PUT2','HS2','NOS',35),('PUT-I3','PUT','PUT-IG','LEMON SOAP','PUT-T5','Active','PUT3','LS3','NOS',30);" +
                 "INSERT INTO customer_dealer (cust_dlr_id, company_id, cust_name, cust_type, status) VALUES ('PUT-D1','PUT','ZEN WHOLESALE','Dealer','Active');");
         }
 
@@ -304,6 +307,62 @@ namespace Tests
             });
             Assert.Equal(new List<string> { "Dealer Name Not Found", "Choose Product Before Saving" }, boxes);
             Assert.Equal(before, Query("SELECT pur_ret_info_id FROM purchase_return_info WHERE company_id='PUT'").Rows.Count);
+        }
+
+        static int Count(string text, string part)
+        {
+            return (text.Length - text.Replace(part, "").Length) / part.Length;
+        }
+
+        [Fact]
+        public void Print_barcode_prints_the_chosen_items_labels()
+        {
+            DateTime start = DateTime.UtcNow.AddSeconds(-2);
+            List<string> boxes = Drive<lib_reports.frm_barcode>(f =>
+            {
+                Field<Button>(f, "button1").PerformClick();   // nothing chosen yet
+                Field<CheckBox>(f, "cb_group").Checked = true;
+                DataGridView groups = Field<DataGridView>(f, "dgv_group");
+                groups["g_check", 0].Value = true;
+                Field<CheckBox>(f, "cb_item").Checked = true;
+                DataGridView items = Field<DataGridView>(f, "dgv_item");
+                Assert.Equal("HERBAL SOAP", items["i_name", 0].Value);
+                items["i_check", 0].Value = true;
+                Field<TextBox>(f, "textBox1").Text = "3";
+                Field<Button>(f, "button1").PerformClick();
+                Field<Button>(f, "btn_print").PerformClick();
+            });
+            Assert.Equal(new List<string> { "Nothing Selected For Print" }, boxes);
+            string pdf = Printed(start, "HERBAL SOAP");
+            Assert.Equal(3, Count(pdf, "HERBAL SOAP |"));
+            Assert.Contains("PUT2", pdf);
+            Assert.DoesNotContain("LEMON SOAP", pdf);
+        }
+
+        [Fact]
+        public void Print_barcode_advanced_prints_each_items_count_of_labels()
+        {
+            DateTime start = DateTime.UtcNow.AddSeconds(-2);
+            List<string> boxes = Drive<frm_BarcodeAdvanced>(f =>
+            {
+                Field<Button>(f, "btn_print").PerformClick();
+                TextBox code = Field<TextBox>(f, "txt_barcode");
+                foreach (string c in new[] { "PUT3", "PUT3", "PUT2", "NOSUCH" })
+                {
+                    code.Text = c;
+                    Call(f, "txt_barcode_KeyDown", code, new KeyEventArgs(Keys.Return));
+                }
+                DataGridView g = Field<DataGridView>(f, "dgv_item");
+                Assert.Equal(2, g.Rows.Count);
+                Assert.Equal("2", g["i_count", 0].Value);
+                g["i_count", 1].Value = "4";
+                Field<Button>(f, "btn_print").PerformClick();
+            });
+            Assert.Equal(new List<string> { "Nothing Selected For Print", "Item Not Found" }, boxes);
+            string pdf = Printed(start, "LEMON SOAP");
+            Assert.Equal(2, Count(pdf, "LEMON SOAP |"));
+            Assert.Equal(4, Count(pdf, "HERBAL SOAP |"));
+            Assert.Contains("PUT3", pdf);
         }
     }
 }

@@ -262,7 +262,8 @@ public class frm_barcode : System.Windows.Forms.Form {
                     System.Data.DataSet ds = new DataSet();
                     DataTable company = MethordLib.Method.CompanyMethod.company_by_companyid(GenConfig.Config.comp_id);
                     ds.Tables.Add(company);
-                    ds.Tables.Add(barcode);
+                    // Generate's preview holds the labels table in its DataSet already (one DataSet a table).
+                    ds.Tables.Add(barcode.Copy());
                     System.IO.StringWriter sw = new System.IO.StringWriter();
                     company.WriteXml(sw, XmlWriteMode.WriteSchema, true);
 
