@@ -10,6 +10,7 @@ using lib_pr;
 using Xunit;
 
 using static Tests.Db;
+using static Tests.Ui;
 
 namespace Tests
 {
@@ -34,25 +35,6 @@ namespace Tests
                 "INSERT INTO items (item_id, company_id, item_grp_id, item_name, tax_grp_id, status, barCode, itemCode, unit, MRP) VALUES " +
                 "('PUT-I2','PUT','PUT-IG','HERBAL SOAP','PUT-T5','Active','PUT2','HS2','NOS',35),('PUT-I3','PUT','PUT-IG','LEMON SOAP','PUT-T5','Active','PUT3','LS3','NOS',30);" +
                 "INSERT INTO customer_dealer (cust_dlr_id, company_id, cust_name, cust_type, status) VALUES ('PUT-D1','PUT','ZEN WHOLESALE','Dealer','Active');");
-        }
-
-        // Ui.Field / Ui.Call that also reach the controls and handlers frm_Purchase inherits.
-        static T Field<T>(object o, string name)
-        {
-            for (Type t = o.GetType(); ; t = t.BaseType)
-            {
-                System.Reflection.FieldInfo f = t.GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
-                if (f != null) return (T)f.GetValue(o);
-            }
-        }
-
-        static object Call(object o, string method, params object[] args)
-        {
-            for (Type t = o.GetType(); ; t = t.BaseType)
-            {
-                System.Reflection.MethodInfo m = t.GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly);
-                if (m != null) return m.Invoke(o, args);
-            }
         }
 
         static decimal Stock(string item)
