@@ -142,6 +142,7 @@ namespace Tests
             boxes.AddRange(Drive<frm_Purchase>(f =>
             {
                 PickDealer(f, 'Z');
+                Field<TextBox>(f, "txt_remarks").Text = "INV-" + qty + rate;   // labelled Invoice No
                 Line(f, "PUT1", qty, rate);
                 Field<Button>(f, "btn_save").PerformClick();
             }));
@@ -156,9 +157,10 @@ namespace Tests
             List<string> boxes = new List<string>();
             string id = Buy("4", "90", boxes);
             Assert.Equal(new List<string> { "Information Saved Successfully" }, boxes);
-            DataTable info = Query("SELECT dealer_id, name, pg_id, book_no, amt_tot, roundoff, status FROM purchase_info WHERE pur_info_id='" + id + "'");
+            DataTable info = Query("SELECT dealer_id, name, pg_id, invno, amt_tot FROM purchase_info WHERE pur_info_id='" + id + "'");
             Assert.Equal("ZEN WHOLESALE", info.Rows[0]["name"]);
             Assert.Equal("PUT-G", info.Rows[0]["pg_id"]);
+            Assert.Equal("INV-490", info.Rows[0]["invno"]);
             Assert.Equal(378m, info.Rows[0]["amt_tot"]);   // 4 x 90 + 5 %
             DataTable lines = Query("SELECT d.item_id, d.qty, d.rate, b.m_p1 FROM purchase_data d JOIN batch_data b ON b.data_id = d.pur_data_id WHERE d.pur_info_id='" + id + "'");
             Assert.Equal(1, lines.Rows.Count);

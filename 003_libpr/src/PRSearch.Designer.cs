@@ -251,7 +251,7 @@ namespace lib_pr
             this.label8.Name = "label8";
             this.label8.Size = new System.Drawing.Size(65, 13);
             this.label8.TabIndex = 58;
-            this.label8.Text = "Purchase Group";
+            this.label8.Text = "Group";
             // 
             // btn_view
             // 

@@ -13,6 +13,7 @@ namespace lib_pr
         {
             Name = "frm_Purchase";
             Text = "Purchase";
+            label12.Text = "Purchase";
             // The bill-number prompt lists returns only; purchases are found by Purchase Search.
             btn_search.Visible = false;
         }
@@ -45,7 +46,8 @@ namespace lib_pr
             p.discount = r.discount;
             p.roundoff = r.roundoff;
             p.remark = r.remark;
-            p.invno = "";
+            // The box the form labels "Invoice No" (txt_remarks) is the dealer's invoice number.
+            p.invno = r.remark;
             p.exp_amt = "0";
             return MethordLib.Method.PurchaseInfoMethod.Insert(p, GenConfig.Config.ROUNDOFF);
         }

@@ -73,7 +73,7 @@ namespace lib_pr
         private Label label15;
         private Label label9;
         private CheckBox cb_igst;
-        private Label label12;
+        protected Label label12;
         private TextBox txt_billNos;
         private Button btn_prevouse;
         private Button btn_next;
