@@ -81,6 +81,14 @@ namespace Tests
                         if (f is GenConfig.MyMessageBox) { boxes.Add(Field<Label>(f, "lbl_message").Text); f.Close(); }
                         else if (f is frm_Dealers) Call(f, "txt_search_KeyDown", null, new KeyEventArgs(Keys.Return));
                         else if (f is GenConfig.frm_print) Field<Button>(f, "btn_print").PerformClick();
+                        else if (f is frm_search_return)
+                        {
+                            // The returns of today listed, the last one clicked.
+                            Field<Button>(f, "btn_search").PerformClick();
+                            DataGridView g = Field<DataGridView>(f, "datagrdview_billsearch");
+                            g.CurrentCell = g[1, g.Rows.Count - 1];
+                            Call(f, "datagrdview_billsearch_CellClick", g, new DataGridViewCellEventArgs(1, g.Rows.Count - 1));
+                        }
                         else if (!(f is F))
                             foreach (Control c in f.Controls)
                                 if (c is Button && c.Text.Replace("&", "") == "Yes") { ((Button)c).PerformClick(); break; }
@@ -247,6 +255,10 @@ namespace Tests
                 Assert.Equal("GREEN TEA 100G", g["cell_item", 0].Value);
                 Assert.Equal("252.00", Field<TextBox>(f, "txt_grandtotal").Text);   // 3 x 80 + 5 %
                 Field<Button>(f, "btn_save").PerformClick();
+                Assert.Equal(1, g.Rows.Count);
+                Field<Button>(f, "btn_search").PerformClick();   // the saved return, back by its number
+                Assert.Equal("GREEN TEA 100G", g["cell_item", 0].Value);
+                Assert.Equal("252.00", Field<TextBox>(f, "txt_grandtotal").Text);
             });
             Assert.Equal(new List<string> { "Information Saved Successfully" }, boxes);
             DataTable info = Query("SELECT pur_ret_info_id, pur_ret_no, dealer_id, amt_tot FROM purchase_return_info WHERE company_id='PUT' ORDER BY pur_ret_no DESC LIMIT 1");
