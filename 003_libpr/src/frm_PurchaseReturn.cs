@@ -3269,8 +3269,8 @@ namespace lib_pr
             string tc4 = "";
             string tc5 = "";
 
-            // tc1 to tc5 are empty. Only the heading ("DEBIT NOTE") in the type column carries meaning to the
-            // report.
+            // tc1 to tc5 are empty. Only the heading ("DEBIT NOTE") in the type column carries meaning
+            // to the report.
             String[] colValue = {Heading, tc1, tc2, tc3, tc4, tc5};
 
             DataSet ds = new DataSet();
@@ -3428,11 +3428,6 @@ namespace lib_pr
         protected virtual DataTable BillLines(string company_id, string info_id)
         {
             return MethordLib.Method.PurchaserReturnInfoMethod.Select_PurchaseData(company_id, info_id);
-        }
-
-        protected virtual string SearchBillNo()
-        {
-            return frm_search_return.Show();
         }
 
         #endregion
@@ -3670,7 +3665,7 @@ namespace lib_pr
 
         private void btn_search_Click(object sender, EventArgs e)
         {
-            string no_d = SearchBillNo();
+            string no_d = frm_search_return.Show();
             // "0" or an empty result means the search was cancelled.
             if (no_d != "0" && no_d != "")
             {
