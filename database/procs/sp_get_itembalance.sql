@@ -1,5 +1,5 @@
 -- TempMethod.Select_ItemBalance: the stock of an item (first column), as sales_batch_stock counts
--- it: opening stock and purchases up to @date less the active sales up to @date; and plus the
+-- it: opening stock and purchases up to @date less the active sales up to @date, plus the
 -- active sales returns up to @date.
 DELIMITER $$
 CREATE OR REPLACE PROCEDURE sp_get_itembalance(IN company_id VARCHAR(64), IN item_id VARCHAR(64), IN `date` DATETIME)
