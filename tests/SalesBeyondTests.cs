@@ -58,12 +58,12 @@ namespace Tests
         }
 
         // A saved bill of qty x 50 + 5 % of STAPLER; returns its bill number.
-        static int Bill(float qty)
+        static int Bill(float qty, string customer = "0")
         {
             int no = Convert.ToInt32(Scalar("SELECT IFNULL(MAX(bill_no), 0) + 1 FROM sales_info WHERE company_id='SBT'"));
             string id = "SBT-S" + no + "-" + DateTime.Now.Ticks;
             Sql("INSERT INTO sales_info (sales_info_id, company_id, cust_dlr_id, name, phone, sg_id, book_no, bill_no, `date`, amt_tot, discount, roundoff, status) VALUES ('" +
-                id + "','SBT','0','Cash Customer','98" + no + "','SBT-G','SBT-B'," + no + ",NOW()," + (qty * 52.5) + ",0,0,'Active');" +
+                id + "','SBT','" + customer + "','Cash Customer','98" + no + "','SBT-G','SBT-B'," + no + ",NOW()," + (qty * 52.5) + ",0,0,'Active');" +
                 "INSERT INTO sales_data (sales_data_id, company_id, sales_info_id, item_id, qty, rate, tax_id, taxper, status, free) VALUES ('" +
                 id + "-D','SBT','" + id + "','SBT-I1'," + qty + ",50,'SBT-T5',5,'Active',0)");
             return no;
@@ -161,7 +161,7 @@ namespace Tests
         public void Sales_return_against_a_bill_brings_stock_back_and_is_found_and_canceled_by_its_search()
         {
             Setup();
-            int no = Bill(3);
+            int no = Bill(3, "SBT-C1");
             float stock = Stock();
             List<string> printed = new List<string>();
             Assert.Equal(new List<string> { "Sales Return Saved Successfully" }, DriveBill<frm_SalesReturn>(f =>
@@ -183,6 +183,7 @@ namespace Tests
             Assert.Equal(stock + 2, Stock());
             DataTable ret = Query("SELECT r.sales_ret_info_id, r.sales_ret_no, r.amt_tot, r.cust_dlr_id FROM sales_return_info r WHERE r.company_id='SBT' AND r.remark='Bill No " + no + "'");
             Assert.Equal(105m, ret.Rows[0]["amt_tot"]);
+            Assert.Equal("SBT-C1", ret.Rows[0]["cust_dlr_id"]);   // the bill's customer, credited with the return
             string retNo = ret.Rows[0]["sales_ret_no"].ToString();
             // Each time the date list is bound (the date radio, the radio flip after the cancel), Mono
             // raises SelectionChanged before the grid has a current row, and the form's Daataload
