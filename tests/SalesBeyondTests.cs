@@ -116,6 +116,39 @@ namespace Tests
         }
 
         [Fact]
+        public void Bill_search_finds_by_number_and_phone_reprints_and_opens_the_bill_in_edit_sales()
+        {
+            Setup();
+            int no = Bill(4);
+            List<string> printed = new List<string>();
+            string edited = null;
+            System.Windows.Forms.Timer other = new System.Windows.Forms.Timer { Interval = 100 };
+            other.Tick += (s, e) =>
+            {
+                foreach (Form x in Application.OpenForms)
+                    if (x is frm_SearchInput) { Field<TextBox>(x, "txt_phone").Text = "98" + no; Field<Button>(x, "btn_ok").PerformClick(); break; }
+                    else if (x is frm_EditSales) { edited = Field<TextBox>(x, "txt_grandtotal").Text; x.Close(); break; }
+            };
+            Assert.Empty(DriveBill<frm_BillSearch>(f =>
+            {
+                PrintCloser(printed);
+                other.Start();
+                Field<TextBox>(f, "txt_billno1").Text = no.ToString();
+                Field<Button>(f, "btn_view").PerformClick();
+                Assert.Equal("210.00", Field<TextBox>(f, "txt_paid").Text);
+                Field<Button>(f, "btn_print").PerformClick();
+                Field<Button>(f, "button1").PerformClick();   // Edit, "Are You Sure ...?" answered Yes
+                Field<RadioButton>(f, "rdbtn_searchdate").Checked = true;
+                Field<Button>(f, "button2").PerformClick();   // search by phone
+                Assert.Equal(new List<string> { no.ToString() }, ColumnValues(Field<DataGridView>(f, "datagrdview_billsearch"), "bill_no"));
+            }));
+            other.Stop();
+            Assert.Single(printed);
+            Assert.Contains("STAPLER", System.IO.File.ReadAllText(System.IO.Path.Combine(Environment.GetEnvironmentVariable("WELVETRO_TEMP") ?? "/tmp/welvetro", "MZ4.xml")));
+            Assert.Equal("210.00", edited);
+        }
+
+        [Fact]
         public void Canceled_bills_restore_by_number_and_delete_for_good()
         {
             Setup();
@@ -185,10 +218,7 @@ namespace Tests
             Assert.Equal(105m, ret.Rows[0]["amt_tot"]);
             Assert.Equal("SBT-C1", ret.Rows[0]["cust_dlr_id"]);   // the bill's customer, credited with the return
             string retNo = ret.Rows[0]["sales_ret_no"].ToString();
-            // Each time the date list is bound (the date radio, the radio flip after the cancel), Mono
-            // raises SelectionChanged before the grid has a current row, and the form's Daataload
-            // shows an "Object reference" box (left as the first commit has it).
-            Assert.Contains("Bill Successfully Canceled", DriveBill<frm_SRSearch>(f =>
+            Assert.Equal(new List<string> { "Bill Successfully Canceled" }, DriveBill<frm_SRSearch>(f =>
             {
                 PrintCloser(printed);
                 Field<RadioButton>(f, "rdbtn_searchdate").Checked = true;
