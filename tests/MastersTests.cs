@@ -21,14 +21,46 @@ namespace Tests
             Sql("DELETE FROM tax_group WHERE company_id='MST'; DELETE FROM item_group WHERE company_id='MST';" +
                 "DELETE FROM purchase_group WHERE company_id='MST'; DELETE FROM sales_group WHERE company_id='MST';" +
                 "DELETE FROM customer_group WHERE company_id='MST';" +
-                "INSERT INTO tax_group (tax_grp_id, company_id, taxname, tax_percentage, status, cess) VALUES ('MST-T12','MST','GST 12',12,'Active',0);");
+                "DELETE FROM items WHERE company_id='MST'; DELETE FROM item_barcode WHERE company_id='MST'; DELETE FROM book WHERE company_id='MST';" +
+                "INSERT INTO tax_group (tax_grp_id, company_id, taxname, tax_percentage, status, cess) VALUES ('MST-T12','MST','GST 12',12,'Active',0);" +
+                "INSERT INTO item_group (item_grp_id, company_id, item_grp_name, tax_grp_id, status) VALUES ('MST-IG','MST','STATIONERY','MST-T12','Active');" +
+                "INSERT INTO sales_group (sg_id, company_id, group_name, status, `text`) VALUES ('MST-SG','MST','General','Active','INVOICE');" +
+                "INSERT INTO book (book_id, company_id, book_title, status, date_of_creation) VALUES ('MST-B','MST','Book M','Active','2020-01-01');");
         }
+
+        // Plays the user on the dialog D that the next click opens: a timer on the same message
+        // loop finds it once it is shown; the dialog is closed if act leaves it open.
+        static void OnDialog<D>(Action<D> act) where D : Form
+        {
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f is D && f.Visible)
+                    {
+                        t.Stop();
+                        f.BeginInvoke(new Action(() =>
+                        {
+                            try { act((D)f); }
+                            catch (Exception ex) { dialogFailure = ex; }
+                            if (!f.IsDisposed && f.Visible) f.Close();
+                        }));
+                        break;
+                    }
+            };
+            t.Start();
+        }
+
+        static Exception dialogFailure;
 
         static List<string> Drive<F>(Action<F> act) where F : Form, new()
         {
             GenConfig.Config.comp_id = Comp;
             GenConfig.Config.TEXTFONTSIZE = "10";
-            return DriveBill(act);
+            dialogFailure = null;
+            List<string> boxes = DriveBill(act);
+            if (dialogFailure != null) throw new Exception("in a dialog of " + typeof(F).Name, dialogFailure);
+            return boxes;
         }
 
         static int Row(DataGridView grid, string column, string text)
@@ -152,6 +184,124 @@ namespace Tests
             EmptyGroupName<lib_pr.frm_PurchaseGroupManagement>("purchase_group", "Enter Group Name");
             EmptyGroupName<lib_sales.frm_SalesGroup>("sales_group", "Enter Group Name");
             EmptyGroupName<lib_sales.frm_CustomerGroup>("customer_group", "Enter Group Name");
+        }
+    
+        [Fact]
+        public void Stock_item_is_added_edited_and_found_by_the_sales_barcode_lookup()
+        {
+            string name = Unique("PEN"), barcode = "MST" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            List<string> boxes = Drive<lib_pr.frm_ItemManagement>(f =>
+            {
+                OnDialog<lib_pr.frm_newItem>(d =>
+                {
+                    Field<TextBox>(d, "txt_itemname").Text = name;
+                    Field<TextBox>(d, "txt_barcode").Text = barcode;
+                    Field<ComboBox>(d, "cmb_group").SelectedValue = "MST-IG";
+                    Field<ComboBox>(d, "cmb_tax").SelectedValue = "MST-T12";
+                    Field<TextBox>(d, "txt_mrp").Text = "40";
+                    Field<TextBox>(d, "txt_rate").Text = "30";
+                    Field<Button>(d, "btn_save").PerformClick();
+                });
+                Field<Button>(f, "btn_new").PerformClick();
+                DataGridView g = Field<DataGridView>(f, "datagrdview_list");
+                int row = Row(g, "cell_name", name);
+                Assert.True(row >= 0, name + " not listed");
+                Assert.Equal(barcode, g["cell_detail", row].Value);
+                g.CurrentCell = g["cell_name", row];
+                OnDialog<lib_pr.frm_newItem>(d =>
+                {
+                    Assert.Equal(barcode, Field<TextBox>(d, "txt_barcode").Text);
+                    Field<TextBox>(d, "txt_mrp").Text = "45";
+                    Field<Button>(d, "btn_save").PerformClick();
+                });
+                Field<Button>(f, "btn_edit").PerformClick();
+            });
+            Assert.Equal(2, boxes.Count);   // saved, updated
+            DataTable t = Query("SELECT * FROM items WHERE company_id='MST' AND item_name='" + name + "'");
+            Assert.Equal(1, t.Rows.Count);
+            Assert.Equal(45m, t.Rows[0]["MRP"]);
+            Assert.Equal(30m, t.Rows[0]["purchaseAt"]);
+            Assert.Equal("MST-IG", t.Rows[0]["item_grp_id"]);
+            Assert.Equal("MST-T12", t.Rows[0]["tax_grp_id"]);
+            Assert.Equal("Active", t.Rows[0]["status"]);
+
+            GenConfig.Config.username = "tester";
+            GenConfig.Config.user_id = "1";
+            GenConfig.Config.DUPLICATE = "1";
+            GenConfig.Config.NEXTTOLINE = "1";
+            string dir = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "masters-tests")).FullName;
+            System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "FontSize.dll"), "10");
+            Environment.CurrentDirectory = dir;
+            // A new item has no stock yet: the shop's setting to bill without stock lets it load.
+            string invalidStock = GenConfig.Config.INVALIDSTOCK;
+            GenConfig.Config.INVALIDSTOCK = "1";
+            try
+            {
+                Drive<lib_sales.frm_Sales>(f =>
+                {
+                    Sell(f, barcode, "1", "45");
+                    DataGridView g = Field<DataGridView>(f, "datagrdview_purchase");
+                    Assert.Equal(name, g["cell_item", 0].Value);
+                    Assert.Equal("MST-T12", g["cell_tax", 0].Value);
+                });
+            }
+            finally { GenConfig.Config.INVALIDSTOCK = invalidStock; }
+
+            Drive<lib_pr.frm_ItemManagement>(f =>
+            {
+                DataGridView g = Field<DataGridView>(f, "datagrdview_list");
+                g.CurrentCell = g["cell_name", Row(g, "cell_name", name)];
+                Field<Button>(f, "btn_status").PerformClick();
+                Assert.Equal("Inactive", g["cell_status", Row(g, "cell_name", name)].Value);
+            });
+            Assert.Equal("Inactive", Scalar("SELECT status FROM items WHERE company_id='MST' AND item_name='" + name + "'"));
+        }
+
+        [Fact]
+        public void Stock_item_without_a_name_is_not_saved()
+        {
+            long before = Convert.ToInt64(Scalar("SELECT COUNT(*) FROM items"));
+            List<string> boxes = Drive<lib_pr.frm_ItemManagement>(f =>
+            {
+                OnDialog<lib_pr.frm_newItem>(d =>
+                {
+                    Field<TextBox>(d, "txt_barcode").Text = "MSTNONAME";
+                    Field<Button>(d, "btn_save").PerformClick();
+                    Assert.Equal("Enter Item Name", Field<ErrorProvider>(d, "errorProvider1").GetError(Field<TextBox>(d, "txt_itemname")));
+                });
+                Field<Button>(f, "btn_new").PerformClick();
+            });
+            Assert.Empty(boxes);
+            Assert.Equal(before, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM items")));
+        }
+
+        [Fact]
+        public void Extra_barcode_of_a_stock_item_is_added_and_deleted()
+        {
+            Sql("INSERT INTO items (item_id, company_id, item_name, status, barCode) VALUES ('MST-BC','MST','BARCODE ITEM','Active','MSTBC0')" +
+                " ON DUPLICATE KEY UPDATE status='Active'; DELETE FROM item_barcode WHERE item_id='MST-BC';");
+            List<string> boxes = Drive<lib_pr.frm_ItemManagement>(f =>
+            {
+                DataGridView g = Field<DataGridView>(f, "datagrdview_list");
+                g.CurrentCell = g["cell_name", Row(g, "cell_name", "BARCODE ITEM")];
+                OnDialog<lib_pr.frm_BarcodeSearch>(d =>
+                {
+                    DataGridView b = Field<DataGridView>(d, "datagrdview_Product_Search");
+                    foreach (string code in new[] { "MSTBC1", "MSTBC2" })
+                    {
+                        Field<TextBox>(d, "txt_Bar_name").Text = code;
+                        Field<Button>(d, "btn_search").PerformClick();
+                    }
+                    Assert.Equal(2, b.Rows.Count);
+                    b.CurrentCell = b["barcode_", Row(b, "barcode_", "MSTBC1")];
+                    Field<Button>(d, "button1").PerformClick();
+                    Assert.Equal(1, b.Rows.Count);
+                    Assert.Equal("MSTBC2", b["barcode_", 0].Value);
+                });
+                Field<Button>(f, "btn_more").PerformClick();
+            });
+            Assert.Equal(new[] { "Barcode Saved Successfully", "Barcode Saved Successfully", "Barcode Deleted Successfully" }, boxes);
+            Assert.Equal("MSTBC2", Scalar("SELECT GROUP_CONCAT(barCode) FROM item_barcode WHERE item_id='MST-BC' AND company_id='MST'"));
         }
     }
 }

@@ -1,12 +1,46 @@
-using System.Windows.Forms;
+using System.Data;
+using GenConfig;
+using MethordLib.Method;
 
 namespace lib_pr
 {
-    public partial class frm_ItemManagement : Form
+    /// <summary>
+    /// Inventory > Stock Items: the company's items over ItemsMethod; New and Edit open
+    /// frm_newItem, Barcodes opens frm_BarcodeSearch for the item's extra barcodes.
+    /// </summary>
+    public partial class frm_ItemManagement : frm_MasterList
     {
         public frm_ItemManagement()
         {
             InitializeComponent();
+            IdColumn = "item_id"; NameColumn = "item_name"; DetailColumn = "barCode";
+            cell_detail.HeaderText = "Barcode";
+            btn_more.Text = "&Barcodes";
+            btn_more.Visible = true;
+        }
+
+        protected override DataTable ListRows(string status)
+        {
+            return ItemsMethod.SelectByStatus(Config.comp_id, status);
+        }
+
+        protected override void Edit(string id)
+        {
+            using (frm_newItem item = new frm_newItem())
+            {
+                item.item_id = id;
+                item.ShowDialog();
+            }
+        }
+
+        protected override bool SetStatus(string id, string status)
+        {
+            return ItemsMethod.Update(id, status);
+        }
+
+        protected override void More(string id)
+        {
+            frm_BarcodeSearch.show(id);
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using GenConfig;
@@ -10,9 +11,14 @@ namespace lib_pr
     /// <summary>
     /// Quick new-item dialog opened by the bill grids when a scanned barcode matches no item. The
     /// caller fills txt_barcode first; Save stores the item under that barcode and closes.
+    /// The stock item master (frm_ItemManagement) opens it on item_id to edit that item.
     /// </summary>
     public partial class frm_newItem : Form
     {
+        public string item_id = "";
+        // The edited item as stored; the fields the dialog does not show keep its values.
+        private DataRow item_;
+
         public frm_newItem()
         {
             InitializeComponent();
@@ -65,6 +71,18 @@ namespace lib_pr
                 cmb_unit.DataSource = ItemsMethod.SelectUnit();
                 cmb_unit.ValueMember = "unit";
                 cmb_unit.DisplayMember = "unit";
+                if (item_id != "")
+                {
+                    item_ = ItemsMethod.Items_by_ItemId(item_id).Rows[0];
+                    txt_itemname.Text = item_["item_name"].ToString();
+                    txt_barcode.Text = item_["barCode"].ToString();
+                    txt_itemcode.Text = item_["itemCode"].ToString();
+                    cmb_group.SelectedValue = item_["item_grp_id"].ToString();
+                    cmb_tax.SelectedValue = item_["tax_grp_id"].ToString();
+                    cmb_unit.Text = item_["unit"].ToString();
+                    txt_mrp.Text = item_["MRP"].ToString();
+                    txt_rate.Text = item_["purchaseAt"].ToString();
+                }
             }
             catch (Exception ex)
             {
@@ -83,25 +101,33 @@ namespace lib_pr
                     return;
                 }
                 ItemsData data = new ItemsData();
-                data.item_id = Config.genID();
+                data.item_id = item_ == null ? Config.genID() : item_id;
                 data.company_id = Config.comp_id;
                 // With no active group or tax group SelectedValue is null, and the save stops
                 // with an error.
                 data.item_grp_id = cmb_group.SelectedValue.ToString();
                 data.tax_grp_id = cmb_tax.SelectedValue.ToString();
                 data.item_name = txt_itemname.Text;
-                data.item_desc = "";
-                data.item_desc2 = "";
-                data.opening_stock = "0";
+                data.item_desc = item_ == null ? "" : item_["item_desc"].ToString();
+                data.item_desc2 = item_ == null ? "" : item_["item_desc2"].ToString();
+                data.opening_stock = item_ == null ? "0" : GenConfig.Math.RetrunStingInt(item_["opening_stock"]);
                 data.unit = cmb_unit.Text;
                 data.status = "Active";
                 data.MRP = GenConfig.Math.RetrunStingInt(txt_mrp.Text);
                 data.purchaseAt = GenConfig.Math.RetrunStingInt(txt_rate.Text);
                 data.barCode = txt_barcode.Text;
                 data.itemCode = txt_itemcode.Text;
-                data.minrate = "0";
-                data.Reorder = "0";
-                if (ItemsMethod.Insert(data))
+                data.minrate = item_ == null ? "0" : GenConfig.Math.RetrunStingInt(item_["minRate"]);
+                data.Reorder = item_ == null ? "0" : GenConfig.Math.RetrunStingInt(item_["Reorder"]);
+                if (item_ != null)
+                {
+                    if (ItemsMethod.Update(data))
+                    {
+                        MyMessageBox.ShowMessage("Item Information Updated Successfully", "");
+                        Close();
+                    }
+                }
+                else if (ItemsMethod.Insert(data))
                 {
                     MyMessageBox.ShowMessage("New Item Information Saved Successfully", "");
                     Close();
