@@ -21,6 +21,7 @@ namespace Tests
             Sql("DELETE FROM tax_group WHERE company_id='MST'; DELETE FROM item_group WHERE company_id='MST';" +
                 "DELETE FROM purchase_group WHERE company_id='MST'; DELETE FROM sales_group WHERE company_id='MST';" +
                 "DELETE FROM customer_group WHERE company_id='MST';" +
+                "DELETE FROM customer_dealer WHERE company_id='MST'; DELETE FROM sales_info WHERE company_id='MST';" +
                 "DELETE FROM items WHERE company_id='MST'; DELETE FROM item_barcode WHERE company_id='MST'; DELETE FROM book WHERE company_id='MST';" +
                 "INSERT INTO tax_group (tax_grp_id, company_id, taxname, tax_percentage, status, cess) VALUES ('MST-T12','MST','GST 12',12,'Active',0);" +
                 "INSERT INTO item_group (item_grp_id, company_id, item_grp_name, tax_grp_id, status) VALUES ('MST-IG','MST','STATIONERY','MST-T12','Active');" +
@@ -302,6 +303,108 @@ namespace Tests
             });
             Assert.Equal(new[] { "Barcode Saved Successfully", "Barcode Saved Successfully", "Barcode Deleted Successfully" }, boxes);
             Assert.Equal("MSTBC2", Scalar("SELECT GROUP_CONCAT(barCode) FROM item_barcode WHERE item_id='MST-BC' AND company_id='MST'"));
+        }
+    
+        // A party added through New and its dialog, then picked and edited through Edit, then
+        // made Inactive through Status; fill types the new party's fields, edit changes them.
+        static void Party<F, D>(string name, Action<D> fill, Action<D> edit, Action<F> picked) where F : Form, new() where D : Form
+        {
+            Drive<F>(f =>
+            {
+                OnDialog<D>(d =>
+                {
+                    Field<TextBox>(d, "txt_name").Text = name;
+                    fill(d);
+                    Field<Button>(d, "btn_save").PerformClick();
+                });
+                Field<Button>(f, "btn_new").PerformClick();
+                DataGridView g = Field<DataGridView>(f, "datagrdview_list");
+                int row = Row(g, "cell_name", name);
+                Assert.True(row >= 0, name + " not listed");
+                g.CurrentCell = g["cell_name", row];
+                picked(f);
+                OnDialog<D>(d =>
+                {
+                    Assert.Equal(name, Field<TextBox>(d, "txt_name").Text);
+                    edit(d);
+                    Field<Button>(d, "btn_save").PerformClick();
+                });
+                Field<Button>(f, "btn_edit").PerformClick();
+                g.CurrentCell = g["cell_name", Row(g, "cell_name", name)];
+                Field<Button>(f, "btn_status").PerformClick();
+                Assert.Equal("Inactive", g["cell_status", Row(g, "cell_name", name)].Value);
+            });
+        }
+
+        [Fact]
+        public void Dealer_is_added_edited_and_deactivated()
+        {
+            string name = Unique("DEALER");
+            Party<lib_pr.frm_DealerManagement, lib_pr.frm_newDealer>(name,
+                d => { Field<TextBox>(d, "txt_phone").Text = "111"; Field<TextBox>(d, "txt_limit").Text = "5000"; },
+                d => Field<TextBox>(d, "txt_phone").Text = "222",
+                f => Assert.Equal("111", Field<DataGridView>(f, "datagrdview_list").CurrentRow.Cells["cell_detail"].Value));
+            DataTable t = Query("SELECT * FROM customer_dealer WHERE company_id='MST' AND cust_name='" + name + "'");
+            Assert.Equal(1, t.Rows.Count);
+            Assert.Equal("Dealer", t.Rows[0]["cust_type"]);
+            Assert.Equal("222", t.Rows[0]["cust_phone"]);
+            Assert.Equal(5000m, t.Rows[0]["limit"]);
+            Assert.Equal("Inactive", t.Rows[0]["status"]);
+        }
+
+        [Fact]
+        public void Customer_is_added_edited_listed_by_the_picker_and_deactivated()
+        {
+            string name = Unique("CUSTOMER");
+            Party<lib_sales.frm_CustomerManagement, lib_sales.frm_newCustomer>(name,
+                d => Field<TextBox>(d, "txt_phone").Text = "333",
+                d => Field<TextBox>(d, "txt_address").Text = "MAIN ROAD",
+                f =>
+                {
+                    string id = Convert.ToString(Field<DataGridView>(f, "datagrdview_list").CurrentRow.Cells["cell_id"].Value);
+                    // What the customer picker of the bill forms lists.
+                    Assert.Equal(1, MethordLib.Method.CustomerDealerMethod.SelectCustomerDealerSearch(Comp, "Customer", "Active", name).Rows.Count);
+                    // The customer's sales groups are those of its bills.
+                    Sql("INSERT INTO sales_info (sales_info_id, company_id, cust_dlr_id, sg_id, status) VALUES ('" + id + "','MST','" + id + "','MST-SG','Active')");
+                    DataGridView g = Field<DataGridView>(f, "datagrdview_list");
+                    g.CurrentCell = null;
+                    Assert.Equal("", Field<Label>(f, "lbl_salesgroups").Text);
+                    g.CurrentCell = g["cell_name", Row(g, "cell_name", name)];
+                    Assert.Equal("General", Field<Label>(f, "lbl_salesgroups").Text);
+                });
+            DataTable t = Query("SELECT * FROM customer_dealer WHERE company_id='MST' AND cust_name='" + name + "'");
+            Assert.Equal(1, t.Rows.Count);
+            Assert.Equal("Customer", t.Rows[0]["cust_type"]);
+            Assert.Equal("333", t.Rows[0]["cust_phone"]);
+            Assert.Equal("MAIN ROAD", t.Rows[0]["cust_adrs"]);
+            Assert.Equal("Inactive", t.Rows[0]["status"]);
+            Assert.Equal(0, MethordLib.Method.CustomerDealerMethod.SelectCustomerDealerSearch(Comp, "Customer", "Active", name).Rows.Count);
+        }
+
+        [Fact]
+        public void Dealer_or_customer_without_a_name_is_not_saved()
+        {
+            long before = Convert.ToInt64(Scalar("SELECT COUNT(*) FROM customer_dealer"));
+            Assert.Empty(Drive<lib_pr.frm_DealerManagement>(f =>
+            {
+                OnDialog<lib_pr.frm_newDealer>(d =>
+                {
+                    Field<TextBox>(d, "txt_phone").Text = "444";
+                    Field<Button>(d, "btn_save").PerformClick();
+                    Assert.Equal("Invalid Name", Field<ErrorProvider>(d, "errorProvider1").GetError(Field<TextBox>(d, "txt_name")));
+                });
+                Field<Button>(f, "btn_new").PerformClick();
+            }));
+            Assert.Equal(new[] { "Enter Customer Name" }, Drive<lib_sales.frm_CustomerManagement>(f =>
+            {
+                OnDialog<lib_sales.frm_newCustomer>(d =>
+                {
+                    Field<TextBox>(d, "txt_phone").Text = "444";
+                    Field<Button>(d, "btn_save").PerformClick();
+                });
+                Field<Button>(f, "btn_new").PerformClick();
+            }));
+            Assert.Equal(before, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM customer_dealer")));
         }
     }
 }

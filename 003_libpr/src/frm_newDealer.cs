@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Windows.Forms;
 using GenConfig;
 using MethordLib.Data;
@@ -8,9 +9,12 @@ namespace lib_pr
 {
     /// <summary>
     /// Quick new-dealer dialog of the purchase return. Save stores an active dealer and closes.
+    /// The dealer master (frm_DealerManagement) opens it on cust_dlr_id to edit that dealer.
     /// </summary>
     public partial class frm_newDealer : Form
     {
+        public string cust_dlr_id = "";
+
         public frm_newDealer()
         {
             InitializeComponent();
@@ -37,6 +41,24 @@ namespace lib_pr
         private void frm_newDealer_Load(object sender, EventArgs e)
         {
             applayAll(this);
+            try
+            {
+                if (cust_dlr_id != "")
+                {
+                    DataRow dealer = CustomerDealerMethod.SelectCustomerDealer(Config.comp_id, cust_dlr_id).Rows[0];
+                    txt_name.Text = dealer["cust_name"].ToString();
+                    txt_address.Text = dealer["cust_adrs"].ToString();
+                    txt_phone.Text = dealer["cust_phone"].ToString();
+                    txt_tin.Text = dealer["tin"].ToString();
+                    txt_cst.Text = dealer["cst"].ToString();
+                    txt_limit.Text = dealer["limit"].ToString();
+                    txt_days.Text = dealer["days"].ToString();
+                }
+            }
+            catch (Exception ex)
+            {
+                Config.Error(this.Text, ex.Message);
+            }
             txt_name.Select();
         }
 
@@ -50,7 +72,7 @@ namespace lib_pr
                     return;
                 }
                 CustomerDealerData data = new CustomerDealerData();
-                data.cust_dlr_id = Config.genID();
+                data.cust_dlr_id = cust_dlr_id == "" ? Config.genID() : cust_dlr_id;
                 data.company_id = Config.comp_id;
                 data.cust_name = txt_name.Text;
                 data.cust_adrs = txt_address.Text;
@@ -62,7 +84,15 @@ namespace lib_pr
                 data.status = "Active";
                 data.limit = GenConfig.Math.RetrunStingInt(txt_limit.Text);
                 data.days = GenConfig.Math.RetrunStingInt(txt_days.Text);
-                if (CustomerDealerMethod.Insert(data))
+                if (cust_dlr_id != "")
+                {
+                    if (CustomerDealerMethod.Update(data))
+                    {
+                        MyMessageBox.ShowMessage("Dealer Information Updated Successfully", "");
+                        Close();
+                    }
+                }
+                else if (CustomerDealerMethod.Insert(data))
                 {
                     MyMessageBox.ShowMessage("New Dealer Information Saved Successfully", "");
                     Close();

@@ -28,19 +28,46 @@ namespace lib_sales
         /// </summary>
         private void InitializeComponent()
         {
+            this.lbl_salesgroups_ = new System.Windows.Forms.Label();
+            this.lbl_salesgroups = new System.Windows.Forms.Label();
             this.SuspendLayout();
+            // 
+            // lbl_salesgroups_
+            // 
+            this.lbl_salesgroups_.AutoSize = true;
+            this.lbl_salesgroups_.ForeColor = System.Drawing.Color.White;
+            this.lbl_salesgroups_.Location = new System.Drawing.Point(200, 22);
+            this.lbl_salesgroups_.Name = "lbl_salesgroups_";
+            this.lbl_salesgroups_.Size = new System.Drawing.Size(72, 13);
+            this.lbl_salesgroups_.TabIndex = 11;
+            this.lbl_salesgroups_.Text = "Sales Groups";
+            // 
+            // lbl_salesgroups
+            // 
+            this.lbl_salesgroups.AutoSize = true;
+            this.lbl_salesgroups.ForeColor = System.Drawing.Color.White;
+            this.lbl_salesgroups.Location = new System.Drawing.Point(290, 22);
+            this.lbl_salesgroups.Name = "lbl_salesgroups";
+            this.lbl_salesgroups.Size = new System.Drawing.Size(0, 13);
+            this.lbl_salesgroups.TabIndex = 12;
+            // 
+            // datagrdview_list
+            // 
+            this.datagrdview_list.SelectionChanged += new System.EventHandler(this.datagrdview_list_SelectionChanged);
             // 
             // frm_CustomerManagement
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(800, 450);
+            this.Controls.Add(this.lbl_salesgroups);
+            this.Controls.Add(this.lbl_salesgroups_);
             this.Name = "frm_CustomerManagement";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Customers";
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         #endregion
+
+        private System.Windows.Forms.Label lbl_salesgroups_;
+        private System.Windows.Forms.Label lbl_salesgroups;
     }
 }
