@@ -406,5 +406,48 @@ namespace Tests
             }));
             Assert.Equal(before, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM customer_dealer")));
         }
+    
+        [Fact]
+        public void Book_is_added_made_current_renamed_and_deleted()
+        {
+            string title = Unique("BOOK");
+            List<string> boxes = Drive<lib_sales.frm_BookManagement>(f =>
+            {
+                Field<Button>(f, "btn_new").PerformClick();
+                Field<TextBox>(f, "txt_booktitle").Text = title;
+                Field<Button>(f, "btn_save").PerformClick();
+                DataGridView g = Field<DataGridView>(f, "datagrdview_booktitlelist");
+                int row = Row(g, "book_title", title);
+                Assert.True(row >= 0, title + " not listed");
+                // The book created last is the current one, the one New Sales bills in.
+                Assert.Equal(title, MethordLib.Method.BookMethod.Select_CurrentBook(Comp).Rows[0]["book_title"]);
+                g.CurrentCell = g["book_title", row];
+                Assert.Equal(title, Field<TextBox>(f, "txt_booktitle").Text);
+                Field<TextBox>(f, "txt_booktitle").Text = title + " 2";
+                Field<Button>(f, "btn_save").PerformClick();
+                row = Row(g, "book_title", title + " 2");
+                Assert.True(row >= 0, title + " 2 not listed");
+                g.CurrentCell = g["book_title", row];
+                Field<Button>(f, "btn_delete").PerformClick();   // "Conform Delete ?" answered Yes
+                Assert.Equal(-1, Row(g, "book_title", title + " 2"));
+            });
+            Assert.Equal(new[] { " Book Information Saved Successfully", " Book Information Updated Successfully" }, boxes);
+            Assert.Equal("Delete", Scalar("SELECT status FROM book WHERE company_id='MST' AND book_title='" + title + " 2'"));
+            Assert.Equal("Book M", MethordLib.Method.BookMethod.Select_CurrentBook(Comp).Rows[0]["book_title"]);
+        }
+
+        [Fact]
+        public void Book_without_a_title_is_not_saved()
+        {
+            long before = Convert.ToInt64(Scalar("SELECT COUNT(*) FROM book"));
+            List<string> boxes = Drive<lib_sales.frm_BookManagement>(f =>
+            {
+                Field<Button>(f, "btn_new").PerformClick();
+                Field<Button>(f, "btn_save").PerformClick();
+                Assert.Equal("Enter Book Title", Field<ErrorProvider>(f, "errorProvider1").GetError(Field<TextBox>(f, "txt_booktitle")));
+            });
+            Assert.Empty(boxes);
+            Assert.Equal(before, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM book")));
+        }
     }
 }

@@ -30,11 +30,11 @@ namespace lib_sales
         {
             try
             {
-                if (datagrdview_booktitlelist.Rows.Count > 0)
+                // CurrentRow is null while the grid is being rebound (Mono raises SelectionChanged
+                // then); there is no row to load yet.
+                if (datagrdview_booktitlelist.Rows.Count > 0 && datagrdview_booktitlelist.CurrentRow != null)
                 {
                     // The id is read from the hidden cell_book_id column of the current row.
-                    // CurrentRow can be null while the grid is being rebound; the catch below then
-                    // reports the error through Config.Error.
                     string _id = datagrdview_booktitlelist["cell_book_id", datagrdview_booktitlelist.CurrentRow.Index].Value.ToString();
                     DataTable _book = MethordLib.Method.BookMethod.select_book(Config.comp_id, _id);
                     if (_book.Rows.Count > 0)
