@@ -449,5 +449,57 @@ namespace Tests
             Assert.Empty(boxes);
             Assert.Equal(before, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM book")));
         }
+    
+        [Fact]
+        public void Outer_pack_of_a_stock_item_is_added_and_sold_by_its_barcode()
+        {
+            string barcode = "MSTO" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Sql("INSERT INTO items (item_id, company_id, item_name, tax_grp_id, status, barCode, MRP, opening_stock) VALUES ('MST-OP','MST','CHALK','MST-T12','Active','MSTOP0',5,100)" +
+                " ON DUPLICATE KEY UPDATE status='Active'; DELETE FROM items_outer WHERE o_item_id='MST-OP';");
+            List<string> boxes = Drive<lib_pr.frm_ItemManagement>(f =>
+            {
+                DataGridView g = Field<DataGridView>(f, "datagrdview_list");
+                g.CurrentCell = g["cell_name", Row(g, "cell_name", "CHALK")];
+                OnDialog<lib_pr.frm_ItemOuter>(d =>
+                {
+                    Field<Button>(d, "btn_new").PerformClick();
+                    Field<TextBox>(d, "txt_groupname").Text = "BOX";
+                    Field<TextBox>(d, "txt_value1").Text = "10";
+                    Field<TextBox>(d, "txt_value2").Text = barcode;
+                    Field<Button>(d, "btn_save").PerformClick();
+                    DataGridView o = Field<DataGridView>(d, "datagrdview_grouplist");
+                    Assert.Equal(1, o.Rows.Count);
+                    Assert.Equal("BOX", o["cell_name", 0].Value);
+                });
+                Field<Button>(f, "btn_outer").PerformClick();
+            });
+            Assert.Equal(new[] { "Outer Units Information Saved Successfully" }, boxes);
+            DataTable t = Query("SELECT * FROM items_outer WHERE o_item_id='MST-OP'");
+            Assert.Equal(1, t.Rows.Count);
+            Assert.Equal(10m, t.Rows[0]["o_p_qty"]);
+            Assert.Equal(barcode, t.Rows[0]["o_barcode1"]);
+            Assert.Equal("Active", t.Rows[0]["o_status"]);
+
+            // New Sales with outer units on: the pack's barcode sells its pieces.
+            string outerUnit = GenConfig.Config.OUTERUNIT;
+            GenConfig.Config.OUTERUNIT = "1";
+            GenConfig.Config.DUPLICATE = "1";
+            string dir = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "masters-tests")).FullName;
+            System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "FontSize.dll"), "10");
+            Environment.CurrentDirectory = dir;
+            try
+            {
+                Drive<lib_sales.frm_Sales>(f =>
+                {
+                    DataGridView g = Field<DataGridView>(f, "datagrdview_purchase");
+                    g.CurrentCell = g["cell_barcode", 0];
+                    g["cell_barcode", 0].Value = barcode;
+                    Call(f, "datagrdview_purchase_CellEndEdit", g, new DataGridViewCellEventArgs(g.Columns["cell_barcode"].Index, 0));
+                    Assert.Equal("CHALK", g["cell_item", 0].Value);
+                    Assert.Equal("10", g["cell_qty", 0].Value);
+                });
+            }
+            finally { GenConfig.Config.OUTERUNIT = outerUnit; }
+        }
     }
 }

@@ -28,15 +28,33 @@ namespace lib_pr
         /// </summary>
         private void InitializeComponent()
         {
+            this.btn_outer = new System.Windows.Forms.Button();
             this.SuspendLayout();
+            // 
+            // btn_outer
+            // 
+            this.btn_outer.BackColor = System.Drawing.Color.Lavender;
+            this.btn_outer.Image = global::lib_pr.Properties.Resources.Create1;
+            this.btn_outer.Location = new System.Drawing.Point(340, 360);
+            this.btn_outer.Name = "btn_outer";
+            this.btn_outer.Size = new System.Drawing.Size(75, 47);
+            this.btn_outer.TabIndex = 6;
+            this.btn_outer.Text = "&Outer";
+            this.btn_outer.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.btn_outer.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.btn_outer.UseVisualStyleBackColor = false;
+            this.btn_outer.Click += new System.EventHandler(this.btn_outer_Click);
             // 
             // frm_ItemManagement
             // 
+            this.Controls.Add(this.btn_outer);
             this.Name = "frm_ItemManagement";
             this.Text = "Stock Items";
             this.ResumeLayout(false);
         }
 
         #endregion
+
+        private System.Windows.Forms.Button btn_outer;
     }
 }

@@ -6,7 +6,8 @@ namespace lib_pr
 {
     /// <summary>
     /// Inventory > Stock Items: the company's items over ItemsMethod; New and Edit open
-    /// frm_newItem, Barcodes opens frm_BarcodeSearch for the item's extra barcodes.
+    /// frm_newItem, Barcodes opens frm_BarcodeSearch for the item's extra barcodes, Outer opens
+    /// frm_ItemOuter for its outer packs.
     /// </summary>
     public partial class frm_ItemManagement : frm_MasterList
     {
@@ -41,6 +42,21 @@ namespace lib_pr
         protected override void More(string id)
         {
             frm_BarcodeSearch.show(id);
+        }
+
+        private void btn_outer_Click(object sender, System.EventArgs e)
+        {
+            string _id = current_id();
+            if (_id == "")
+            {
+                MyMessageBox.ShowMessage("Select a row", "error");
+                return;
+            }
+            using (frm_ItemOuter outer = new frm_ItemOuter())
+            {
+                outer.item_id = _id;
+                outer.ShowDialog();
+            }
         }
     }
 }
