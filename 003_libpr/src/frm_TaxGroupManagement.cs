@@ -16,6 +16,7 @@ namespace lib_pr
             IdColumn = "tax_grp_id"; NameColumn = "taxname"; DescColumn = "tax_grp_desc";
             Value1Column = "tax_percentage"; Value2Column = "cess";
             NameMessage = "Enter Tax Name";
+            lbl_groupname.Text = "Tax Name";
             UseValues("Tax %", "Cess %");
         }
 
