@@ -1,7 +1,8 @@
 -- Shared by sp_get_batch_product(_xxx) and sp_get_batch_product_true(_xxx) (SalesDataMethod
 -- SelectBatchDetails / SelectBatchDetailsInlist): the stock batches of an item, oldest first. A
--- batch is a purchase line (data_id = pur_data_id) or the item's opening stock (data_id = item_id,
--- batch ''); its stock is its quantity less the active sales lines of the same item and batch.
+-- batch is a purchase line (data_id = pur_data_id), a production's produced line (data_id =
+-- sales_data_id) or the item's opening stock (data_id = item_id, batch ''); its stock is its
+-- quantity less the active sales lines and production-consumed lines of the same item and batch.
 -- inlist = 1 keeps only the data_ids of the comma list @data_id (a batch picked in
 -- frm_BachLis4Sales), inlist = 0 leaves them out (batches already used up on the bill).
 -- allstock = 0 keeps only batches with stock left (the _xxx variants, INVALIDSTOCK = "1", keep all).
@@ -13,7 +14,12 @@ BEGIN
                                  JOIN sales_info si ON si.sales_info_id = sd.sales_info_id
                                 WHERE sd.company_id = i.company_id AND sd.item_id = i.item_id
                                   AND IFNULL(sd.batch, '') = b.batch AND sd.status = 'Active'
-                                  AND si.status = 'Active'), 0) AS DECIMAL(18,3)) AS stock,
+                                  AND si.status = 'Active'), 0)
+                  - IFNULL((SELECT SUM(md.qty) FROM manufacture_purchase_data md
+                                 JOIN manufacture_info mi ON mi.manufact_info_id = md.manufact_info_id
+                                WHERE md.company_id = i.company_id AND md.item_id = i.item_id
+                                  AND IFNULL(md.batch, '') = b.batch AND md.status = 'Active'
+                                  AND mi.manuf_status = 'Active'), 0) AS DECIMAL(18,3)) AS stock,
            CAST(IFNULL(b.rate, 0) AS DECIMAL(18,2)) AS rate,
            CAST(IF(IFNULL(b.MRP, 0) = 0, IFNULL(i.MRP, 0), b.MRP) AS DECIMAL(18,2)) AS MRP,
            CAST(IFNULL(g.tax_percentage, IFNULL(i.tax_percentage, 0)) AS DECIMAL(9,2)) AS tax_percentage,
@@ -28,7 +34,12 @@ BEGIN
           SELECT d.pur_data_id, d.item_id, IFNULL(d.batch, ''), IFNULL(d.qty, 0), d.rate, d.MRP, p.`date`
             FROM purchase_data d JOIN purchase_info p ON p.pur_info_id = d.pur_info_id
            WHERE d.company_id = company_id AND d.item_id = item_id
-             AND IFNULL(d.status, 'Active') = 'Active' AND IFNULL(p.status, 'Active') <> 'Cancel') b
+             AND IFNULL(d.status, 'Active') = 'Active' AND IFNULL(p.status, 'Active') <> 'Cancel'
+          UNION ALL
+          SELECT s.sales_data_id, s.item_id, IFNULL(s.batch, ''), IFNULL(s.qty, 0), s.rate, s.MRP, m.`date`
+            FROM manufacture_sales_data s JOIN manufacture_info m ON m.manufact_info_id = s.manufact_info_id
+           WHERE s.company_id = company_id AND s.item_id = item_id
+             AND s.status = 'Active' AND m.manuf_status = 'Active') b
       ON b.item_id = i.item_id
     LEFT JOIN tax_group g ON g.tax_grp_id = i.tax_grp_id
     WHERE i.company_id = company_id AND i.item_id = item_id

@@ -1,0 +1,158 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using lib_sales;
+using Xunit;
+
+using static Tests.Db;
+using static Tests.Ui;
+
+namespace Tests
+{
+    // Production menu: New Production (lib_sales.frm_Manufacturing, its picker frm_Search),
+    // Production Search (frm_ProductionCancel) and the production reports, driven as a user does.
+    public class ProductionTests
+    {
+        // A company of its own with a book, two raw items (100 and 50 in stock) and a product.
+        static void Company(string c)
+        {
+            Sql("DELETE FROM items WHERE company_id='" + c + "'; DELETE FROM book WHERE company_id='" + c + "';" +
+                "DELETE FROM manufacture_info WHERE company_id='" + c + "'; DELETE FROM manufacture_sales_data WHERE company_id='" + c + "';" +
+                "DELETE FROM manufacture_purchase_data WHERE company_id='" + c + "';" +
+                "INSERT INTO book (book_id, company_id, book_title, status, date_of_creation) VALUES ('" + c + "-B','" + c + "','Book P','Active',NOW());" +
+                "INSERT INTO items (item_id, company_id, item_name, status, barCode, MRP, purchaseAt, opening_stock) VALUES " +
+                "('" + c + "-R1','" + c + "','FLOUR','Active','" + c + "1',0,20,100),('" + c + "-R2','" + c + "','SUGAR','Active','" + c + "2',0,40,50)," +
+                "('" + c + "-P','" + c + "','CAKE','Active','" + c + "3',0,0,0);");
+            GenConfig.Config.comp_id = c;
+            GenConfig.Config.DATEONLYSEARCH = "1";
+            GenConfig.Config.DATEPICKER = "0";
+            GenConfig.Config.INVALIDSTOCK = "0";
+        }
+
+        // The user's steps and answers, with a failure in them carried out of the dialog loop.
+        static Exception failure;
+        static Action<Form> Safe(Action<Form> step)
+        {
+            return f => { try { step(f); } catch (Exception ex) { failure = failure ?? ex; } };
+        }
+        static List<string> Play(Form form, Action<Form> step, Func<Form, bool> answer = null)
+        {
+            failure = null;
+            List<string> seen = StartTests.Play(form, Safe(step), answer == null ? null : (Func<Form, bool>)(f =>
+            {
+                try { return answer(f); } catch (Exception ex) { failure = failure ?? ex; f.Close(); return true; }
+            }));
+            if (failure != null) throw new Exception("playing " + form.GetType().Name + " (seen: " + string.Join(" | ", seen) + ")", failure);
+            return seen;
+        }
+
+        internal static decimal Stock(string item)
+        {
+            return Convert.ToDecimal(MethordLib.Method.TempMethod.Select_ItemBalance(GenConfig.Config.comp_id, item, DateTime.Now.AddMinutes(1)).Rows[0][0]);
+        }
+
+        // A barcode typed into the grid's blank row, then the quantity.
+        static void Scan(Form f, string grid, string p, string barcode, string qty)
+        {
+            DataGridView g = Field<DataGridView>(f, grid);
+            int row = g.Rows.Count - 1;   // the blank row
+            foreach (string[] cell in new[] { new[] { p + "barcode", barcode }, new[] { p + "qty", qty } })
+            {
+                g.CurrentCell = g[cell[0], row];
+                g[cell[0], row].Value = cell[1];
+                Call(f, grid + "_CellEndEdit", g, new DataGridViewCellEventArgs(g.Columns[cell[0]].Index, row));
+            }
+        }
+
+        // What a printed report shows (the print dialog's viewer), then the dialog is closed.
+        static bool Printed(Form f, List<string> prints)
+        {
+            if (!(f is GenConfig.frm_print)) return false;
+            prints.Add(Field<CrystalDecisions.Windows.Forms.CrystalReportViewer>(f, "crystalReportViewer1").Controls[0].Text);
+            f.DialogResult = DialogResult.Cancel;
+            return true;
+        }
+
+        [Fact]
+        public void Production_saved_takes_the_consumed_items_out_of_stock_puts_the_product_in_and_prints()
+        {
+            Company("MF1");
+            List<string> prints = new List<string>();
+            List<string> seen = Play(new frm_Manufacturing(), f =>
+            {
+                Assert.Equal("1", Field<TextBox>(f, "txt_no").Text);
+                Scan(f, "datagrdview_purchase", "pur_", "MF11", "10");
+                Scan(f, "datagrdview_purchase", "pur_", "MF12", "5");
+                Scan(f, "datagrdview_sales", "sal_", "MF13", "4");
+                DataGridView s = Field<DataGridView>(f, "datagrdview_sales");
+                s["sal_rate", 0].Value = "100";
+                Call(f, "datagrdview_sales_CellEndEdit", s, new DataGridViewCellEventArgs(s.Columns["sal_rate"].Index, 0));
+                Assert.Equal("400.00", Field<TextBox>(f, "txt_salestotal").Text);
+                Assert.Equal("400.00", Field<TextBox>(f, "txt_purchasetotal").Text);   // 10 x 20 + 5 x 40
+                Field<Button>(f, "btn_save").PerformClick();
+                Assert.Equal("2", Field<TextBox>(f, "txt_no").Text);
+            }, f => Printed(f, prints));
+            Assert.Equal(new[] { "Print", "Production Saved Successfully" }, seen);
+            DataTable info = Query("SELECT manuf_No, manuf_salesTotal, manuf_PurchaseTotal, manuf_status FROM manufacture_info WHERE company_id='MF1'");
+            Assert.Equal(1, info.Rows.Count);
+            Assert.Equal(400m, info.Rows[0]["manuf_PurchaseTotal"]);
+            Assert.Equal(90m, Stock("MF1-R1"));
+            Assert.Equal(45m, Stock("MF1-R2"));
+            Assert.Equal(4m, Stock("MF1-P"));
+            Assert.Contains("CAKE | ", prints[0]);
+            Assert.Contains("FLOUR | ", prints[0]);
+        }
+
+        [Fact]
+        public void Search_picks_an_earlier_production_whose_edit_is_stored_under_its_number()
+        {
+            Company("MF2");
+            Play(new frm_Manufacturing(), f =>
+            {
+                Scan(f, "datagrdview_purchase", "pur_", "MF21", "10");
+                Scan(f, "datagrdview_sales", "sal_", "MF23", "4");
+                Field<Button>(f, "btn_save").PerformClick();
+            });
+            List<string> seen = Play(new frm_Manufacturing(), f =>
+            {
+                Field<Button>(f, "btn_search").PerformClick();
+                DataGridView p = Field<DataGridView>(f, "datagrdview_purchase");
+                Assert.Equal("FLOUR", p["pur_item", 0].Value);
+                Assert.Equal("1", Field<TextBox>(f, "txt_no").Text);
+                p["pur_qty", 0].Value = "30";
+                Call(f, "datagrdview_purchase_CellEndEdit", p, new DataGridViewCellEventArgs(p.Columns["pur_qty"].Index, 0));
+                Field<Button>(f, "btn_save").PerformClick();
+            }, f =>
+            {
+                if (!(f is frm_Search)) return false;
+                Field<Button>(f, "btn_search").PerformClick();
+                DataGridView g = Field<DataGridView>(f, "datagrdview_ManufactSearch");
+                Assert.Equal(1, g.Rows.Count);
+                g.CurrentCell = g["manf_no", 0];
+                Call(f, "datagrdview_ManufactSearch_CellClick", g, new DataGridViewCellEventArgs(g.Columns["manf_no"].Index, 0));
+                return true;
+            });
+            Assert.Contains("Production Saved Successfully", seen);
+            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM manufacture_info WHERE company_id='MF2' AND manuf_No=1")));
+            Assert.Equal(70m, Stock("MF2-R1"));
+            Assert.Equal(4m, Stock("MF2-P"));
+        }
+
+        [Fact]
+        public void Production_without_a_product_or_without_consumed_items_is_refused()
+        {
+            Company("MF3");
+            List<string> seen = Play(new frm_Manufacturing(), f =>
+            {
+                Scan(f, "datagrdview_purchase", "pur_", "MF31", "10");
+                Field<Button>(f, "btn_save").PerformClick();
+                Field<Button>(f, "btn_new").PerformClick();
+                Scan(f, "datagrdview_sales", "sal_", "MF33", "4");
+                Field<Button>(f, "btn_save").PerformClick();
+            });
+            Assert.Equal(new[] { "No Product Added.", "No Consumed Item Added." }, seen);
+            Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM manufacture_info WHERE company_id='MF3'")));
+        }
+    }
+}
