@@ -104,6 +104,68 @@ namespace Tests
             Assert.Contains("FLOUR | ", prints[0]);
         }
 
+        // A production made through New Production: 10 FLOUR and 5 SUGAR consumed, 4 CAKE at 100 made.
+        static void Produce(string c)
+        {
+            Play(new frm_Manufacturing(), f =>
+            {
+                Scan(f, "datagrdview_purchase", "pur_", c + "1", "10");
+                Scan(f, "datagrdview_purchase", "pur_", c + "2", "5");
+                Scan(f, "datagrdview_sales", "sal_", c + "3", "4");
+                DataGridView s = Field<DataGridView>(f, "datagrdview_sales");
+                s["sal_rate", 0].Value = "100";
+                Call(f, "datagrdview_sales_CellEndEdit", s, new DataGridViewCellEventArgs(s.Columns["sal_rate"].Index, 0));
+                Field<Button>(f, "btn_save").PerformClick();
+            });
+        }
+
+        [Fact]
+        public void Production_search_finds_a_production_by_date_and_number_reprints_and_cancels_it()
+        {
+            Company("MF4");
+            Produce("MF4");
+            Assert.Equal(90m, Stock("MF4-R1"));
+            List<string> prints = new List<string>();
+            List<string> seen = Play(new frm_ProductionCancel(), f =>
+            {
+                Field<TextBox>(f, "txt_billno1").Text = "1";
+                Field<Button>(f, "btn_view").PerformClick();
+                Assert.Equal("1", Field<TextBox>(f, "txt_billno2").Text);
+                Field<Button>(f, "btn_search").PerformClick();
+                Assert.Equal(1, Field<DataGridView>(f, "datagrdview_billsearch").Rows.Count);
+                DataGridView p = Field<DataGridView>(f, "datagrdview_purchase");
+                Assert.Equal(2, p.Rows.Count);
+                Assert.Equal("FLOUR", p["pur_item", 0].Value);
+                Assert.Equal(10m, p["pur_qty", 0].Value);
+                Assert.Equal("CAKE", Field<DataGridView>(f, "datagrdview_sales")["sal_item", 0].Value);
+                Field<Button>(f, "btn_print").PerformClick();
+                Field<Button>(f, "btn_cancel").PerformClick();
+                Assert.Equal("Cancel", Field<DataGridView>(f, "datagrdview_billsearch")["manuf_status", 0].Value);
+            }, f => Printed(f, prints));
+            Assert.Equal(new[] { "Print", "Your Production Successfully Canceled" }, seen);
+            Assert.Contains("CAKE | ", prints[0]);
+            Assert.Equal("Cancel", Scalar("SELECT manuf_status FROM manufacture_info WHERE company_id='MF4'"));
+            Assert.Equal(100m, Stock("MF4-R1"));
+            Assert.Equal(50m, Stock("MF4-R2"));
+            Assert.Equal(0m, Stock("MF4-P"));
+        }
+
+        [Fact]
+        public void Production_search_without_a_production_cancels_and_prints_nothing()
+        {
+            Company("MF5");
+            Produce("MF5");
+            List<string> seen = Play(new frm_ProductionCancel(), f =>
+            {
+                Field<TextBox>(f, "txt_billno1").Text = "9";
+                Field<Button>(f, "btn_view").PerformClick();
+                Field<Button>(f, "btn_cancel").PerformClick();
+                Field<Button>(f, "btn_print").PerformClick();
+            });
+            Assert.Equal(new[] { "Production Information Not Found.", "No Production Selected.", "No Data Available To Print" }, seen);
+            Assert.Equal("Active", Scalar("SELECT manuf_status FROM manufacture_info WHERE company_id='MF5'"));
+        }
+
         [Fact]
         public void Search_picks_an_earlier_production_whose_edit_is_stored_under_its_number()
         {
