@@ -47,6 +47,12 @@ namespace Tests
             return seen;
         }
 
+        // A control of frm_Manuf_Product_Report_Sales_, declared by its twin.
+        static T TwinField<T>(Form f, string name)
+        {
+            return (T)typeof(lib_reports.frm_Manuf_Conception_Report_Purchase).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+        }
+
         internal static decimal Stock(string item)
         {
             return Convert.ToDecimal(MethordLib.Method.TempMethod.Select_ItemBalance(GenConfig.Config.comp_id, item, DateTime.Now.AddMinutes(1)).Rows[0][0]);
@@ -215,6 +221,70 @@ namespace Tests
             });
             Assert.Equal(new[] { "No Product Added.", "No Consumed Item Added." }, seen);
             Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM manufacture_info WHERE company_id='MF3'")));
+        }
+
+        [Fact]
+        public void Production_report_product_shows_the_consumed_quantities_of_the_ticked_items()
+        {
+            Company("MF6");
+            Produce("MF6");
+            Play(new lib_reports.frm_Manuf_Conception_Report_Purchase(), f =>
+            {
+                Field<Button>(f, "btn_Search").PerformClick();
+                DataGridView g = Field<DataGridView>(f, "datagrdview_Purchase");
+                Assert.Equal(2, g.Rows.Count);
+                Assert.Equal("FLOUR", g["pur_item", 0].Value);
+                Assert.Equal(10m, g["pur_qty", 0].Value);
+                Assert.Equal(200m, g["Total", 0].Value);
+                Field<CheckBox>(f, "cb_item").Checked = true;
+                DataGridView items = Field<DataGridView>(f, "dgv_item");
+                for (int i = 0; i < items.Rows.Count; i++)
+                    if ("SUGAR".Equals(items["i_name", i].Value)) items["i_check", i].Value = "True";
+                Field<Button>(f, "btn_Search").PerformClick();
+                Assert.Equal(1, g.Rows.Count);
+                Assert.Equal(5m, g["pur_qty", 0].Value);
+            });
+        }
+
+        [Fact]
+        public void Production_report_utalization_shows_and_prints_the_produced_quantities()
+        {
+            Company("MF7");
+            Produce("MF7");
+            List<string> prints = new List<string>();
+            List<string> seen = Play(new lib_reports.frm_Manuf_Product_Report_Sales_(), f =>
+            {
+                TwinField<Button>(f, "btn_Search").PerformClick();
+                DataGridView g = TwinField<DataGridView>(f, "datagrdview_Purchase");
+                Assert.Equal(1, g.Rows.Count);
+                Assert.Equal("CAKE", g["pur_item", 0].Value);
+                Assert.Equal(4m, g["pur_qty", 0].Value);
+                Assert.Equal(400m, g["Total", 0].Value);
+                TwinField<Button>(f, "btn_print").PerformClick();
+            }, f => Printed(f, prints));
+            Assert.Equal(new[] { "Print" }, seen);
+            Assert.Contains("CAKE | ", prints[0]);
+            Assert.DoesNotContain("FLOUR", prints[0]);
+        }
+
+        [Fact]
+        public void Summery_report_shows_and_prints_the_production_totals_and_prints_nothing_before_a_search()
+        {
+            Company("MF8");
+            Produce("MF8");
+            List<string> prints = new List<string>();
+            List<string> seen = Play(new lib_reports.frm_Manuf_Summery_Report(), f =>
+            {
+                Field<Button>(f, "btn_print").PerformClick();
+                Field<Button>(f, "btn_Search").PerformClick();
+                Assert.Equal(1, Field<DataGridView>(f, "datagrdview_summery").Rows.Count);
+                Assert.Equal("400.00", Field<TextBox>(f, "txt_purchasetotal").Text);
+                Assert.Equal("400.00", Field<TextBox>(f, "txt_salestotal").Text);
+                Field<Button>(f, "btn_print").PerformClick();
+            }, f => Printed(f, prints));
+            Assert.Equal(new[] { "No Data Available To Print", "Print" }, seen);
+            Assert.Contains("Production Summery", prints[0]);
+            Assert.Contains("| 400.00 | 400.00 |", prints[0]);
         }
     }
 }

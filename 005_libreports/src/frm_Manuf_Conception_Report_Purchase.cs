@@ -194,7 +194,7 @@ namespace lib_reports
                 // unticked or nothing is ticked.
                 item_id = lbl_item_id.Text;
                
-                datagrdview_Purchase.DataSource = PrintMethod.GetManufacturePurchase(item_id, d1, d2, comp_id);
+                datagrdview_Purchase.DataSource = Report(item_id, d1, d2, comp_id);
                
                 
             }
@@ -237,6 +237,15 @@ namespace lib_reports
             {
                 lbl_item_id.Text = "";
             }
+        }
+
+        /// <summary>
+        /// The lines reported: the consumed side here; the twin frm_Manuf_Product_Report_Sales_
+        /// reports the produced side.
+        /// </summary>
+        protected virtual DataTable Report(string item_id, DateTime d1, DateTime d2, string comp_id)
+        {
+            return PrintMethod.GetManufacturePurchase(item_id, d1, d2, comp_id);
         }
 
         private void btn_exit_Click(object sender, EventArgs e)
@@ -317,7 +326,7 @@ namespace lib_reports
                     DataSet ds = new DataSet();
                     DataTable dt = CompanyMethod.company_by_companyid(Config.comp_id);
                     DataTable dt2 = Data_Table.CovertToDataTable(h, r);
-                    DataTable dt3 = PrintMethod.GetManufacturePurchase(item_id, d1, d2, comp_id);
+                    DataTable dt3 = Report(item_id, d1, d2, comp_id);
 
                     // The tables are added in the order company, range, entries, matching the MZ1,
                     // MZ2 and MZ3 files written below.
