@@ -1,8 +1,7 @@
 -- Shared by sp_get_batch_product(_xxx) and sp_get_batch_product_true(_xxx) (SalesDataMethod
 -- SelectBatchDetails / SelectBatchDetailsInlist): the stock batches of an item, oldest first. A
--- batch is a purchase line (data_id = pur_data_id), a production's produced line (data_id =
--- sales_data_id) or the item's opening stock (data_id = item_id, batch ''); its stock is its
--- quantity less the active sales lines and production-consumed lines of the same item and batch.
+-- batch is a purchase line (data_id = pur_data_id) or the item's opening stock (data_id = item_id,
+-- batch ''); its stock is its quantity less the active sales lines of the same item and batch.
 -- inlist = 1 keeps only the data_ids of the comma list @data_id (a batch picked in
 -- frm_BachLis4Sales), inlist = 0 leaves them out (batches already used up on the bill).
 -- allstock = 0 keeps only batches with stock left (the _xxx variants, INVALIDSTOCK = "1", keep all).
@@ -10,16 +9,17 @@ DELIMITER $$
 CREATE OR REPLACE PROCEDURE sales_batch_stock(IN company_id VARCHAR(64), IN item_id VARCHAR(64), IN data_id VARCHAR(4000), IN inlist INT, IN allstock INT)
 BEGIN
   SELECT b.data_id, i.item_id, i.item_name, b.batch,
-           CAST(b.qty - IFNULL((SELECT SUM(sd.qty + IFNULL(sd.free, 0)) FROM sales_data sd
-                                 JOIN sales_info si ON si.sales_info_id = sd.sales_info_id
-                                WHERE sd.company_id = i.company_id AND sd.item_id = i.item_id
-                                  AND IFNULL(sd.batch, '') = b.batch AND sd.status = 'Active'
-                                  AND si.status = 'Active'), 0)
-                  - IFNULL((SELECT SUM(md.qty) FROM manufacture_purchase_data md
+           -- a production's consumed lines leave the batch like sales; its products are batches (below)
+           CAST(b.qty - IFNULL((SELECT SUM(md.qty) FROM manufacture_purchase_data md
                                  JOIN manufacture_info mi ON mi.manufact_info_id = md.manufact_info_id
                                 WHERE md.company_id = i.company_id AND md.item_id = i.item_id
                                   AND IFNULL(md.batch, '') = b.batch AND md.status = 'Active'
-                                  AND mi.manuf_status = 'Active'), 0) AS DECIMAL(18,3)) AS stock,
+                                  AND mi.manuf_status = 'Active'), 0)
+                  - IFNULL((SELECT SUM(sd.qty + IFNULL(sd.free, 0)) FROM sales_data sd
+                                 JOIN sales_info si ON si.sales_info_id = sd.sales_info_id
+                                WHERE sd.company_id = i.company_id AND sd.item_id = i.item_id
+                                  AND IFNULL(sd.batch, '') = b.batch AND sd.status = 'Active'
+                                  AND si.status = 'Active'), 0) AS DECIMAL(18,3)) AS stock,
            CAST(IFNULL(b.rate, 0) AS DECIMAL(18,2)) AS rate,
            CAST(IF(IFNULL(b.MRP, 0) = 0, IFNULL(i.MRP, 0), b.MRP) AS DECIMAL(18,2)) AS MRP,
            CAST(IFNULL(g.tax_percentage, IFNULL(i.tax_percentage, 0)) AS DECIMAL(9,2)) AS tax_percentage,
