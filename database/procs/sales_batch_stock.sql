@@ -1,8 +1,7 @@
 -- Shared by sp_get_batch_product(_xxx) and sp_get_batch_product_true(_xxx) (SalesDataMethod
 -- SelectBatchDetails / SelectBatchDetailsInlist): the stock batches of an item, oldest first. A
 -- batch is a purchase line (data_id = pur_data_id) or the item's opening stock (data_id = item_id,
--- batch ''); its stock is its quantity less the active sales lines of the same item and batch,
--- plus its active sales-return lines.
+-- batch ''); its stock is its quantity less the active sales lines of the same item and batch.
 -- inlist = 1 keeps only the data_ids of the comma list @data_id (a batch picked in
 -- frm_BachLis4Sales), inlist = 0 leaves them out (batches already used up on the bill).
 -- allstock = 0 keeps only batches with stock left (the _xxx variants, INVALIDSTOCK = "1", keep all).
@@ -21,6 +20,7 @@ BEGIN
                                 WHERE sd.company_id = i.company_id AND sd.item_id = i.item_id
                                   AND IFNULL(sd.batch, '') = b.batch AND sd.status = 'Active'
                                   AND si.status = 'Active'), 0)
+                  -- what the customers brought back (sales returns) comes back into the batch
                   + IFNULL((SELECT SUM(rd.qty) FROM sales_return_data rd
                                  JOIN sales_return_info ri ON ri.sales_ret_info_id = rd.sales_ret_info_id
                                 WHERE rd.company_id = i.company_id AND rd.item_id = i.item_id

@@ -1,6 +1,5 @@
 -- TempMethod.Select_ItemBalance: the stock of an item (first column), as sales_batch_stock counts
--- it: opening stock and purchases up to @date less the active sales up to @date, plus the
--- active sales returns up to @date.
+-- it: opening stock and purchases up to @date less the active sales up to @date.
 DELIMITER $$
 CREATE OR REPLACE PROCEDURE sp_get_itembalance(IN company_id VARCHAR(64), IN item_id VARCHAR(64), IN `date` DATETIME)
 BEGIN
@@ -22,6 +21,7 @@ BEGIN
          - IFNULL((SELECT SUM(sd.qty + IFNULL(sd.free, 0)) FROM sales_data sd JOIN sales_info si ON si.sales_info_id = sd.sales_info_id
                     WHERE sd.company_id = i.company_id AND sd.item_id = i.item_id AND sd.status = 'Active'
                       AND si.status = 'Active' AND si.`date` <= IFNULL(`date`, NOW())), 0)
+         -- what the customers brought back (sales returns) comes in
          + IFNULL((SELECT SUM(rd.qty) FROM sales_return_data rd JOIN sales_return_info ri ON ri.sales_ret_info_id = rd.sales_ret_info_id
                     WHERE rd.company_id = i.company_id AND rd.item_id = i.item_id AND rd.status = 'Active'
                       AND ri.status = 'Active' AND ri.`date` <= IFNULL(`date`, NOW())), 0) AS DECIMAL(18,3)) AS balance
