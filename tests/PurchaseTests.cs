@@ -126,6 +126,9 @@ namespace Tests
         }
 
         // The text of the PDF printed since start that holds mark (the bill's id).
+        // A PDF found once is not taken again, so that a test never reads the print of the test before it.
+        static readonly HashSet<string> taken = new HashSet<string>();
+
         static string Printed(DateTime start, string mark)
         {
             string pdfs = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
@@ -133,12 +136,12 @@ namespace Tests
             {
                 Thread.Sleep(500);
                 if (!Directory.Exists(pdfs)) continue;
-                foreach (string pdf in Directory.GetFiles(pdfs, "*.pdf").Where(x => File.GetLastWriteTimeUtc(x) >= start))
+                foreach (string pdf in Directory.GetFiles(pdfs, "*.pdf").Where(x => File.GetLastWriteTimeUtc(x) >= start && !taken.Contains(x)))
                 {
                     Process p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
                     string text = p.StandardOutput.ReadToEnd();
                     p.WaitForExit();
-                    if (text.Contains(mark)) return text;
+                    if (text.Contains(mark) && taken.Add(pdf)) return text;
                 }
             }
             throw new Exception("no PDF printed holds " + mark);
