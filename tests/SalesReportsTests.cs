@@ -130,11 +130,11 @@ namespace Tests
             {
                 try
                 {
-                    Field<DateTimePicker>(f, from).Value = From;
-                    Field<DateTimePicker>(f, to).Value = To;
-                    Field<Button>(f, "button1").PerformClick();
+                    Control<DateTimePicker>(f, from).Value = From;
+                    Control<DateTimePicker>(f, to).Value = To;
+                    Control<Button>(f, "button1").PerformClick();
                     check(f);
-                    if (print) Field<Button>(f, "btn_print").PerformClick();
+                    if (print) Control<Button>(f, "btn_print").PerformClick();
                 }
                 catch (Exception ex) { failure = ex; }
             }, w =>
@@ -171,7 +171,17 @@ namespace Tests
             Assert.True(missing.Count == 0, "no PDF holds " + string.Join("; ", missing.Select(m => string.Join(" + ", m))));
         }
 
-        static DataGridView Grid(Form f, string name) { return Field<DataGridView>(f, name); }
+        // A control of the form, also where a twin derives it from the form that declares it.
+        static T Control<T>(Form f, string name)
+        {
+            for (Type t = f.GetType(); ; t = t.BaseType)
+            {
+                System.Reflection.FieldInfo fi = t.GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
+                if (fi != null) return (T)fi.GetValue(f);
+            }
+        }
+
+        static DataGridView Grid(Form f, string name) { return Control<DataGridView>(f, name); }
 
         [Fact]
         public void Registers_tax_summaries_and_user_reports_total_the_bills_and_print()
@@ -299,6 +309,47 @@ namespace Tests
                 new[] { "SalesTaxSummary", "INVENTORY TAX SUMMERY", "PURCHASE RETURN 5.00%" },
                 new[] { "UserSalesReport", "USER SALES REPORT", "ANITHA" },
                 new[] { "UserSalesSummaryReport", "USER SALES SUMMARY REPORT", "ANITHA" });
+        }
+
+        [Fact]
+        public void Sales_tax_by_date_and_month_and_purchase_tax_register_total_the_bills_and_print()
+        {
+            DateTime start = DateTime.UtcNow.AddSeconds(-2);
+            string[] printed = { "Print" };
+            Assert.Equal(printed, Run(new frm_TaxSummery(), f =>
+            {
+                DataGridView g = Grid(f, "dataGridView_taxs");
+                Assert.Equal(new object[] { "10/01/2026", "10/01/2026", "05/02/2026", "TOTAL" },
+                    g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["col_date"].Value).ToArray());
+                Assert.Equal("100", g["col_tamount", 1].Value);   // 12 % on 10 January
+                Assert.Equal("6.00", g["col_cgstper", 1].Value);
+                Assert.Equal(600m, Total(g, "col_tamount"));
+                Assert.Equal(29m, Total(g, "col_sgst"));
+                Assert.Equal(4m, Total(g, "cell_cess"));
+                Assert.Equal(662m, Total(g, "cell_cessnet"));
+            }));
+            Assert.Equal(printed, Run(new frm_TaxSummeryMonth(), f =>
+            {
+                DataGridView g = Grid(f, "dataGridView_taxmonth");
+                Assert.Equal(4, g.Rows.Count);   // January at 5 % and 12 %, February at 12 %, TOTAL
+                Assert.Equal("01/02/2026", g["col_date", 2].Value);
+                Assert.Equal("300.00", g["col_tamount", 2].Value);
+                Assert.Equal(658m, Total(g, "col_total"));
+                Assert.Equal(662m, Total(g, "cell_cessnet"));
+            }));
+            Assert.Equal(printed, Run(new frm_gst_Purchase(), f =>
+            {
+                DataGridView g = Grid(f, "dataGridView_usersales");
+                Assert.Equal(2, g.Rows.Count);
+                Assert.Equal("SUP-77", g["col_inv", 0].Value);
+                Assert.Equal(1000m, Total(g, "col_tax"));
+                Assert.Equal(32m, Total(g, "col_cgst"));
+                Assert.Equal(1066m, Total(g, "cell_cessnet"));
+            }));
+            Printed(start,
+                new[] { "TaxSummary", "SALES TAX SUMMARY", "02/05/2026" },
+                new[] { "TaxSummary", "SALES TAX SUMMARY", "2026-02-01" },
+                new[] { "SalesTax", "PURCHASE TAX REGISTER", "SUP-77" });
         }
     }
 }

@@ -39,6 +39,15 @@ namespace lib_reports
         private DataGridViewTextBoxColumn cell_cess;
         private DataGridViewTextBoxColumn cell_cessnet;
 
+        // The title and the data differ in the sales twin (frm_TaxSummeryMonth), which derives
+        // from this form.
+        protected virtual string ReportTitle { get { return "PURCHASE TAX SUMMARY"; } }
+
+        protected virtual DataTable TaxData(string comp_id, DateTime from, DateTime to)
+        {
+            return MethordLib.ReportMethod.SalesMethod.SalesRegisterTaxSummeryMonthPurchase(comp_id, from, to);
+        }
+
         public frm_TaxSummeryMonthPurchase()
         {
             this.InitializeComponent();
@@ -69,13 +78,13 @@ namespace lib_reports
                 // Day, month, hour and minute are not zero-padded, so day 5 of month 3 at 9:05
                 // prints as "5-3-... 9:5". The three entries line up by position with the names
                 // "type", "date1" and "date2" in source.
-                string[] myValues = new string[] { "PURCHASE TAX SUMMARY", date.Day.ToString() + "-" + date.Month.ToString() + "-" + date.Year.ToString() + " " + date.Hour.ToString() + ":" + date.Minute.ToString(), time2.Day.ToString() + "-" + time2.Month.ToString() + "-" + time2.Year.ToString() + " " + time2.Hour.ToString() + ":" + time2.Minute.ToString() };
+                string[] myValues = new string[] { ReportTitle, date.Day.ToString() + "-" + date.Month.ToString() + "-" + date.Year.ToString() + " " + date.Hour.ToString() + ":" + date.Minute.ToString(), time2.Day.ToString() + "-" + time2.Month.ToString() + "-" + time2.Year.ToString() + " " + time2.Hour.ToString() + ":" + time2.Minute.ToString() };
                 DataSet dataSet = new DataSet();
                 DataTable table = MethordLib.Method.CompanyMethod.company_by_companyid(GenConfig.Config.comp_id);
                 DataTable table2 = GenConfig.Data_Table.CovertToDataTable(source, myValues);
                 // The table order sets the file names the report reads: company goes to MZ1.xml,
                 // the parameters to MZ2.xml, and the monthly summary to MZ3.xml.
-                DataTable table3 = MethordLib.ReportMethod.SalesMethod.SalesRegisterTaxSummeryMonthPurchase(comp_id, date, time2);
+                DataTable table3 = TaxData(comp_id, date, time2);
                 dataSet.Tables.Add(table);
                 dataSet.Tables.Add(table2);
                 dataSet.Tables.Add(table3);
@@ -190,7 +199,7 @@ namespace lib_reports
             string comp_id = GenConfig.Config.comp_id;
             DateTime time = (GenConfig.Config.DATEONLYSEARCH == "0") ? this.dtp_fromdate.Value : this.dtp_fromdate.Value.Date;
             DateTime time2 = (GenConfig.Config.DATEONLYSEARCH == "0") ? this.dtp_todate.Value : this.dtp_todate.Value.Date.AddMilliseconds(86399999.0);
-            DataTable table = MethordLib.ReportMethod.SalesMethod.SalesRegisterTaxSummeryMonthPurchase(comp_id, time, time2);
+            DataTable table = TaxData(comp_id, time, time2);
             float num = 0f;
             float num2 = 0f;
             float num3 = 0f;

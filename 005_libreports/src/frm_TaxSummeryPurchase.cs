@@ -27,6 +27,15 @@ namespace lib_reports
             }
         }
 
+        // The title and the data differ in the sales twin (frm_TaxSummery), which derives from
+        // this form.
+        protected virtual string ReportTitle { get { return "PURCHASE TAX SUMMARY"; } }
+
+        protected virtual DataTable TaxData(string comp, DateTime from, DateTime to)
+        {
+            return ReportMethod.SalesMethod.SalesRegisterTaxSummeryPurchase(comp, from, to);
+        }
+
         #region EVENT_DECLARATION
 
 
@@ -232,7 +241,7 @@ namespace lib_reports
               
 
                 string[] emaster1s = { "type", "date1", "date2" };
-                string[] emaster1vals = { "PURCHASE TAX SUMMARY", fromdate.Day+"-"+fromdate.Month+"-"+fromdate.Year+" "+fromdate.Hour+":"+fromdate.Minute, todate.Day+"-"+todate.Month+"-"+todate.Year+" "+todate.Hour+":"+todate.Minute} ;
+                string[] emaster1vals = { ReportTitle, fromdate.Day+"-"+fromdate.Month+"-"+fromdate.Year+" "+fromdate.Hour+":"+fromdate.Minute, todate.Day+"-"+todate.Month+"-"+todate.Year+" "+todate.Hour+":"+todate.Minute} ;
 
 
                 DataSet ds = new DataSet();
@@ -240,7 +249,7 @@ namespace lib_reports
                 DataTable dt2 = Data_Table.CovertToDataTable(emaster1s, emaster1vals);
                 // This is the same query the Search button runs, so the printed figures match the
                 // grid only when the dates have not changed since the last search.
-                DataTable dt1 = ReportMethod.SalesMethod.SalesRegisterTaxSummeryPurchase(comp, fromdate, todate);
+                DataTable dt1 = TaxData(comp, fromdate, todate);
 
 
                 ds.Tables.Add(dt);
@@ -335,7 +344,7 @@ namespace lib_reports
             // Same range rule as printing: the end is the end of the chosen day unless time-of-day
             // search is on. The grid and the printed report then cover the same rows.
             DateTime todate = (Config.DATEONLYSEARCH == "0") ? todate = dtp_todate.Value : (dtp_todate.Value.Date).AddMilliseconds(86399999);
-          DataTable dt1 = ReportMethod.SalesMethod.SalesRegisterTaxSummeryPurchase(comp, fromdate, todate);
+          DataTable dt1 = TaxData(comp, fromdate, todate);
 
           // These are running sums for the TOTAL row. They are floats, so large totals can lose
           // cents.

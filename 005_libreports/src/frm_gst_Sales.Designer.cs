@@ -38,6 +38,15 @@ namespace lib_reports
         private DataGridViewTextBoxColumn cell_Taxper;
         private DataGridViewTextBoxColumn cell_taxamnt;
         private DataGridViewTextBoxColumn col_tot;
+
+        // The title and the data differ in the purchase twin (frm_gst_Purchase), which derives
+        // from this form.
+        protected virtual string ReportTitle { get { return "SALES TAX REGISTER"; } }
+
+        protected virtual DataTable TaxData(string companyid, DateTime from, DateTime to)
+        {
+            return ReportMethod.SalesMethod.SalesRegister(companyid, from, to);
+        }
         private DataGridViewTextBoxColumn cell_cess;
         private DataGridViewTextBoxColumn cell_cessnet;
 
@@ -473,11 +482,11 @@ namespace lib_reports
                 }
                 DateTime enddate = now;
                 string[] parameterNames = new string[] { "type", "date1", "date2" };
-                string[] parameterValues = new string[] { "SALES TAX REGISTER", startdate.Day.ToString() + "-" + startdate.Month.ToString() + "-" + startdate.Year.ToString() + " " + startdate.Hour.ToString() + ":" + startdate.Minute.ToString(), enddate.Day.ToString() + "-" + enddate.Month.ToString() + "-" + enddate.Year.ToString() + " " + enddate.Hour.ToString() + ":" + enddate.Minute.ToString() };
+                string[] parameterValues = new string[] { ReportTitle, startdate.Day.ToString() + "-" + startdate.Month.ToString() + "-" + startdate.Year.ToString() + " " + startdate.Hour.ToString() + ":" + startdate.Minute.ToString(), enddate.Day.ToString() + "-" + enddate.Month.ToString() + "-" + enddate.Year.ToString() + " " + enddate.Hour.ToString() + ":" + enddate.Minute.ToString() };
                 DataSet dataSet = new DataSet();
                 DataTable companyTable = MethordLib.Method.CompanyMethod.company_by_companyid(GenConfig.Config.comp_id);
                 DataTable parameterTable = Data_Table.CovertToDataTable(parameterNames, parameterValues);
-                DataTable salesTable = ReportMethod.SalesMethod.SalesRegister(companyid, startdate, enddate);
+                DataTable salesTable = TaxData(companyid, startdate, enddate);
                 dataSet.Tables.Add(companyTable);
                 dataSet.Tables.Add(parameterTable);
                 dataSet.Tables.Add(salesTable);
@@ -596,7 +605,7 @@ namespace lib_reports
                 now = this.dtp_todate.Value;
             }
             DateTime enddate = now;
-            DataTable table = ReportMethod.SalesMethod.SalesRegister(companyid, startdate, enddate);
+            DataTable table = TaxData(companyid, startdate, enddate);
             float taxableSum = 0f;
             float igstSum = 0f;
             float cgstSum = 0f;
