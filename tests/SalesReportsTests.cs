@@ -351,5 +351,131 @@ namespace Tests
                 new[] { "TaxSummary", "SALES TAX SUMMARY", "2026-02-01" },
                 new[] { "SalesTax", "PURCHASE TAX REGISTER", "SUP-77" });
         }
+
+        // Picks a value in the report's choice box and clicks Search again.
+        static DataGridView Pick(Form f, object value)
+        {
+            ComboBox c = Control<ComboBox>(f, "cmb_choice");
+            if (value == null) c.SelectedIndex = -1; else if (c.ValueMember == "") c.SelectedItem = value; else c.SelectedValue = value;
+            Control<Button>(f, "button1").PerformClick();
+            return Grid(f, "dataGridView_report");
+        }
+
+        static object[] Column(DataGridView g, string col)
+        {
+            return g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[col].Value).ToArray();
+        }
+
+        [Fact]
+        public void General_detailed_remark_cess_vat_and_gstr1_reports_list_the_bills_and_print()
+        {
+            DateTime start = DateTime.UtcNow.AddSeconds(-2);
+            string[] printed = { "Print" };
+            Assert.Equal(printed, Run(new frm_SalesGeneralReport(), f =>
+            {
+                DataGridView g = Grid(f, "dataGridView_report");
+                Assert.Equal(new object[] { "10/01/2026", "05/02/2026", "TOTAL" }, Column(g, "col_date"));
+                Assert.Equal("B2B STORES", g["col_name", 0].Value);
+                Assert.Equal("323.00", g["col_total", 0].Value);
+                Assert.Equal(600m, Total(g, "col_taxable"));
+                Assert.Equal(58m, Total(g, "col_tax"));
+                Assert.Equal(662m, Total(g, "col_total"));
+                Control<CheckBox>(f, "cb_return").Checked = true;
+                Control<Button>(f, "button1").PerformClick();
+                Assert.Equal("Sales Return", g["col_type", 2].Value);
+                Assert.Equal(775m, Total(g, "col_total"));
+            }));
+            Assert.Equal(printed, Run(new frm_PurchaseGeneralReport(), f =>
+            {
+                DataGridView g = Grid(f, "dataGridView_report");
+                Assert.Equal(2, g.Rows.Count);
+                Assert.Equal("SUP-77", g["col_invno", 0].Value);
+                Assert.Equal(1000m, Total(g, "col_taxable"));
+                Assert.Equal(1066m, Total(g, "col_total"));
+            }));
+            Assert.Equal(printed, Run(new frm_SalesDetailedReport(), f =>
+            {
+                DataGridView g = Grid(f, "dataGridView_report");
+                Assert.Equal(new object[] { "NOTEBOOK", "PENCIL BOX", "PENCIL BOX", null }, Column(g, "col_item_name"));
+                Assert.Equal(7m, Total(g, "col_qty"));
+                Assert.Equal(600m, Total(g, "col_taxable"));
+                Assert.Equal(4m, Total(g, "col_cess"));
+            }));
+            Assert.Equal(printed, Run(new frm_PurchaseDetailedReport(), f =>
+            {
+                DataGridView g = Pick(f, "R17-D");
+                Assert.Equal(3, g.Rows.Count);
+                Assert.Equal(15m, Total(g, "col_qty"));
+                Assert.Equal(1066m, Total(g, "col_total"));
+            }));
+            Assert.Equal(printed, Run(new frm_SalesRemarkSummeryReport(), f =>
+            {
+                DataGridView g = Pick(f, "FESTIVAL");
+                Assert.Equal("1", g["col_bills", 0].Value);
+                Assert.Equal(323m, Total(g, "col_amt_tot"));
+            }));
+            Assert.Equal(printed, Run(new frm_SalesRemarkDetailedReport(), f =>
+            {
+                DataGridView g = Pick(f, "FESTIVAL");
+                Assert.Equal(new object[] { "1", "TOTAL" }, Column(g, "col_bill_no"));
+                Assert.Equal(323m, Total(g, "col_amt_tot"));
+            }));
+            Assert.Equal(printed, Run(new frm_CessSummery(), f =>
+            {
+                DataGridView g = Grid(f, "dataGridView_report");
+                Assert.Equal("1.00", g["col_cess", 0].Value);
+                Assert.Equal(400m, Total(g, "col_Taxable"));
+                Assert.Equal(4m, Total(g, "col_Cess_Amount"));
+            }));
+            Assert.Equal(printed, Run(new frm_DetailedReport(), f =>
+            {
+                DataGridView g = Grid(f, "dataGridView_report");
+                Assert.Equal(600m, Total(g, "col_taxable"));
+                Assert.Equal(58m, Total(g, "col_vat"));
+                g = Pick(f, "Purchase");
+                Assert.Equal(1000m, Total(g, "col_taxable"));
+                Assert.Equal(64m, Total(g, "col_vat"));
+            }));
+            Assert.Equal(printed, Run(new frm_gst_R1(), f =>
+            {
+                DataGridView g = Pick(f, "B2B");   // the bills of customers with a GSTIN, by rate
+                Assert.Equal(new object[] { "32AAACB1234C1Z5", "32AAACB1234C1Z5", "TOTAL" }, Column(g, "col_gstin"));
+                Assert.Equal(new object[] { "200.00", "100.00", "300.00" }, Column(g, "col_taxable"));
+                Assert.Equal(11m, Total(g, "col_cgst"));
+                Assert.Equal(new object[] { "TOTAL" }, Column(Pick(f, "B2C Large"), "col_name"));
+                g = Pick(f, "HSN");
+                Assert.Equal(new object[] { "NOTEBOOK", "PENCIL BOX", null }, Column(g, "col_description"));
+                Assert.Equal(662m, Total(g, "col_total_value"));
+                g = Pick(f, "Documents");
+                Assert.Equal("1", g["col_from_no", 0].Value);
+                Assert.Equal("2", g["col_to_no", 0].Value);
+                g = Pick(f, "Sales");
+                Assert.Equal(3, g.Rows.Count - 1);
+                Assert.Equal(600m, Total(g, "col_taxable"));
+            }));
+            Printed(start,
+                new[] { "SalesGeneralReport", "SALES GENERAL REPORT", "B2B STORES" },
+                new[] { "PurchaseGeneralReport", "PURCHASE GENERAL REPORT", "SUP-77" },
+                new[] { "SalesDetailedReport", "SALES DETAILED REPORT", "PENCIL BOX | 3.000" },
+                new[] { "PurchaseDetailedReport", "PURCHASE DETAILED REPORT", "SUP-77 | SUPPLIER ONE" },
+                new[] { "SalesRemarkSummery", "REMARK SUMMERY REPORT", "FESTIVAL" },
+                new[] { "SalesRemarkDetailed", "REMARK DETAILED REPORT", "B2B STORES | | 323.00" },
+                new[] { "CessSummary", "CESS REPORT", "400.00" },
+                new[] { "VATReport", "VAT PURCHASE REPORT", "SUPPLIER ONE" },
+                new[] { "GSTR1", "GSTR-1 Sales", "B2B STORES" });
+        }
+
+        [Fact]
+        public void General_report_without_sales_or_return_and_remark_report_without_remark_show_nothing()
+        {
+            Assert.Equal(new[] { "Select Sales or Sales Return" }, Run(new frm_SalesGeneralReport(), f =>
+            {
+                Control<CheckBox>(f, "cb_sales").Checked = false;
+                Control<Button>(f, "button1").PerformClick();
+                Assert.Equal(0, Grid(f, "dataGridView_report").Rows.Count);
+            }, false));
+            Assert.Equal(new[] { "Select Remark" }, Run(new frm_SalesRemarkDetailedReport(), f =>
+                Assert.Equal(0, Pick(f, null).Rows.Count), false));
+        }
     }
 }
