@@ -477,5 +477,32 @@ namespace Tests
             Assert.Equal(new[] { "Select Remark" }, Run(new frm_SalesRemarkDetailedReport(), f =>
                 Assert.Equal(0, Pick(f, null).Rows.Count), false));
         }
+
+        [Fact]
+        public void Gstr1_table_is_exported_as_csv()
+        {
+            Bills.Value.ToString();
+            Settings();
+            string dir = Path.Combine(Path.GetTempPath(), "r17-export-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string csv = dir + "\\GSTR 1.csv";   // the form joins the folder and the name with a backslash
+            List<string> seen = StartTests.Play(new frm_gst_R1(), f =>
+            {
+                Control<DateTimePicker>(f, "dtp_fromdate").Value = From;
+                Control<DateTimePicker>(f, "dtp_todate").Value = To;
+                Pick(f, "B2B");
+                Control<FolderBrowserDialog>(f, "folderBrowserDialog1").SelectedPath = dir;
+                Control<Button>(f, "button5").PerformClick();
+            }, w =>
+            {
+                if (w is GenConfig.MyMessageBox) return false;
+                w.DialogResult = DialogResult.OK;
+                return true;
+            });
+            Assert.Contains("Successfully Exported", seen);
+            string text = File.ReadAllText(csv);
+            Assert.Contains("GSTIN", text);
+            Assert.Contains("32AAACB1234C1Z5", text);
+        }
     }
 }

@@ -47,6 +47,7 @@ namespace lib_reports
         {
             return ReportMethod.SalesMethod.SalesRegister(companyid, from, to);
         }
+
         private DataGridViewTextBoxColumn cell_cess;
         private DataGridViewTextBoxColumn cell_cessnet;
 
