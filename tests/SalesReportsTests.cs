@@ -130,11 +130,11 @@ namespace Tests
             {
                 try
                 {
-                    Control<DateTimePicker>(f, from).Value = From;
-                    Control<DateTimePicker>(f, to).Value = To;
-                    Control<Button>(f, "button1").PerformClick();
+                    Field<DateTimePicker>(f, from).Value = From;
+                    Field<DateTimePicker>(f, to).Value = To;
+                    Field<Button>(f, "button1").PerformClick();
                     check(f);
-                    if (print) Control<Button>(f, "btn_print").PerformClick();
+                    if (print) Field<Button>(f, "btn_print").PerformClick();
                 }
                 catch (Exception ex) { failure = ex; }
             }, w =>
@@ -171,17 +171,7 @@ namespace Tests
             Assert.True(missing.Count == 0, "no PDF holds " + string.Join("; ", missing.Select(m => string.Join(" + ", m))));
         }
 
-        // A control of the form, also where a twin derives it from the form that declares it.
-        static T Control<T>(Form f, string name)
-        {
-            for (Type t = f.GetType(); ; t = t.BaseType)
-            {
-                System.Reflection.FieldInfo fi = t.GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
-                if (fi != null) return (T)fi.GetValue(f);
-            }
-        }
-
-        static DataGridView Grid(Form f, string name) { return Control<DataGridView>(f, name); }
+        static DataGridView Grid(Form f, string name) { return Field<DataGridView>(f, name); }
 
         [Fact]
         public void Registers_tax_summaries_and_user_reports_total_the_bills_and_print()
@@ -355,9 +345,9 @@ namespace Tests
         // Picks a value in the report's choice box and clicks Search again.
         static DataGridView Pick(Form f, object value)
         {
-            ComboBox c = Control<ComboBox>(f, "cmb_choice");
+            ComboBox c = Field<ComboBox>(f, "cmb_choice");
             if (value == null) c.SelectedIndex = -1; else if (c.ValueMember == "") c.SelectedItem = value; else c.SelectedValue = value;
-            Control<Button>(f, "button1").PerformClick();
+            Field<Button>(f, "button1").PerformClick();
             return Grid(f, "dataGridView_report");
         }
 
@@ -380,8 +370,8 @@ namespace Tests
                 Assert.Equal(600m, Total(g, "col_taxable"));
                 Assert.Equal(58m, Total(g, "col_tax"));
                 Assert.Equal(662m, Total(g, "col_total"));
-                Control<CheckBox>(f, "cb_return").Checked = true;
-                Control<Button>(f, "button1").PerformClick();
+                Field<CheckBox>(f, "cb_return").Checked = true;
+                Field<Button>(f, "button1").PerformClick();
                 Assert.Equal("Sales Return", g["col_type", 2].Value);
                 Assert.Equal(775m, Total(g, "col_total"));
             }));
@@ -470,8 +460,8 @@ namespace Tests
         {
             Assert.Equal(new[] { "Select Sales or Sales Return" }, Run(new frm_SalesGeneralReport(), f =>
             {
-                Control<CheckBox>(f, "cb_sales").Checked = false;
-                Control<Button>(f, "button1").PerformClick();
+                Field<CheckBox>(f, "cb_sales").Checked = false;
+                Field<Button>(f, "button1").PerformClick();
                 Assert.Equal(0, Grid(f, "dataGridView_report").Rows.Count);
             }, false));
             Assert.Equal(new[] { "Select Remark" }, Run(new frm_SalesRemarkDetailedReport(), f =>
@@ -488,11 +478,11 @@ namespace Tests
             string csv = dir + "\\GSTR 1.csv";   // the form joins the folder and the name with a backslash
             List<string> seen = StartTests.Play(new frm_gst_R1(), f =>
             {
-                Control<DateTimePicker>(f, "dtp_fromdate").Value = From;
-                Control<DateTimePicker>(f, "dtp_todate").Value = To;
+                Field<DateTimePicker>(f, "dtp_fromdate").Value = From;
+                Field<DateTimePicker>(f, "dtp_todate").Value = To;
                 Pick(f, "B2B");
-                Control<FolderBrowserDialog>(f, "folderBrowserDialog1").SelectedPath = dir;
-                Control<Button>(f, "button5").PerformClick();
+                Field<FolderBrowserDialog>(f, "folderBrowserDialog1").SelectedPath = dir;
+                Field<Button>(f, "button5").PerformClick();
             }, w =>
             {
                 if (w is GenConfig.MyMessageBox) return false;
