@@ -1,6 +1,6 @@
 namespace lib_pr
 {
-    partial class frm_Purchase
+    partial class frm_ItemOuter
     {
         /// <summary>
         /// Required designer variable.
@@ -30,14 +30,10 @@ namespace lib_pr
         {
             this.SuspendLayout();
             // 
-            // frm_Purchase
+            // frm_ItemOuter
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(800, 450);
-            this.Name = "frm_Purchase";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "Purchase";
+            this.Name = "frm_ItemOuter";
+            this.Text = "Outer Units";
             this.ResumeLayout(false);
         }
 
