@@ -952,3 +952,43 @@ CREATE TABLE service_information_data (
   sd_status                VARCHAR(20)  NULL,
   KEY ix_service_information_data (sd_info_id)
 );
+
+-- ---------------------------------------------------------------- views
+-- Every stock movement of an item, one row a line of an active bill (opening stock is the item's
+-- own opening_stock): purchases in, purchase returns out, sales out with their free quantity, sales
+-- returns in, production made in and used out, stock adjustments in and out. kind names the bill
+-- ('Purchase', 'Purchase Return', 'Sales', 'Sales Return', 'Production', 'Stock Adjustment'), no_ its
+-- number, dt its date, ref_id the line's id, batch the line's batch ('' for none). The stock reports
+-- (rip_stock_*, rip_Stock_*, sp_selectReorder) read it with their own company, item and date filters.
+CREATE VIEW stock_movement AS
+SELECT p.company_id, d.item_id, p.`date` AS dt, 'Purchase' AS kind, p.pur_no AS no_, IFNULL(d.qty, 0) AS qin, 0 AS qout, d.rate, d.pur_data_id AS ref_id, IFNULL(d.batch, '') AS batch
+  FROM purchase_data d JOIN purchase_info p ON p.pur_info_id = d.pur_info_id
+ WHERE IFNULL(p.status, 'Active') = 'Active' AND IFNULL(d.status, 'Active') = 'Active'
+UNION ALL
+SELECT p.company_id, d.item_id, p.`date`, 'Purchase Return', p.pur_ret_no, 0, IFNULL(d.qty, 0), d.rate, d.pur_ret_data_id, IFNULL(d.batch, '')
+  FROM purchase_return_data d JOIN purchase_return_info p ON p.pur_ret_info_id = d.pur_ret_info_id
+ WHERE IFNULL(p.status, 'Active') = 'Active' AND IFNULL(d.status, 'Active') = 'Active'
+UNION ALL
+SELECT s.company_id, d.item_id, s.`date`, 'Sales', s.bill_no, 0, IFNULL(d.qty, 0) + IFNULL(d.free, 0), d.rate, d.sales_data_id, IFNULL(d.batch, '')
+  FROM sales_data d JOIN sales_info s ON s.sales_info_id = d.sales_info_id
+ WHERE IFNULL(s.status, 'Active') = 'Active' AND IFNULL(d.status, 'Active') = 'Active'
+UNION ALL
+SELECT s.company_id, d.item_id, s.`date`, 'Sales Return', s.sales_ret_no, IFNULL(d.qty, 0), 0, d.rate, d.sales_ret_data_id, IFNULL(d.batch, '')
+  FROM sales_return_data d JOIN sales_return_info s ON s.sales_ret_info_id = d.sales_ret_info_id
+ WHERE IFNULL(s.status, 'Active') = 'Active' AND IFNULL(d.status, 'Active') = 'Active'
+UNION ALL
+SELECT m.company_id, d.item_id, m.`date`, 'Production', m.manuf_No, IFNULL(d.qty, 0), 0, d.rate, d.sales_data_id, IFNULL(d.batch, '')
+  FROM manufacture_sales_data d JOIN manufacture_info m ON m.manufact_info_id = d.manufact_info_id
+ WHERE IFNULL(m.manuf_status, 'Active') = 'Active' AND IFNULL(d.status, 'Active') = 'Active'
+UNION ALL
+SELECT m.company_id, d.item_id, m.`date`, 'Production', m.manuf_No, 0, IFNULL(d.qty, 0), d.rate, d.pur_data_id, IFNULL(d.batch, '')
+  FROM manufacture_purchase_data d JOIN manufacture_info m ON m.manufact_info_id = d.manufact_info_id
+ WHERE IFNULL(m.manuf_status, 'Active') = 'Active' AND IFNULL(d.status, 'Active') = 'Active'
+UNION ALL
+SELECT a.company_id, d.item_id, a.`date`, 'Stock Adjustment', a.stock_No, IFNULL(d.qty, 0), 0, d.rate, d.sales_data_id, IFNULL(d.batch, '')
+  FROM stock_adjustment_sales_data d JOIN stock_adjustment_info a ON a.stock_info_id = d.stock_info_id
+ WHERE IFNULL(a.stock_status, 'Active') = 'Active' AND IFNULL(d.status, 'Active') = 'Active'
+UNION ALL
+SELECT a.company_id, d.item_id, a.`date`, 'Stock Adjustment', a.stock_No, 0, IFNULL(d.qty, 0), d.rate, d.pur_data_id, IFNULL(d.batch, '')
+  FROM stock_adjustment_purchase_data d JOIN stock_adjustment_info a ON a.stock_info_id = d.stock_info_id
+ WHERE IFNULL(a.stock_status, 'Active') = 'Active' AND IFNULL(d.status, 'Active') = 'Active';
