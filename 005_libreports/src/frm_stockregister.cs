@@ -1,326 +1,108 @@
 using System;
-using System.ComponentModel;
 using System.Data;
 using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
-using CrystalDecisions.CrystalReports.Engine;
 using GenConfig;
-using MethordLib;
 
 namespace lib_reports
 {
-	// Reports > Stock > Register (and the toolbar's Stock Register): each item's opening stock, its
-	// movements (purchase, sale, returns, production, adjustment) between two dates and its closing
-	// stock; Amount adds the closing stock's value. frm_stocksummery2 was made from this screen.
-	public partial class frm_stockregister : Form
-	{
-		private IContainer components;
+    // Reports > Stock > Register (and the toolbar's Stock Register): the Stock Summary screen (made
+    // from this one) with a From picker before its date (the To) and an Amount box: each item's
+    // opening stock, its movements (purchase, sale, returns, production, adjustment) between the two
+    // dates and its closing stock; Amount adds the closing stock's value.
+    public class frm_stockregister : frm_stocksummery2
+    {
+        private DateTimePicker dtp_fromdate = new DateTimePicker(), dtp_todate;
 
-		private DateTimePicker dtp_fromdate;
+        private CheckBox checkBox1 = new CheckBox();
 
-		private DateTimePicker dtp_todate;
+        public frm_stockregister()
+        {
+            Name = "frm_stockregister";
+            Text = "Stock Register";
+            dtp_todate = (DateTimePicker)Controls.Find("dtp_date", true)[0];
+            Control box = dtp_todate.Parent;
+            box.Text = "Stock Register From - To";
+            // Places in the designer's units (its AutoScaleDimensions 6 x 13), scaled to this
+            // screen's font as InitializeComponent scaled the rest; the box's buttons stand 150
+            // further right.
+            SizeF k = new SizeF(CurrentAutoScaleDimensions.Width / 6F, CurrentAutoScaleDimensions.Height / 13F);
+            Func<double, double, Point> at = (x, y) => new Point((int)System.Math.Round(x * k.Width), (int)System.Math.Round(y * k.Height));
+            box.Location = at(59, 6);
+            box.Width = at(690, 0).X;
+            foreach (Control c in box.Controls) c.Left = at(System.Math.Round(c.Left / k.Width) + 150, 0).X;
+            dtp_todate.Left = at(140, 0).X;
+            dtp_todate.Name = "dtp_todate";
+            dtp_todate.TabIndex = 3;
+            dtp_fromdate.CustomFormat = dtp_todate.CustomFormat;
+            dtp_fromdate.Format = DateTimePickerFormat.Custom;
+            dtp_fromdate.Location = at(10, 28);
+            dtp_fromdate.Name = "dtp_fromdate";
+            dtp_fromdate.ShowUpDown = true;
+            dtp_fromdate.Size = dtp_todate.Size;
+            dtp_fromdate.TabIndex = 2;
+            dtp_fromdate.KeyDown += (s, e) =>
+            {
+                if (Config.WINDOWSKEYBOARD == "1")
+                    Config.showWinKeyBoard();
+                if (Config.SOFTKEYBOARD == "1")
+                    dtp_fromdate.Value = frmCalender.show();
+            };
+            dtp_fromdate.MouseDown += (s, e) =>
+            {
+                if (Config.DATEPICKER == "1")
+                    dtp_fromdate.Value = frmCalender.show();
+            };
+            checkBox1.AutoSize = true;
+            checkBox1.Location = at(270, 30);
+            checkBox1.Name = "checkBox1";
+            checkBox1.TabIndex = 4;
+            checkBox1.Text = "Amount";
+            checkBox1.UseVisualStyleBackColor = true;
+            box.Controls.Add(dtp_fromdate);
+            box.Controls.Add(checkBox1);
+            DataGridView grid = (DataGridView)Controls.Find("datagrdview_stockregister", true)[0];
+            grid.Columns.Clear();
+            string[] columns = { "item", "ItemName", "unit", "Unit", "opening", "Opening", "purchase", "Purchase", "purchaseReturn", "P.Return", "sales", "Sales", "salesReturn", "S.Return", "production", "Production", "adjustment", "Adjustment", "closing", "Closing", "rate", "Rate", "Amount", "Amount" };
+            for (int i = 0; i < columns.Length; i += 2)
+                grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = columns[i], HeaderText = columns[i + 1], Name = "c" + (i / 2 + 1), ReadOnly = true, SortMode = DataGridViewColumnSortMode.NotSortable, Width = i == 0 ? 150 : i == 2 ? 50 : i == 22 ? 70 : 60 });
+            title = "STOCK REGISTER";
+            report = "Print\\rep_stockregister.rpt";
+            csv = "StockRegister.csv";
+        }
 
-		private CheckBox checkBox1;
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            if (Config.DATEONLYSEARCH == "1")
+            {
+                dtp_fromdate.CustomFormat = "dd-MM-yyyy";
+                dtp_fromdate.ShowUpDown = false;
+            }
+        }
 
-		private GroupBox gb_single;
+        // DATEONLYSEARCH "0" keeps the picked times; otherwise the range runs from the From day's
+        // midnight to the end of the To day.
+        private DateTime FromDate()
+        {
+            return (Config.DATEONLYSEARCH == "0") ? dtp_fromdate.Value : dtp_fromdate.Value.Date;
+        }
 
-		private DataGridView datagrdview_stockregister;
+        private DateTime ToDate()
+        {
+            return (Config.DATEONLYSEARCH == "0") ? dtp_todate.Value : dtp_todate.Value.Date.AddMilliseconds(86399999);
+        }
 
-		private Button btn_exit;
+        // Search and Print both fetch over the two pickers' dates, not the date handed in.
+        protected override DataTable Fetch(DateTime date, int start, int end)
+        {
+            return MethordLib.Method.PrintMethod.GetStockRegister(FromDate(), ToDate(), Config.comp_id, checkBox1.Checked ? 1 : 0, start, end);
+        }
 
-		private Button btn_print;
-
-		private DataGridViewTextBoxColumn c1, c2, c3, c4, c5, c6, c7, c8, c9, c10, c11, c12;
-
-		private Button btn_tab;
-
-		private Button button1;
-
-		private Button btn_export;
-
-		private FolderBrowserDialog folderBrowserDialog1;
-
-		private Label lbl_perpage;
-
-		private ComboBox cmb_page;
-
-		private TextBox txt_pageno;
-
-		private Label label3;
-
-		private Button button3;
-
-		private Button button2;
-
-		public frm_stockregister()
-		{
-			InitializeComponent();
-
-			// The designer disables minimizing, and multi-window mode turns it back on.
-			if (Config.MULTIWINDOW == "1") MinimizeBox = true;
-		}
-
-		private void btn_tab_Click(object sender, EventArgs e)
-		{
-			Control parent = ((Button)sender).Parent;
-			parent.SelectNextControl(ActiveControl, forward: true, tabStopOnly: true, nested: true, wrap: true);
-		}
-
-		private void load_language()
-		{
-			try
-			{
-				foreach (DataGridViewColumn item in datagrdview_stockregister.Columns)
-				{
-					try
-					{
-						item.HeaderText = Load_language.getWord(item.HeaderText);
-					}
-					catch
-					{
-					}
-				}
-				applayAll(this);
-			}
-			catch
-			{
-			}
-		}
-
-		public void applayAll(Control control)
-		{
-			try
-			{
-				lang_action(control);
-				foreach (Control child in control.Controls)
-				{
-					applayAll(child);
-				}
-			}
-			catch
-			{
-			}
-		}
-
-		private void lang_action(Control c)
-		{
-			try
-			{
-				if (c.GetType().Name != "DateTimePicker") c.Text = Load_language.getWord(c.Text);
-				if (c.GetType().Name != "ListBox" && c.GetType().Name != Name && c.GetType().Name != "TextBox" && c.GetType().Name != "DateTimePicker")
-				{
-					Font font = new Font("Microsoft Sans Serif", GenConfig.Math.RetrunFloat(Config.TEXTFONTSIZE));
-					c.Font = font;
-				}
-			}
-			catch
-			{
-			}
-		}
-
-		private void frm_stockregister_Load(object sender, EventArgs e)
-		{
-			load_language();
-			if (Config.DATEONLYSEARCH == "1")
-			{
-				try
-				{
-					dtp_fromdate.CustomFormat = "dd-MM-yyyy";
-					dtp_fromdate.ShowUpDown = false;
-					dtp_todate.CustomFormat = "dd-MM-yyyy";
-					dtp_todate.ShowUpDown = false;
-				}
-				catch { }
-			}
-			try
-			{
-				cmb_page.SelectedIndex = 0;
-				datagrdview_stockregister.AutoGenerateColumns = false;
-				btn_tab.Location = new System.Drawing.Point(1000, 1000);
-			}
-			catch (Exception ex)
-			{
-				Config.Error(Text, ex.Message);
-			}
-		}
-
-		private void btn_exit_Click(object sender, EventArgs e)
-		{
-			Close();
-		}
-
-		// DATEONLYSEARCH "0" keeps the picked times; otherwise the range runs from the From day's
-		// midnight to the end of the To day.
-		private DateTime FromDate()
-		{
-			return (Config.DATEONLYSEARCH == "0") ? dtp_fromdate.Value : dtp_fromdate.Value.Date;
-		}
-
-		private DateTime ToDate()
-		{
-			return (Config.DATEONLYSEARCH == "0") ? dtp_todate.Value : dtp_todate.Value.Date.AddMilliseconds(86399999);
-		}
-
-		private void load_data()
-		{
-			int end = (int)(GenConfig.Math.RetrunInt(txt_pageno.Text) * GenConfig.Math.RetrunInt(cmb_page.Text));
-			int start = end - (int)GenConfig.Math.RetrunInt(cmb_page.Text);
-			try
-			{
-				datagrdview_stockregister.DataSource = MethordLib.Method.PrintMethod.GetStockRegister(FromDate(), ToDate(), Config.comp_id, checkBox1.Checked ? 1 : 0, start, end);
-			}
-			catch (Exception ex)
-			{
-				Config.Error(Text, ex.Message);
-			}
-		}
-
-		private void dtp_fromdate_ValueChanged(object sender, EventArgs e)
-		{
-		}
-
-		private void dtp_todate_ValueChanged(object sender, EventArgs e)
-		{
-		}
-
-		private void btn_print_Click(object sender, EventArgs e)
-		{
-			Cursor = Cursors.WaitCursor;
-			int end = (int)(GenConfig.Math.RetrunInt(txt_pageno.Text) * GenConfig.Math.RetrunInt(cmb_page.Text));
-			int start = end - (int)GenConfig.Math.RetrunInt(cmb_page.Text);
-			try
-			{
-				if (datagrdview_stockregister.Rows.Count != 0)
-				{
-					DateTime fromDate = FromDate();
-					DateTime toDate = ToDate();
-					string[] columns = new string[3] { "type", "date1", "date2" };
-					string[] row = new string[3]
-					{
-						"STOCK REGISTER",
-						fromDate.Day + "-" + fromDate.Month + "-" + fromDate.Year + " " + fromDate.Hour + ":" + fromDate.Minute,
-						toDate.Day + "-" + toDate.Month + "-" + toDate.Year + " " + toDate.Hour + ":" + toDate.Minute
-					};
-					DataSet dataSet = new DataSet();
-					DataTable companyTable = MethordLib.Method.CompanyMethod.company_by_companyid(Config.comp_id);
-					DataTable headerTable = Data_Table.CovertToDataTable(columns, row);
-					DataTable stockRegister = MethordLib.Method.PrintMethod.GetStockRegister(fromDate, toDate, Config.comp_id, checkBox1.Checked ? 1 : 0, start, end);
-					dataSet.Tables.Add(companyTable);
-					dataSet.Tables.Add(headerTable);
-					dataSet.Tables.Add(stockRegister);
-					// Company in MZ1, header in MZ2, register rows in MZ3.
-					StringWriter stringWriter = new StringWriter();
-					companyTable.WriteXml(stringWriter, XmlWriteMode.WriteSchema, writeHierarchy: true);
-					Config.write_File(stringWriter, "MZ1.xml");
-					stringWriter = new StringWriter();
-					headerTable.WriteXml(stringWriter, XmlWriteMode.WriteSchema, writeHierarchy: true);
-					Config.write_File(stringWriter, "MZ2.xml");
-					stringWriter = new StringWriter();
-					stockRegister.WriteXml(stringWriter, XmlWriteMode.WriteSchema, writeHierarchy: true);
-					Config.write_File(stringWriter, "MZ3.xml");
-					ReportDocument reportDocument = new ReportDocument();
-					reportDocument.Load("Print\\rep_stockregister.rpt");
-					reportDocument.Refresh();
-					frm_print.PrintNow(reportDocument);
-					reportDocument.Dispose();
-				}
-				else
-				{
-					MyMessageBox.ShowMessage("No Data Available To Print", "error");
-				}
-			}
-			catch (Exception ex)
-			{
-				Config.Error(Text, ex.Message);
-			}
-			Cursor = Cursors.Default;
-		}
-
-		private void checkBox1_CheckedChanged(object sender, EventArgs e)
-		{
-		}
-
-		private void button1_Click(object sender, EventArgs e)
-		{
-			Cursor = Cursors.WaitCursor;
-			txt_pageno.Text = "1";
-			load_data();
-			Cursor = Cursors.Default;
-		}
-
-		private void btn_export_Click(object sender, EventArgs e)
-		{
-			try
-			{
-				Cursor = Cursors.WaitCursor;
-				if (folderBrowserDialog1.ShowDialog() == DialogResult.OK)
-				{
-					string selectedPath = folderBrowserDialog1.SelectedPath;
-					StockRegister(selectedPath + "\\StockRegister.csv");
-				}
-			}
-			catch (Exception ex)
-			{
-				Config.Error(Text, ex.Message);
-			}
-			finally
-			{
-				Cursor = Cursors.Default;
-			}
-		}
-
-		private void StockRegister(string p)
-		{
-			try
-			{
-				datagrdview_stockregister.ClipboardCopyMode = DataGridViewClipboardCopyMode.EnableAlwaysIncludeHeaderText;
-				datagrdview_stockregister.SelectAll();
-				DataObject clipboardContent = datagrdview_stockregister.GetClipboardContent();
-				File.WriteAllText(p, clipboardContent.GetText(TextDataFormat.CommaSeparatedValue));
-			}
-			catch
-			{
-			}
-		}
-
-		private void button2_Click(object sender, EventArgs e)
-		{
-			int pageNo = (int)GenConfig.Math.RetrunInt(txt_pageno.Text);
-			if (pageNo >= 2)
-			{
-				pageNo--;
-				txt_pageno.Text = pageNo.ToString();
-				load_data();
-			}
-		}
-
-		private void button3_Click(object sender, EventArgs e)
-		{
-			int pageNo = (int)GenConfig.Math.RetrunInt(txt_pageno.Text);
-			pageNo++;
-			txt_pageno.Text = pageNo.ToString();
-			load_data();
-			if (datagrdview_stockregister.Rows.Count == 0) MyMessageBox.ShowMessage("End of Page !!! Nothing To Display", "error");
-		}
-
-		private void dtp_date_KeyDown(object sender, KeyEventArgs e)
-		{
-			DateTimePicker dtp = (DateTimePicker)sender;
-			if (dtp.Enabled)
-			{
-				if (Config.WINDOWSKEYBOARD == "1")
-					Config.showWinKeyBoard();
-				if (Config.SOFTKEYBOARD == "1")
-					dtp.Value = frmCalender.show();
-			}
-		}
-
-		private void dtp_date_MouseDown(object sender, MouseEventArgs e)
-		{
-			DateTimePicker dtp = (DateTimePicker)sender;
-			if (dtp.Enabled && Config.DATEPICKER == "1")
-				dtp.Value = GenConfig.frmCalender.show();
-		}
-	}
+        protected override void Period(ref DateTime fromDate, ref DateTime toDate)
+        {
+            fromDate = FromDate();
+            toDate = ToDate();
+        }
+    }
 }

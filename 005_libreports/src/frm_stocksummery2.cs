@@ -58,13 +58,19 @@ namespace lib_reports
 
 		private Button button2;
 
-		// What the print heads and loads; the forms derived from this one (Stock Balance, Balance
-		// (Batch Wise), Aged Report) set their own, and their own Fetch.
-		protected string title = "STOCK SUMMERY", report = "Print\\rep_stocksummery.rpt";
+		// What the print heads and loads and the export's file; the forms derived from this one
+		// (Stock Register, Stock Balance, Balance (Batch Wise), Aged Report) set their own, and their
+		// own Fetch.
+		protected string title = "STOCK SUMMERY", report = "Print\\rep_stocksummery.rpt", csv = "StockSummery.csv";
 
 		protected virtual DataTable Fetch(DateTime date, int start, int end)
 		{
 			return MethordLib.Method.PrintMethod.GetStockSummery(date, Config.comp_id, start, end);
+		}
+
+		// The dates the print heads with (the picker's, twice); the Stock Register heads with its From and To.
+		protected virtual void Period(ref DateTime fromDate, ref DateTime toDate)
+		{
 		}
 
 		public frm_stocksummery2()
@@ -231,6 +237,7 @@ namespace lib_reports
 					// moment twice. Under date-only search the time part prints as "0:0".
 					DateTime fromDate = ((!(Config.DATEONLYSEARCH == "0")) ? dtp_date.Value.Date : dtp_date.Value);
 					DateTime toDate = ((!(Config.DATEONLYSEARCH == "0")) ? dtp_date.Value.Date : dtp_date.Value);
+					Period(ref fromDate, ref toDate);
 					string[] columns = new string[3] { "type", "date1", "date2" };
 					string[] row = new string[3]
 					{
@@ -360,7 +367,7 @@ namespace lib_reports
 				if (folderBrowserDialog1.ShowDialog() == DialogResult.OK)
 				{
 					string selectedPath = folderBrowserDialog1.SelectedPath;
-					StockRegister(selectedPath + "\\StockSummery.csv");
+					StockRegister(selectedPath + "\\" + csv);
 				}
 			}
 			catch (Exception ex)
