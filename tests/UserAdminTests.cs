@@ -49,6 +49,102 @@ namespace Tests
             Field<Button>(f, button).PerformClick();
         }
 
+        static List<string> Login(string user, string password)
+        {
+            return StartTests.Play(new Welvetro.frm_login2(), f =>
+            {
+                Field<TextBox>(f, "txt_username").Text = user;
+                Field<TextBox>(f, "txt_password").Text = password;
+                Click(f, "btn_login");
+            });
+        }
+
+        // The user management grid's rows as "name | type | employee".
+        static List<string> Users(Form f)
+        {
+            DataGridView g = Field<DataGridView>(f, "datagrdview_userlist");
+            return g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["name"].Value + " | " + r.Cells["user_type"].Value + " | " + r.Cells["emp_name"].Value).ToList();
+        }
+
+        static void Pick(Form f, string name)
+        {
+            DataGridView g = Field<DataGridView>(f, "datagrdview_userlist");
+            g.CurrentCell = g.Rows.Cast<DataGridViewRow>().First(r => r.Cells["name"].Value.ToString() == name).Cells["name"];
+        }
+
+        [Fact]
+        public void User_added_logs_in_edited_logs_in_with_the_new_password_and_deactivated_is_refused()
+        {
+            Setup();
+            string name = "ua" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Sql("DELETE FROM employee WHERE emp_id='UAT-E1'; INSERT INTO employee (emp_id, company_id, emp_name, status) VALUES ('UAT-E1','UAT','UA Clerk','Active')");
+            List<string> listed = null;
+            Assert.Equal(new[] { "New User Saved Successfully" }, Use(new frm_UserManage(), f =>
+            {
+                Click(f, "btn_new");
+                Field<TextBox>(f, "txt_username").Text = name;
+                Field<TextBox>(f, "txt_password").Text = "pw-1";
+                Field<TextBox>(f, "txt_confirm").Text = "pw-1";
+                Field<ComboBox>(f, "cmb_usertype").SelectedItem = Language.useradministrator;
+                Field<ComboBox>(f, "cmb_employee").SelectedValue = "UAT-E1";
+                Click(f, "btn_save");
+                listed = Users(f);
+            }));
+            Assert.Contains(name + " | Administrator | UA Clerk", listed);
+            Assert.Contains("uat-admin | admin | ", listed);
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM user_info WHERE company_id='UAT' AND status='Active' AND emp_id='UAT-E1' AND username='" +
+                RPY.Codo(name, "1+1=1") + "' AND password='" + RPY.Codo("pw-1", "1+1=1") + "'")));
+            Assert.Empty(Login(name, "pw-1"));
+            Assert.Equal("UA Shop(" + name + ")", Config.Display);
+            Assert.Equal(Language.useradministrator, Config.user_type);
+
+            Setup();
+            Assert.Equal(new[] { "User Information Updated Successfully" }, Use(new frm_UserManage(), f =>
+            {
+                Pick(f, name);
+                Assert.Equal("pw-1", Field<TextBox>(f, "txt_password").Text);
+                Field<TextBox>(f, "txt_password").Text = "pw-2";
+                Field<TextBox>(f, "txt_confirm").Text = "pw-2";
+                Click(f, "btn_save");
+            }));
+            Assert.Equal(new[] { "Username or Password not Matching" }, Login(name, "pw-1"));
+            Assert.Empty(Login(name, "pw-2"));
+
+            Setup();
+            Assert.Empty(Use(new frm_UserManage(), f =>
+            {
+                Pick(f, name);
+                Click(f, "btn_delete");
+                listed = Users(f);
+            }));
+            Assert.DoesNotContain(name + " | Administrator | UA Clerk", listed);
+            Assert.Equal("Inactive", Scalar("SELECT status FROM user_info WHERE username='" + RPY.Codo(name, "1+1=1") + "'"));
+            Assert.Equal(new[] { "Your Login Not Valid" }, Login(name, "pw-2"));
+        }
+
+        [Fact]
+        public void User_with_an_empty_name_or_differing_passwords_is_not_saved()
+        {
+            Setup();
+            string name = "ua" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            List<string> errors = new List<string>();
+            Assert.Empty(Use(new frm_UserManage(), f =>
+            {
+                ErrorProvider ep = Field<ErrorProvider>(f, "errorProvider1");
+                Click(f, "btn_new");
+                Field<TextBox>(f, "txt_password").Text = "pw";
+                Field<TextBox>(f, "txt_confirm").Text = "pw";
+                Click(f, "btn_save");
+                errors.Add(ep.GetError(Field<TextBox>(f, "txt_username")));
+                Field<TextBox>(f, "txt_username").Text = name;
+                Field<TextBox>(f, "txt_confirm").Text = "wp";
+                Click(f, "btn_save");
+                errors.Add(ep.GetError(Field<TextBox>(f, "txt_confirm")));
+            }));
+            Assert.Equal(new[] { "Invalid Name", "Password Not Matching" }, errors);
+            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM user_info WHERE username='" + RPY.Codo(name, "1+1=1") + "' OR (company_id='UAT' AND username='')")));
+        }
+
         [Fact]
         public void Backup_is_written_and_listed_in_the_backup_report()
         {
