@@ -146,6 +146,33 @@ namespace Tests
         }
 
         [Fact]
+        public void Password_is_changed_after_a_wrong_old_one_and_differing_new_ones_are_refused()
+        {
+            Setup();
+            string name = "ua" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Sql("INSERT INTO user_info (user_info_id, company_id, user_id, username, password, user_type, emp_id, status) VALUES ('" + name + "','UAT','" + name + "','" +
+                RPY.Codo(name, "1+1=1") + "','" + RPY.Codo("old-pw", "1+1=1") + "','User','0','Active')");
+            Config.username = name;
+            string mismatch = null;
+            Assert.Equal(new[] { "Old Password Not Matching", "Password Changed Successfully" }, Use(new frm_password(), f =>
+            {
+                Field<TextBox>(f, "txt_oldpassword").Text = "wrong";
+                Field<TextBox>(f, "txt_newpassword").Text = "new-pw";
+                Field<TextBox>(f, "txt_confirm").Text = "new-pw";
+                Click(f, "btn_save");
+                Field<TextBox>(f, "txt_oldpassword").Text = "old-pw";
+                Field<TextBox>(f, "txt_confirm").Text = "new-px";
+                Click(f, "btn_save");
+                mismatch = Field<ErrorProvider>(f, "errorProvider1").GetError(Field<TextBox>(f, "txt_confirm"));
+                Field<TextBox>(f, "txt_confirm").Text = "new-pw";
+                Click(f, "btn_save");
+            }));
+            Assert.Equal("Password Not Matching", mismatch);
+            Assert.Equal(new[] { "Username or Password not Matching" }, Login(name, "old-pw"));
+            Assert.Empty(Login(name, "new-pw"));
+        }
+
+        [Fact]
         public void Backup_is_written_and_listed_in_the_backup_report()
         {
             Setup();
