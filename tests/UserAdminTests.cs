@@ -173,7 +173,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Backup_is_written_and_listed_in_the_backup_report()
+        public void Backup_is_written_and_listed_and_a_change_after_it_is_undone_by_the_restore()
         {
             Setup();
             string dir = Path.Combine(Path.GetTempPath(), "uat-backup-" + Guid.NewGuid().ToString("N"));
@@ -196,6 +196,17 @@ namespace Tests
                         .Select(r => r.Cells[g.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "remark").Index].Value.ToString()).ToList();
                 }));
                 Assert.Equal(new List<string> { file }, listed);
+
+                Sql("UPDATE company SET company_name='UA Changed' WHERE company_id='UAT'");
+                Assert.Equal(new[] { "Select a Backup File", "Restore Completed : " + file }, Use(new frm_datarestore(), f =>
+                {
+                    Click(f, "btn_restore");
+                    Field<TextBox>(f, "txt_file").Text = file;
+                    Click(f, "btn_restore");
+                }));
+                Assert.Equal("UA Shop", Scalar("SELECT company_name FROM company WHERE company_id='UAT'"));
+                Assert.Equal("Restore", Scalar("SELECT action FROM backup_log WHERE company_id='UAT' AND remark='" + file.Replace("'", "''") + "'"));
+                Assert.Empty(Login("uat-admin", "uat-pw"));
             }
             finally { Directory.Delete(dir, true); }
         }

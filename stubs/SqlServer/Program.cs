@@ -8,6 +8,8 @@
 //    sp_executesql runs its text with its parameters;
 //  - SQL batches go to MariaDB as they come; BACKUP DATABASE [db] TO DISK = 'path', and the RPC
 //    sp_BACKUP_DATABASE @databasename, @path that runs it, write a mariadb-dump of db into path;
+//    RESTORE DATABASE [db] FROM DISK = 'path', and the RPC sp_RESTORE_DATABASE @databasename, @path,
+//    feed such a file into the mariadb client for db;
 //  - transaction manager requests map to START TRANSACTION / COMMIT / ROLLBACK / SAVEPOINT; the
 //    reset flag of a pooled connection rolls back what was left open and resets the session;
 //  - result sets go back typed (INT int, BIGINT long, DECIMAL decimal, DOUBLE double, text string,
@@ -19,6 +21,7 @@
 //   --mariadb-host HOST  MARIADB_HOST          127.0.0.1
 //   --mariadb-port N     MARIADB_PORT          3306
 //   --mariadb-dump PATH  MARIADB_DUMP          mariadb-dump
+//   --mariadb-client PATH MARIADB_CLIENT       mariadb
 //   --verbose            SQLSTANDIN_VERBOSE=1  log every request to stderr
 using System;
 using System.Collections.Generic;
@@ -35,6 +38,7 @@ namespace SqlServerStandIn
         public string MariaHost = "127.0.0.1";
         public int MariaPort = 3306;
         public string MariaDump = "mariadb-dump";
+        public string MariaClient = "mariadb";
         public bool Verbose;
 
         public static Settings Load(string[] args)
@@ -46,6 +50,7 @@ namespace SqlServerStandIn
             s.MariaHost = Env("MARIADB_HOST", s.MariaHost);
             s.MariaPort = int.Parse(Env("MARIADB_PORT", s.MariaPort.ToString()));
             s.MariaDump = Env("MARIADB_DUMP", s.MariaDump);
+            s.MariaClient = Env("MARIADB_CLIENT", s.MariaClient);
             s.Verbose = Env("SQLSTANDIN_VERBOSE", "") == "1";
             for (int i = 0; i < args.Length; i++)
             {
@@ -57,6 +62,7 @@ namespace SqlServerStandIn
                     case "--mariadb-host": s.MariaHost = Next(); break;
                     case "--mariadb-port": s.MariaPort = int.Parse(Next()); break;
                     case "--mariadb-dump": s.MariaDump = Next(); break;
+                    case "--mariadb-client": s.MariaClient = Next(); break;
                     case "--verbose": s.Verbose = true; break;
                     default: throw new ArgumentException("unknown argument " + args[i]);
                 }
@@ -74,7 +80,7 @@ namespace SqlServerStandIn
             catch (Exception ex)
             {
                 Console.Error.WriteLine(ex.Message);
-                Console.Error.WriteLine("usage: SqlServer [--listen ADDR] [--port N] [--mariadb-host HOST] [--mariadb-port N] [--mariadb-dump PATH] [--verbose]");
+                Console.Error.WriteLine("usage: SqlServer [--listen ADDR] [--port N] [--mariadb-host HOST] [--mariadb-port N] [--mariadb-dump PATH] [--mariadb-client PATH] [--verbose]");
                 return 2;
             }
             var listener = new TcpListener(IPAddress.Parse(s.Listen), s.Port);

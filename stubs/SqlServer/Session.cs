@@ -370,6 +370,8 @@ namespace SqlServerStandIn
         static readonly Regex useDb = new Regex(@"^\s*use\s+(\[([^\]]+)\]|`([^`]+)`|(\w+))\s*;?\s*$", RegexOptions.IgnoreCase);
         static readonly Regex backup = new Regex(
             @"^\s*BACKUP\s+DATABASE\s+(\[([^\]]+)\]|(\w+))\s+TO\s+DISK\s*=\s*N?'((?:[^']|'')*)'", RegexOptions.IgnoreCase);
+        static readonly Regex restore = new Regex(
+            @"^\s*RESTORE\s+DATABASE\s+(\[([^\]]+)\]|(\w+))\s+FROM\s+DISK\s*=\s*N?'((?:[^']|'')*)'", RegexOptions.IgnoreCase);
 
         async Task BatchAsync(byte[] d, TdsWriter w)
         {
@@ -395,6 +397,12 @@ namespace SqlServerStandIn
             if (b.Success)
             {
                 await BackupAsync(b.Groups[2].Success ? b.Groups[2].Value : b.Groups[3].Value, b.Groups[4].Value.Replace("''", "'"), w, false);
+                return;
+            }
+            var rs = restore.Match(t);
+            if (rs.Success)
+            {
+                await RestoreAsync(rs.Groups[2].Success ? rs.Groups[2].Value : rs.Groups[3].Value, rs.Groups[4].Value.Replace("''", "'"), w, false);
                 return;
             }
             if (t.Trim().Length == 0)
@@ -470,6 +478,66 @@ namespace SqlServerStandIn
             return p.ExitCode == 0 ? null : err.Trim();
         }
 
+        /// <summary>RESTORE DATABASE [db] FROM DISK = 'path' (a batch, or the RPC sp_RESTORE_DATABASE
+        /// @databasename, @path): the file (a backup written above) fed into the mariadb client for
+        /// that database. Its procedures are created as the login's user (their DEFINER clauses are
+        /// left out). As an RPC it reports one row, like the backup.</summary>
+        async Task RestoreAsync(string dbName, string path, TdsWriter w, bool rpc, int moreFlag = 0)
+        {
+            Log($"restore {dbName} from {path}");
+            try
+            {
+                string err = await LoadAsync(dbName, path);
+                if (err != null) throw new IOException(err);
+                w.Message(false, 3014, 1, 0, $"RESTORE DATABASE successfully processed ({path} to {dbName}).");
+                if (rpc)
+                {
+                    w.Done(TdsWriter.DONEINPROC, TdsWriter.DoneMore | TdsWriter.DoneCount, TdsWriter.CmdUpdate, 1);
+                    w.ReturnStatus(0);
+                    w.Done(TdsWriter.DONEPROC, moreFlag, 0, 0);
+                }
+                else w.Done(TdsWriter.DONE, TdsWriter.DoneFinal, 0, 0);
+            }
+            catch (Exception ex) when (!(ex is SocketException))
+            {
+                w.Message(true, 3201, 1, 16, $"Cannot open backup device '{path}': {ex.Message}");
+                w.Message(true, 3013, 1, 16, "RESTORE DATABASE is terminating abnormally.");
+                w.Done(rpc ? TdsWriter.DONEPROC : TdsWriter.DONE, moreFlag | TdsWriter.DoneError, 0, 0);
+            }
+        }
+
+        static readonly Regex definer = new Regex(@"DEFINER\s*=\s*`(?:[^`]|``)*`@`(?:[^`]|``)*`\s*");
+
+        /// <summary>Runs the mariadb client on path; returns null when it succeeded, else its message.</summary>
+        async Task<string> LoadAsync(string dbName, string path)
+        {
+            using var f = new StreamReader(path);
+            var psi = new ProcessStartInfo(settings.MariaClient)
+            {
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+                UseShellExecute = false,
+            };
+            foreach (var a in new[] { "--host=" + settings.MariaHost, "--port=" + settings.MariaPort, "--user=" + user, dbName })
+                psi.ArgumentList.Add(a);
+            psi.Environment["MYSQL_PWD"] = password;
+            using var p = Process.Start(psi);
+            var errTask = p.StandardError.ReadToEndAsync();
+            var outTask = p.StandardOutput.ReadToEndAsync();
+            try
+            {
+                for (string line; (line = await f.ReadLineAsync()) != null;)
+                    await p.StandardInput.WriteLineAsync(line.Contains("DEFINER") ? definer.Replace(line, "") : line);
+            }
+            catch (IOException) { } // the client stopped early; its message says why
+            p.StandardInput.Close();
+            string err = await errTask;
+            await outTask;
+            await p.WaitForExitAsync();
+            return p.ExitCode == 0 ? null : err.Trim();
+        }
+
         // ---------------- RPC ----------------
 
         async Task RpcAsync(byte[] d, TdsWriter w)
@@ -537,6 +605,12 @@ namespace SqlServerStandIn
             {
                 object Arg(string n) => ps.FirstOrDefault(p => NormalizeParam(p.Name) == n)?.Value;
                 await BackupAsync(Convert.ToString(Arg("databasename")), Convert.ToString(Arg("path")), w, true, moreFlag);
+                return;
+            }
+            if (string.Equals(proc, "sp_RESTORE_DATABASE", StringComparison.OrdinalIgnoreCase))
+            {
+                object Arg(string n) => ps.FirstOrDefault(p => NormalizeParam(p.Name) == n)?.Value;
+                await RestoreAsync(Convert.ToString(Arg("databasename")), Convert.ToString(Arg("path")), w, true, moreFlag);
                 return;
             }
             for (int attempt = 0; ; attempt++)

@@ -6,7 +6,7 @@ using System.Data;
 namespace MethordLib.Method
 {
     /// <summary>
-    /// Holds the database backup and configuration lookup calls.
+    /// Holds the database backup, restore and configuration lookup calls.
     /// </summary>
     public class GeneralMethod
     {
@@ -25,6 +25,43 @@ namespace MethordLib.Method
                 cmd.CommandType = CommandType.StoredProcedure;
                 // The path is resolved on the database server's file system, not on the client
                 // machine.
+                cmd.Parameters.AddWithValue("@databasename", databasename);
+                cmd.Parameters.AddWithValue("@path", path);
+                cn.Open();
+                if (DataLib.Method.ExecuteQuery(cmd))
+                {
+                    result = true;
+                }
+                else
+                {
+                    result = false;
+                }
+                return result;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+            finally
+            {
+                cmd.Dispose();
+                cn.Close();
+                cn.Dispose();
+            }
+        }
+        /// <summary>
+        /// Restore
+        /// </summary>
+        public static bool Restore(string databasename, string path)
+        {
+            bool result = false;
+            // Like BACKUP DATABASE, RESTORE DATABASE may not run inside a user transaction.
+            SqlConnection cn = DataLib.Method.StartConnection();
+            SqlCommand cmd = new SqlCommand("sp_RESTORE_DATABASE", cn);
+            try
+            {
+                cmd.CommandType = CommandType.StoredProcedure;
+                // The path is resolved on the database server's file system.
                 cmd.Parameters.AddWithValue("@databasename", databasename);
                 cmd.Parameters.AddWithValue("@path", path);
                 cn.Open();
