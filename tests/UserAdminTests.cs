@@ -197,14 +197,15 @@ namespace Tests
                 }));
                 Assert.Equal(new List<string> { file }, listed);
 
-                Sql("UPDATE company SET company_name='UA Changed' WHERE company_id='UAT'");
+                string made = "UAT-R" + Guid.NewGuid().ToString("N");
+                Sql("INSERT INTO user_info (user_info_id, company_id, username, status) VALUES ('" + made + "','UAT','x','Active')");
                 Assert.Equal(new[] { "Select a Backup File", "Restore Completed : " + file }, Use(new frm_datarestore(), f =>
                 {
                     Click(f, "btn_restore");
                     Field<TextBox>(f, "txt_file").Text = file;
                     Click(f, "btn_restore");
                 }));
-                Assert.Equal("UA Shop", Scalar("SELECT company_name FROM company WHERE company_id='UAT'"));
+                Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM user_info WHERE user_info_id='" + made + "'")));
                 Assert.Equal("Restore", Scalar("SELECT action FROM backup_log WHERE company_id='UAT' AND remark='" + file.Replace("'", "''") + "'"));
                 Assert.Empty(Login("uat-admin", "uat-pw"));
             }
