@@ -9,7 +9,13 @@ DELIMITER $$
 CREATE OR REPLACE PROCEDURE sales_batch_stock(IN company_id VARCHAR(64), IN item_id VARCHAR(64), IN data_id VARCHAR(4000), IN inlist INT, IN allstock INT)
 BEGIN
   SELECT b.data_id, i.item_id, i.item_name, b.batch,
-           CAST(b.qty - IFNULL((SELECT SUM(sd.qty + IFNULL(sd.free, 0)) FROM sales_data sd
+           -- a production's consumed lines leave the batch like sales; its products are batches (below)
+           CAST(b.qty - IFNULL((SELECT SUM(md.qty) FROM manufacture_purchase_data md
+                                 JOIN manufacture_info mi ON mi.manufact_info_id = md.manufact_info_id
+                                WHERE md.company_id = i.company_id AND md.item_id = i.item_id
+                                  AND IFNULL(md.batch, '') = b.batch AND md.status = 'Active'
+                                  AND mi.manuf_status = 'Active'), 0)
+                  - IFNULL((SELECT SUM(sd.qty + IFNULL(sd.free, 0)) FROM sales_data sd
                                  JOIN sales_info si ON si.sales_info_id = sd.sales_info_id
                                 WHERE sd.company_id = i.company_id AND sd.item_id = i.item_id
                                   AND IFNULL(sd.batch, '') = b.batch AND sd.status = 'Active'
@@ -28,7 +34,12 @@ BEGIN
           SELECT d.pur_data_id, d.item_id, IFNULL(d.batch, ''), IFNULL(d.qty, 0), d.rate, d.MRP, p.`date`
             FROM purchase_data d JOIN purchase_info p ON p.pur_info_id = d.pur_info_id
            WHERE d.company_id = company_id AND d.item_id = item_id
-             AND IFNULL(d.status, 'Active') = 'Active' AND IFNULL(p.status, 'Active') <> 'Cancel') b
+             AND IFNULL(d.status, 'Active') = 'Active' AND IFNULL(p.status, 'Active') <> 'Cancel'
+          UNION ALL
+          SELECT s.sales_data_id, s.item_id, IFNULL(s.batch, ''), IFNULL(s.qty, 0), s.rate, s.MRP, m.`date`
+            FROM manufacture_sales_data s JOIN manufacture_info m ON m.manufact_info_id = s.manufact_info_id
+           WHERE s.company_id = company_id AND s.item_id = item_id
+             AND s.status = 'Active' AND m.manuf_status = 'Active') b
       ON b.item_id = i.item_id
     LEFT JOIN tax_group g ON g.tax_grp_id = i.tax_grp_id
     WHERE i.company_id = company_id AND i.item_id = item_id
