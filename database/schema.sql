@@ -951,3 +951,69 @@ CREATE TABLE service_information_data (
   sd_status                VARCHAR(20)  NULL,
   KEY ix_service_information_data (sd_info_id)
 );
+
+-- ---------------------------------------------------------------- account postings (view)
+-- Every posting as one side of an account (the account and class statements, day book, trial
+-- balance and account book read it): each active double-entry ledger row debits DR and credits CR
+-- (a settlement's parts that reference a sales bill are left out: the bill's sales_payment row
+-- holds them); an active sales bill debits the customer and credits Sales (acc_master 5); its
+-- payments debit the cash / bank account and credit the customer; an active purchase bill debits
+-- Purchase (acc_master 6) and credits the dealer. kind is the account's class.
+CREATE VIEW acc_postings AS
+SELECT p.company_id, p.`date`, p.acc, p.other, p.debit, p.credit, p.particulars, p.ref, p.inv_no,
+       CASE WHEN EXISTS (SELECT 1 FROM user_accounts u WHERE u.user_ac_id = p.acc) THEN 'User'
+            WHEN EXISTS (SELECT 1 FROM customer_dealer c WHERE c.cust_dlr_id = p.acc AND c.cust_type = 'Dealer') THEN 'Dealer'
+            WHEN EXISTS (SELECT 1 FROM customer_dealer c WHERE c.cust_dlr_id = p.acc) OR p.acc = '0' THEN 'Customer'
+            WHEN EXISTS (SELECT 1 FROM employee e WHERE e.emp_id = p.acc) THEN 'Employee'
+            ELSE 'Master' END AS kind,
+       COALESCE((SELECT u.acc_name FROM user_accounts u WHERE u.user_ac_id = p.acc LIMIT 1),
+                (SELECT c.cust_name FROM customer_dealer c WHERE c.cust_dlr_id = p.acc LIMIT 1),
+                (SELECT e.emp_name FROM employee e WHERE e.emp_id = p.acc LIMIT 1),
+                (SELECT m.acc_name FROM acc_master m WHERE CAST(m.am_id AS CHAR) = p.acc LIMIT 1),
+                IF(p.acc = '0', 'Cash Customer', p.acc)) AS acc_name,
+       COALESCE((SELECT u.acc_name FROM user_accounts u WHERE u.user_ac_id = p.other LIMIT 1),
+                (SELECT c.cust_name FROM customer_dealer c WHERE c.cust_dlr_id = p.other LIMIT 1),
+                (SELECT e.emp_name FROM employee e WHERE e.emp_id = p.other LIMIT 1),
+                (SELECT m.acc_name FROM acc_master m WHERE CAST(m.am_id AS CHAR) = p.other LIMIT 1),
+                IF(p.other = '0', 'Cash Customer', p.other)) AS other_name
+FROM (SELECT l.company_id, l.`date`, l.DR AS acc, l.CR AS other, l.amount AS debit, CAST(0 AS DECIMAL(18,2)) AS credit,
+             l.particulars, l.ref, (SELECT b.pur_no FROM purchase_info b WHERE b.pur_info_id = l.ref LIMIT 1) AS inv_no
+        FROM ledger l
+       WHERE l.status = 'Active' AND l.DR IS NOT NULL AND NOT EXISTS (SELECT 1 FROM sales_info b WHERE b.sales_info_id = l.ref)
+      UNION ALL
+      SELECT l.company_id, l.`date`, l.CR, l.DR, 0, l.amount, l.particulars, l.ref,
+             (SELECT b.pur_no FROM purchase_info b WHERE b.pur_info_id = l.ref LIMIT 1)
+        FROM ledger l
+       WHERE l.status = 'Active' AND l.CR IS NOT NULL AND NOT EXISTS (SELECT 1 FROM sales_info b WHERE b.sales_info_id = l.ref)
+      UNION ALL
+      SELECT s.company_id, s.`date`, s.cust_dlr_id, '5', IFNULL(s.amt_tot, 0) - IFNULL(s.discount, 0) + IFNULL(s.roundoff, 0), 0,
+             'Sales', s.sales_info_id, s.bill_no
+        FROM sales_info s WHERE s.status = 'Active'
+      UNION ALL
+      SELECT s.company_id, s.`date`, '5', s.cust_dlr_id, 0, IFNULL(s.amt_tot, 0) - IFNULL(s.discount, 0) + IFNULL(s.roundoff, 0),
+             'Sales', s.sales_info_id, s.bill_no
+        FROM sales_info s WHERE s.status = 'Active'
+      UNION ALL
+      SELECT s.company_id, y.`Date`, y.Account_id, s.cust_dlr_id, y.paid_amount, 0, 'Receipt', s.sales_info_id, s.bill_no
+        FROM sales_payment y JOIN sales_info s ON s.sales_info_id = y.sales_info_id
+       WHERE s.status = 'Active' AND y.is_order = 0 AND IFNULL(y.paid_amount, 0) <> 0
+      UNION ALL
+      SELECT s.company_id, y.`Date`, s.cust_dlr_id, y.Account_id, 0, y.paid_amount, 'Receipt', s.sales_info_id, s.bill_no
+        FROM sales_payment y JOIN sales_info s ON s.sales_info_id = y.sales_info_id
+       WHERE s.status = 'Active' AND y.is_order = 0 AND IFNULL(y.paid_amount, 0) <> 0
+      UNION ALL
+      SELECT s.company_id, y.`Date`, y.Account_id2, s.cust_dlr_id, y.paid_amount2, 0, 'Receipt', s.sales_info_id, s.bill_no
+        FROM sales_payment y JOIN sales_info s ON s.sales_info_id = y.sales_info_id
+       WHERE s.status = 'Active' AND y.is_order = 0 AND IFNULL(y.paid_amount2, 0) <> 0
+      UNION ALL
+      SELECT s.company_id, y.`Date`, s.cust_dlr_id, y.Account_id2, 0, y.paid_amount2, 'Receipt', s.sales_info_id, s.bill_no
+        FROM sales_payment y JOIN sales_info s ON s.sales_info_id = y.sales_info_id
+       WHERE s.status = 'Active' AND y.is_order = 0 AND IFNULL(y.paid_amount2, 0) <> 0
+      UNION ALL
+      SELECT b.company_id, b.`date`, '6', b.dealer_id, IFNULL(b.amt_tot, 0) - IFNULL(b.discount, 0) + IFNULL(b.roundoff, 0), 0,
+             'Purchase', b.pur_info_id, b.pur_no
+        FROM purchase_info b WHERE b.status = 'Active'
+      UNION ALL
+      SELECT b.company_id, b.`date`, b.dealer_id, '6', 0, IFNULL(b.amt_tot, 0) - IFNULL(b.discount, 0) + IFNULL(b.roundoff, 0),
+             'Purchase', b.pur_info_id, b.pur_no
+        FROM purchase_info b WHERE b.status = 'Active') p;

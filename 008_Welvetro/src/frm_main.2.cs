@@ -610,7 +610,7 @@ namespace Welvetro
 
         private void customerToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            lib_reports.frm_CustomerStatement frm = new lib_reports.frm_CustomerStatement();
+            lib_reports.V2_customer_statement__report frm = new lib_reports.V2_customer_statement__report();
             if (GenConfig.Config.MULTIWINDOW == "0")
                 frm.ShowDialog();
             else
@@ -619,7 +619,7 @@ namespace Welvetro
 
         private void dealerToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            lib_reports.frm_DealerStatement frm = new lib_reports.frm_DealerStatement();
+            lib_reports.V2_customer_statement__report frm = new lib_reports.V2_customer_statement__report();
             if (GenConfig.Config.MULTIWINDOW == "0")
                 frm.ShowDialog();
             else

@@ -1,0 +1,169 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Windows.Forms;
+using GenConfig;
+using lib_reports;
+using Xunit;
+
+using static Tests.Db;
+using static Tests.Ui;
+
+namespace Tests
+{
+    // Account statements and reports (lib_reports) over one company's postings: two sales bills of
+    // AR CUSTOMER (220 on day 1, 330 on day 2; paid 120 on day 1 and 100 by a settlement on day 2),
+    // a purchase of 440 from AR DEALER (day 1, 150 paid to him on day 2), an income of 70 and an
+    // expense of 40 (day 2), all through the till AR TILL. Each form is shown as the menu opens it
+    // and used: account picked, dates picked, Show and Print clicked.
+    public class AccountReportsTests
+    {
+        const string Comp = "ART";
+        static readonly DateTime Day1 = DateTime.Today.AddDays(-5).AddHours(12), Day2 = DateTime.Today.AddDays(-2).AddHours(12);
+        static readonly DateTime From = DateTime.Today.AddDays(-6), To = DateTime.Today.AddDays(-1);
+
+        static AccountReportsTests()
+        {
+            foreach (string t in new[] { "items", "customer_dealer", "user_accounts", "purchase_info", "purchase_data", "sales_info", "sales_data", "sales_payment", "ledger", "income" })
+                Sql("DELETE FROM " + t + " WHERE company_id='ART'");
+            Exec("INSERT INTO customer_dealer (cust_dlr_id, company_id, cust_name, cust_type, status) VALUES " +
+                "('ART-C','ART','AR CUSTOMER','Customer','Active'),('ART-D','ART','AR DEALER','Dealer','Active');" +
+                "INSERT INTO user_accounts (user_ac_id, company_id, am_id, acc_name, `date`, status) VALUES " +
+                "('ART-CASH','ART','1','AR TILL',@d1,'Active'),('ART-INC','ART','3','AR COMMISSION',@d1,'Active'),('ART-EXP','ART','4','AR RENT',@d1,'Active');" +
+                "INSERT INTO items (item_id, company_id, item_name, tax_percentage, unit, status) VALUES ('ART-I','ART','AR LAMP',10,'NOS','Active');" +
+                "INSERT INTO sales_info (sales_info_id, company_id, cust_dlr_id, name, bill_no, `date`, amt_tot, discount, roundoff, status) VALUES " +
+                "('ART-S1','ART','ART-C','AR CUSTOMER',11,@d1,220,0,0,'Active'),('ART-S2','ART','ART-C','AR CUSTOMER',12,@d2,330,0,0,'Active');" +
+                "INSERT INTO sales_data (sales_data_id, company_id, sales_info_id, item_id, qty, rate, taxper, landingprice, status) VALUES " +
+                "('ART-SD1','ART','ART-S1','ART-I',2,100,10,60,'Active'),('ART-SD2','ART','ART-S2','ART-I',1,300,10,200,'Active');" +
+                "INSERT INTO purchase_info (pur_info_id, company_id, dealer_id, name, pur_no, `date`, amt_tot, discount, roundoff, status) VALUES ('ART-P','ART','ART-D','AR DEALER',21,@d1,440,0,0,'Active');" +
+                "INSERT INTO purchase_data (pur_data_id, company_id, pur_info_id, item_id, qty, rate, taxper, status, `date`) VALUES ('ART-PD','ART','ART-P','ART-I',5,80,10,'Active',@d1);" +
+                // the customer's settlement of 100 as applied to his first bill: its ledger part and the bill's payment
+                "INSERT INTO ledger (ledger_id, company_id, transaction_id, `date`, particulars, DR, CR, amount, ref, status) VALUES " +
+                "('ART-L1-1','ART','Settlement',@d2,'settlement','ART-CASH','ART-C',100,'ART-S1','Active')," +
+                "('ART-L2-1','ART','Settlement',@d2,'paid to dealer','ART-D','ART-CASH',150,'ART-P','Active')," +
+                "('ART-V1','ART','ART-V1',@d2,'Income : commission','ART-CASH','ART-INC',70,'ART-V1','Active')," +
+                "('ART-V2','ART','ART-V2',@d2,'Expense : rent','ART-EXP','ART-CASH',40,'ART-V2','Active');" +
+                "INSERT INTO income (income_id, company_id, `date`, income_desc, amount, `type`, status, accCash, accInEx) VALUES " +
+                "('ART-V1','ART',@d2,'commission',70,'Income','Active','ART-CASH','ART-INC'),('ART-V2','ART',@d2,'rent',40,'Expense','Active','ART-CASH','ART-EXP');");
+            MethordLib.Method.PaymentMethod.Insert("ART-S1", Comp, "", "120", "0", Day1, "ART-CASH", "0", "Y");
+            MethordLib.Method.PaymentMethod.Insert("ART-S1", Comp, "Settlement ART-L1", "100", "0", Day2, "ART-CASH", "0", "Y");
+        }
+
+        static void Exec(string text)
+        {
+            using (SqlConnection cn = DataLib.Method.StartConnection())
+            using (SqlCommand cmd = new SqlCommand(text, cn))
+            {
+                cmd.Parameters.AddWithValue("@d1", Day1);
+                cmd.Parameters.AddWithValue("@d2", Day2);
+                cn.Open();
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        // Shows the form as the menu does and plays the user on it; a print preview that opens is
+        // printed (to the PDF printer) when print is set. Returns the other windows and messages shown.
+        static List<string> Use(Form form, Action<Form> step, bool print = false)
+        {
+            Config.comp_id = Comp;
+            Config.TEXTFONTSIZE = "10";
+            Config.DATEONLYSEARCH = "1";
+            Config.DATEPICKER = "0";
+            Config.MULTIWINDOW = "0";
+            return StartTests.Play(form, step, f =>
+            {
+                if (!(f is frm_print) || !print) return false;
+                Field<Button>(f, "btn_print").PerformClick();
+                return true;
+            }).Where(t => !(print && t == "Print")).ToList();
+        }
+
+        static void Dates(Form f, string from, DateTime d1, string to, DateTime d2)
+        {
+            Field<DateTimePicker>(f, from).Value = d1;
+            if (to != null) Field<DateTimePicker>(f, to).Value = d2;
+        }
+
+        static void Click(Form f, string button)
+        {
+            Field<Button>(f, button).PerformClick();
+        }
+
+        // The grid's rows as "value | ..." lines over the given column names.
+        static List<string> Rows(Form f, string grid, params string[] cols)
+        {
+            DataGridView g = Field<DataGridView>(f, grid);
+            return g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                .Select(r => string.Join(" | ", cols.Select(c => Convert.ToString(r.Cells[c].Value)))).ToList();
+        }
+
+        [Fact]
+        public void Statement_report_shows_a_customers_and_a_dealers_postings_with_the_balance_and_prints_them()
+        {
+            List<string> customer = null, dealer = null;
+            DateTime start = DateTime.UtcNow;
+            Assert.Empty(Use(new V2_customer_statement__report(), f =>
+            {
+                Field<RadioButton>(f, "rb_customer").Checked = true;
+                Field<ComboBox>(f, "cmb_acntname").SelectedValue = "ART-C";
+                Dates(f, "dtp_fromdate", From, "dtp_todate", To);
+                Click(f, "button1");
+                customer = Rows(f, "dataGridView_statmtrept", "col_particulars_", "col_inv", "col_debit", "col_credit", "col_Balance");
+                Click(f, "btn_print");
+            }, true));
+            // his bills less his payments
+            Assert.Equal(new List<string> { "Sales | 11 | 220.00 | 0.00 | 220", "Receipt | 11 | 0.00 | 120.00 | 100",
+                "Sales | 12 | 330.00 | 0.00 | 430", "Receipt | 11 | 0.00 | 100.00 | 330" }, customer);
+            Assert.Contains("AR CUSTOMER", StockReportsTests.Pdf(start, "V2_AccountstatementWithBalance"));
+            Assert.Empty(Use(new V2_customer_statement__report(), f =>
+            {
+                Field<RadioButton>(f, "rb_dealer").Checked = true;
+                Field<ComboBox>(f, "cmb_acntname").SelectedValue = "ART-D";
+                Dates(f, "dtp_fromdate", From, "dtp_todate", To);
+                Click(f, "button1");
+                dealer = Rows(f, "dataGridView_statmtrept", "col_particulars_", "col_inv", "col_debit", "col_credit", "col_Balance");
+            }));
+            Assert.Equal(new List<string> { "Purchase | 21 | 0.00 | 440.00 | -440", "paid to dealer | 21 | 150.00 | 0.00 | -290" }, dealer);
+        }
+
+        [Fact]
+        public void Daily_report_sums_sales_purchases_receipts_income_and_expense_of_the_days_and_prints_them()
+        {
+            List<string> rows = null;
+            DateTime start = DateTime.UtcNow;
+            Assert.Empty(Use(new frm_DailyReport(), f =>
+            {
+                Dates(f, "dtp_date", From, "dtp_date_", To);
+                Click(f, "button2");
+                rows = Rows(f, "dataGridView_DailyReport", "cell_particulars", "Cell_C1", "Cell_C2", "cell_C3");
+                Click(f, "btn_print");
+            }, true));
+            Assert.Equal(new List<string> { "Sales | 500.00 | 50.00 | 550.00", "Sales Return | 0.00 | 0.00 | 0.00", "Net Sales | 500.00 | 50.00 | 550.00",
+                "Purchase | 400.00 | 40.00 | 440.00", "Purchase Return | 0.00 | 0.00 | 0.00", "Net Purchase | 400.00 | 40.00 | 440.00",
+                "Receipts | 220.00 | 0.00 | 220.00", "Income | 70.00 | 0.00 | 70.00", "Expense | 40.00 | 0.00 | 40.00" }, rows);
+            Assert.Contains("Net Purchase", StockReportsTests.Pdf(start, "DayilReport"));
+        }
+
+        [Fact]
+        public void Day_book_lists_the_days_postings_account_by_account_with_their_totals_and_prints_them()
+        {
+            List<string> rows = null;
+            DateTime start = DateTime.UtcNow;
+            Assert.Empty(Use(new frm_DayBookReport(), f =>
+            {
+                Dates(f, "dtp_date", Day2.Date, null, Day2);
+                Click(f, "button2");
+                rows = Rows(f, "dataGridView_Daybook", "cell_name", "cell_particulars_", "cell_Debit", "cell_Credit");
+                Click(f, "btn_print");
+            }, true));
+            // the till: the settlement received, the dealer paid, the income and the expense
+            List<string> till = rows.SkipWhile(r => !r.Contains("AR TILL :")).Take(5).ToList();
+            Assert.Equal(new List<string> { "AR RENT | AR TILL : Expense : rent | 0.00 | 40.00", "AR COMMISSION | AR TILL : Income : commission | 70.00 | 0.00",
+                "AR DEALER | AR TILL : paid to dealer 21 | 0.00 | 150.00", "AR CUSTOMER | AR TILL : Receipt 11 | 100.00 | 0.00", " | Total  | 170.00 | 190.00" }, till);
+            Assert.Contains("Sales | AR CUSTOMER : Sales 12 | 330.00 | 0.00", rows);
+            Assert.DoesNotContain(rows, r => r.Contains("Sales 11"));   // day 1's bill
+            Assert.Contains("ART-CASH | | | | Total | 170.00 | 190.00", StockReportsTests.Pdf(start, "DayBook"));
+        }
+    }
+}
