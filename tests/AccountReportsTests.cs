@@ -165,5 +165,70 @@ namespace Tests
             Assert.DoesNotContain(rows, r => r.Contains("Sales 11"));   // day 1's bill
             Assert.Contains("ART-CASH | | | | Total | 170.00 | 190.00", StockReportsTests.Pdf(start, "DayBook"));
         }
+
+        [Fact]
+        public void Daywise_report_shows_the_sales_day_by_day_with_their_sum()
+        {
+            List<string> rows = null;
+            Assert.Empty(Use(new frm_DaywiseReport(), f =>
+            {
+                Dates(f, "dtp_date", From, "dtp_date_", To);
+                Click(f, "button2");
+                rows = Rows(f, "dataGridView_DailyReport", "cell_particulars", "Cell_C1", "Cell_C2", "cell_C3");
+            }));
+            Assert.Equal(new List<string> { Day1.ToString("dd-MM-yyyy") + " | 200.00 | 20.00 | 220.00", Day2.ToString("dd-MM-yyyy") + " | 300.00 | 30.00 | 330.00",
+                "Net Sales | 500.00 | 50.00 | 550.00" }, rows);
+        }
+
+        // The till's statement in each of the four screens: account picked, dates picked, Show.
+        static List<string> Statement(frm_accountstatement form, string[] cols, Action<Form> more = null)
+        {
+            List<string> rows = null;
+            Assert.Empty(Use(form, f =>
+            {
+                Field<ComboBox>(f, "cmb_account").SelectedValue = "ART-CASH";
+                Dates(f, "dtp_fromdate", From, "dtp_todate", To);
+                Click(f, "btn_Search");
+                rows = Rows(f, "dgv_report", cols);
+                if (more != null) more(f);
+            }, true));
+            return rows;
+        }
+
+        [Fact]
+        public void Account_statements_show_the_tills_postings_with_the_balance_and_print_them()
+        {
+            DateTime start = DateTime.UtcNow;
+            string total = null;
+            Assert.Equal(new List<string> { "Opening Balance |  |  | 0.00", "Receipt 11 (AR CUSTOMER) | 120.00 | 0.00 | 120.00",
+                "paid to dealer 21 (AR DEALER) | 0.00 | 150.00 | -30.00", "Receipt 11 (AR CUSTOMER) | 100.00 | 0.00 | 70.00",
+                "Income : commission (AR COMMISSION) | 70.00 | 0.00 | 140.00", "Expense : rent (AR RENT) | 0.00 | 40.00 | 100.00",
+                "Closing Balance | 290.00 | 190.00 | 100.00" },
+                Statement(new frm_accountstatement(), new[] { "Particulars", "Debit", "Credit", "Balance" }, f => Click(f, "btn_print")));
+            Assert.Contains("AR TILL", StockReportsTests.Pdf(start, "ACCOUNT STATEMENT"));
+            Assert.Contains("paid to dealer | AR DEALER | 21 | 0.00 | 150.00 | -30.00",
+                Statement(new frm_accountstatementAdv(), new[] { "Particulars", "Account", "No", "Debit", "Credit", "Balance" }));
+            Assert.Equal(5, Statement(new frm_accountstatementBasic(), new[] { "Particulars", "Debit", "Credit" }).Count);
+            Assert.Equal("Expense : rent | AR RENT | 100.00", Statement(new frm_accountstatementWithSum(), new[] { "Particulars", "Account", "Balance" },
+                f => total = Field<Label>(f, "lbl_total").Text).Last());
+            Assert.Equal("Debit : 290.00   Credit : 190.00   Balance : 100.00", total);
+        }
+
+        [Fact]
+        public void Account_statement_without_an_account_or_with_the_dates_the_wrong_way_round_is_refused()
+        {
+            int rows = -1;
+            List<string> boxes = Use(new frm_accountstatement(), f =>
+            {
+                Click(f, "btn_Search");
+                Click(f, "btn_print");
+                Field<ComboBox>(f, "cmb_account").SelectedValue = "ART-CASH";
+                Dates(f, "dtp_fromdate", To, "dtp_todate", From);
+                Click(f, "btn_Search");
+                rows = Field<DataGridView>(f, "dgv_report").Rows.Count;
+            });
+            Assert.Equal(new List<string> { "Select Account", "Select Account", "From Date Is After To Date" }, boxes);
+            Assert.Equal(0, rows);
+        }
     }
 }

@@ -419,7 +419,7 @@ namespace lib_reports
                 DataTable dtHeader = Data_Table.CovertToDataTable(headers1, content1);
                 DateTime Date = Config.DATEONLYSEARCH == "0" ? dtp_date.Value : dtp_date.Value.Date;
                 DateTime Date1 = Config.DATEONLYSEARCH == "0" ? dtp_date_.Value : dtp_date_.Value.Date.AddMilliseconds(86399999);
-                DataTable dtSales = MethordLib.ReportMethod.SalesMethod.GetDailyReportSimple(Date, Date1, comp_id);
+                DataTable dtSales = GetReport(Date, Date1, comp_id);
 
                 ds.Tables.Add(dt);
                 ds.Tables.Add(dtHeader);
@@ -522,7 +522,7 @@ namespace lib_reports
 
                 DateTime Date = Config.DATEONLYSEARCH == "0" ? dtp_date.Value : dtp_date.Value.Date;
                 DateTime Date1 = Config.DATEONLYSEARCH == "0" ? dtp_date_.Value : dtp_date_.Value.Date.AddMilliseconds(86399999);
-                DataTable dt_sales_ = MethordLib.ReportMethod.SalesMethod.GetDailyReportSimple(Date, Date1, comp_id);
+                DataTable dt_sales_ = GetReport(Date, Date1, comp_id);
 
                 dataGridView_DailyReport.Rows.Clear();
 
@@ -562,6 +562,12 @@ namespace lib_reports
 
 
             this.Cursor = Cursors.Default;
+        }
+
+        // The report shown and printed; frm_DaywiseReport is this screen with the day-wise one.
+        protected virtual DataTable GetReport(DateTime date1, DateTime date2, string comp_id)
+        {
+            return MethordLib.ReportMethod.SalesMethod.GetDailyReportSimple(date1, date2, comp_id);
         }
 
         private void dtp_date_MouseDown(object sender, MouseEventArgs e)
