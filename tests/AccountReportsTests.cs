@@ -230,5 +230,65 @@ namespace Tests
             Assert.Equal(new List<string> { "Select Account", "Select Account", "From Date Is After To Date" }, boxes);
             Assert.Equal(0, rows);
         }
+
+        // A screen of two dates: dates picked, Show clicked (and Print when print is set); the grid's rows.
+        static List<string> Report(Form form, string[] cols, bool print = false, Action<Form> before = null)
+        {
+            List<string> rows = null;
+            Assert.Empty(Use(form, f =>
+            {
+                if (before != null) before(f);
+                Dates(f, "dtp_fromdate", From, "dtp_todate", To);
+                Click(f, "btn_Search");
+                rows = Rows(f, "dgv_report", cols);
+                if (print) Click(f, "btn_print");
+            }, print));
+            return rows;
+        }
+
+        [Fact]
+        public void Trial_balance_shows_each_accounts_balance_on_its_side_with_equal_totals_and_prints_it()
+        {
+            DateTime start = DateTime.UtcNow;
+            List<string> rows = Report(new frm_TrialBalance(), new[] { "Account", "Type", "Debit", "Credit" }, true);
+            Assert.Equal(new List<string> { "AR CUSTOMER | Customer | 330.00 | 0.00", "AR DEALER | Dealer | 0.00 | 290.00",
+                "Purchase | Master | 440.00 | 0.00", "Sales | Master | 0.00 | 550.00", "AR COMMISSION | User | 0.00 | 70.00",
+                "AR RENT | User | 40.00 | 0.00", "AR TILL | User | 100.00 | 0.00", "Total |  | 910.00 | 910.00" }, rows);
+            Assert.Contains("Total | | 910.00 | 910.00", StockReportsTests.Pdf(start, "frm_TrialBalance"));
+        }
+
+        [Fact]
+        public void Receipt_and_payment_statements_list_the_receipts_from_customers_and_the_payments_to_dealers()
+        {
+            Assert.Equal(new List<string> { "AR CUSTOMER | 11 | AR TILL | 120.00", "AR CUSTOMER | 11 | AR TILL | 100.00", "Total |  |  | 220.00" },
+                Report(new frm_CreditHistory(), new[] { "Name", "Bill No", "Account", "Amount" }));
+            Assert.Equal(new List<string> { "AR DEALER | 21 | AR TILL | 150.00", "Total |  |  | 150.00" },
+                Report(new frm_CreditHistoryDealer(), new[] { "Name", "Bill No", "Account", "Amount" }));
+        }
+
+        [Fact]
+        public void Profit_statement_gives_each_bills_sales_less_its_cost_and_the_total_with_or_without_tax()
+        {
+            DateTime start = DateTime.UtcNow;
+            Assert.Equal(new List<string> { "11 | 200.00 | 120.00 | 80.00", "12 | 300.00 | 200.00 | 100.00", " | 500.00 | 320.00 | 180.00" },
+                Report(new frm_ProfitStatement(), new[] { "Bill No", "Sales", "Cost", "Profit" }, true));
+            Assert.Contains("Total | 500.00 | 320.00 | 180.00", StockReportsTests.Pdf(start, "PROFIT STATEMENT"));
+            Assert.Equal(" | 550.00 | 320.00 | 230.00", Report(new frm_ProfitStatement(), new[] { "Bill No", "Sales", "Cost", "Profit" }, false,
+                f => Field<CheckBox>(f, "cb_tax").Checked = true).Last());
+        }
+
+        [Fact]
+        public void Trial_balance_with_the_dates_the_wrong_way_round_is_refused()
+        {
+            int rows = -1;
+            List<string> boxes = Use(new frm_TrialBalance(), f =>
+            {
+                Dates(f, "dtp_fromdate", To, "dtp_todate", From);
+                Click(f, "btn_Search");
+                rows = Field<DataGridView>(f, "dgv_report").Rows.Count;
+            });
+            Assert.Equal(new List<string> { "From Date Is After To Date" }, boxes);
+            Assert.Equal(0, rows);
+        }
     }
 }
