@@ -290,5 +290,28 @@ namespace Tests
             Assert.Equal(new List<string> { "From Date Is After To Date" }, boxes);
             Assert.Equal(0, rows);
         }
+
+        [Fact]
+        public void Account_book_shows_the_balances_of_the_classes_ticked_as_on_a_date_with_their_sum_and_prints_them()
+        {
+            DateTime start = DateTime.UtcNow;
+            List<string> rows = null, boxes;
+            string total = null;
+            boxes = Use(new frm_AccountBook(), f =>
+            {
+                Click(f, "btn_Search");   // no class ticked
+                Field<DateTimePicker>(f, "dtp_date").Value = Day2;
+                Field<CheckBox>(f, "cb_customer").Checked = true;
+                Field<CheckBox>(f, "cb_dealer").Checked = true;
+                Click(f, "btn_Search");
+                rows = Rows(f, "dgv_report", "Account", "Type", "Debit", "Credit", "Balance");
+                total = Field<Label>(f, "lbl_total").Text;
+                Click(f, "btn_print");
+            }, true);
+            Assert.Equal(new List<string> { "Select Account" }, boxes);
+            Assert.Equal(new List<string> { "AR CUSTOMER | Customer | 550.00 | 220.00 | 330.00", "AR DEALER | Dealer | 150.00 | 440.00 | -290.00" }, rows);
+            Assert.Equal("Debit : 700.00   Credit : 660.00   Balance : 40.00", total);
+            Assert.Contains("AR DEALER | Dealer | 150.00 | 440.00 | -290.00", StockReportsTests.Pdf(start, "AccountBook"));
+        }
     }
 }
