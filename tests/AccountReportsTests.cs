@@ -37,17 +37,16 @@ namespace Tests
                 "INSERT INTO sales_data (sales_data_id, company_id, sales_info_id, item_id, qty, rate, taxper, landingprice, status) VALUES " +
                 "('ART-SD1','ART','ART-S1','ART-I',2,100,10,60,'Active'),('ART-SD2','ART','ART-S2','ART-I',1,300,10,200,'Active');" +
                 "INSERT INTO purchase_info (pur_info_id, company_id, dealer_id, name, pur_no, `date`, amt_tot, discount, roundoff, status) VALUES ('ART-P','ART','ART-D','AR DEALER',21,@d1,440,0,0,'Active');" +
-                "INSERT INTO purchase_data (pur_data_id, company_id, pur_info_id, item_id, qty, rate, taxper, status, `date`) VALUES ('ART-PD','ART','ART-P','ART-I',5,80,10,'Active',@d1);" +
-                // the customer's settlement of 100 as applied to his first bill: its ledger part and the bill's payment
-                "INSERT INTO ledger (ledger_id, company_id, transaction_id, `date`, particulars, DR, CR, amount, ref, status) VALUES " +
-                "('ART-L1-1','ART','Settlement',@d2,'settlement','ART-CASH','ART-C',100,'ART-S1','Active')," +
-                "('ART-L2-1','ART','Settlement',@d2,'paid to dealer','ART-D','ART-CASH',150,'ART-P','Active')," +
-                "('ART-V1','ART','ART-V1',@d2,'Income : commission','ART-CASH','ART-INC',70,'ART-V1','Active')," +
-                "('ART-V2','ART','ART-V2',@d2,'Expense : rent','ART-EXP','ART-CASH',40,'ART-V2','Active');" +
-                "INSERT INTO income (income_id, company_id, `date`, income_desc, amount, `type`, status, accCash, accInEx) VALUES " +
-                "('ART-V1','ART',@d2,'commission',70,'Income','Active','ART-CASH','ART-INC'),('ART-V2','ART',@d2,'rent',40,'Expense','Active','ART-CASH','ART-EXP');");
+                "INSERT INTO purchase_data (pur_data_id, company_id, pur_info_id, item_id, qty, rate, taxper, status, `date`) VALUES ('ART-PD','ART','ART-P','ART-I',5,80,10,'Active',@d1);");
             MethordLib.Method.PaymentMethod.Insert("ART-S1", Comp, "", "120", "0", Day1, "ART-CASH", "0", "Y");
-            MethordLib.Method.PaymentMethod.Insert("ART-S1", Comp, "Settlement ART-L1", "100", "0", Day2, "ART-CASH", "0", "Y");
+            // the settlements as Customer / Dealer Settlement post them, the vouchers as Income / Expense save them
+            MethordLib.Method.LedgerMethodcs.InsertLedger("ART-L1", Comp, "ART-CASH", "ART-C", Day2, "settlement", "100", "Settlement");
+            MethordLib.Method.LedgerMethodcs.Updateledger("ART-L1", Comp, "ART-C");
+            MethordLib.Method.LedgerMethodcs.InsertLedger("ART-L2", Comp, "ART-D", "ART-CASH", Day2, "paid to dealer", "150", "Settlement");
+            MethordLib.Method.LedgerMethodcs.Updateledger_dealer("ART-L2", Comp, "ART-D", "150");
+            foreach (string[] v in new[] { new[] { "ART-V1", "commission", "70", "Income", "ART-INC" }, new[] { "ART-V2", "rent", "40", "Expense", "ART-EXP" } })
+                MethordLib.Method.IncomeMethod.Insert(new MethordLib.Data.IncomeData { company_id = Comp, income_id = v[0], date = Day2, income_desc = v[1],
+                    amount = v[2], type = v[3], status = "Active", refno = v[0], accCash = "ART-CASH", accInEx = v[4] });
         }
 
         static void Exec(string text)
