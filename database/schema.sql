@@ -958,25 +958,26 @@ CREATE TABLE service_information_data (
 -- balance and account book read it): each active double-entry ledger row debits DR and credits CR
 -- (a settlement's parts that reference a sales bill are left out: the bill's sales_payment row
 -- holds them); an active sales bill debits the customer and credits Sales (acc_master 5); its
--- payments debit the cash / bank account and credit the customer; an active purchase bill debits
+-- payments debit the cash / bank account (none named: the Cash / Bank group, acc_master 1 / 2)
+-- and credit the customer; an active purchase bill debits
 -- Purchase (acc_master 6) and credits the dealer. kind is the account's class.
 CREATE VIEW acc_postings AS
 SELECT p.company_id, p.`date`, p.acc, p.other, p.debit, p.credit, p.particulars, p.ref, p.inv_no,
        CASE WHEN EXISTS (SELECT 1 FROM user_accounts u WHERE u.user_ac_id = p.acc) THEN 'User'
             WHEN EXISTS (SELECT 1 FROM customer_dealer c WHERE c.cust_dlr_id = p.acc AND c.cust_type = 'Dealer') THEN 'Dealer'
-            WHEN EXISTS (SELECT 1 FROM customer_dealer c WHERE c.cust_dlr_id = p.acc) OR p.acc = '0' THEN 'Customer'
+            WHEN EXISTS (SELECT 1 FROM customer_dealer c WHERE c.cust_dlr_id = p.acc) OR p.acc IN ('0', '') THEN 'Customer'
             WHEN EXISTS (SELECT 1 FROM employee e WHERE e.emp_id = p.acc) THEN 'Employee'
             ELSE 'Master' END AS kind,
        COALESCE((SELECT u.acc_name FROM user_accounts u WHERE u.user_ac_id = p.acc LIMIT 1),
                 (SELECT c.cust_name FROM customer_dealer c WHERE c.cust_dlr_id = p.acc LIMIT 1),
                 (SELECT e.emp_name FROM employee e WHERE e.emp_id = p.acc LIMIT 1),
                 (SELECT m.acc_name FROM acc_master m WHERE CAST(m.am_id AS CHAR) = p.acc LIMIT 1),
-                IF(p.acc = '0', 'Cash Customer', p.acc)) AS acc_name,
+                IF(p.acc IN ('0', ''), 'Cash Customer', p.acc)) AS acc_name,
        COALESCE((SELECT u.acc_name FROM user_accounts u WHERE u.user_ac_id = p.other LIMIT 1),
                 (SELECT c.cust_name FROM customer_dealer c WHERE c.cust_dlr_id = p.other LIMIT 1),
                 (SELECT e.emp_name FROM employee e WHERE e.emp_id = p.other LIMIT 1),
                 (SELECT m.acc_name FROM acc_master m WHERE CAST(m.am_id AS CHAR) = p.other LIMIT 1),
-                IF(p.other = '0', 'Cash Customer', p.other)) AS other_name
+                IF(p.other IN ('0', ''), 'Cash Customer', p.other)) AS other_name
 FROM (SELECT l.company_id, l.`date`, l.DR AS acc, l.CR AS other, l.amount AS debit, CAST(0 AS DECIMAL(18,2)) AS credit,
              l.particulars, l.ref, (SELECT b.pur_no FROM purchase_info b WHERE b.pur_info_id = l.ref LIMIT 1) AS inv_no
         FROM ledger l
@@ -995,19 +996,19 @@ FROM (SELECT l.company_id, l.`date`, l.DR AS acc, l.CR AS other, l.amount AS deb
              'Sales', s.sales_info_id, s.bill_no
         FROM sales_info s WHERE s.status = 'Active'
       UNION ALL
-      SELECT s.company_id, y.`Date`, y.Account_id, s.cust_dlr_id, y.paid_amount, 0, 'Receipt', s.sales_info_id, s.bill_no
+      SELECT s.company_id, y.`Date`, IFNULL(y.Account_id, '1'), s.cust_dlr_id, y.paid_amount, 0, 'Receipt', s.sales_info_id, s.bill_no
         FROM sales_payment y JOIN sales_info s ON s.sales_info_id = y.sales_info_id
        WHERE s.status = 'Active' AND y.is_order = 0 AND IFNULL(y.paid_amount, 0) <> 0
       UNION ALL
-      SELECT s.company_id, y.`Date`, s.cust_dlr_id, y.Account_id, 0, y.paid_amount, 'Receipt', s.sales_info_id, s.bill_no
+      SELECT s.company_id, y.`Date`, s.cust_dlr_id, IFNULL(y.Account_id, '1'), 0, y.paid_amount, 'Receipt', s.sales_info_id, s.bill_no
         FROM sales_payment y JOIN sales_info s ON s.sales_info_id = y.sales_info_id
        WHERE s.status = 'Active' AND y.is_order = 0 AND IFNULL(y.paid_amount, 0) <> 0
       UNION ALL
-      SELECT s.company_id, y.`Date`, y.Account_id2, s.cust_dlr_id, y.paid_amount2, 0, 'Receipt', s.sales_info_id, s.bill_no
+      SELECT s.company_id, y.`Date`, IFNULL(y.Account_id2, '2'), s.cust_dlr_id, y.paid_amount2, 0, 'Receipt', s.sales_info_id, s.bill_no
         FROM sales_payment y JOIN sales_info s ON s.sales_info_id = y.sales_info_id
        WHERE s.status = 'Active' AND y.is_order = 0 AND IFNULL(y.paid_amount2, 0) <> 0
       UNION ALL
-      SELECT s.company_id, y.`Date`, s.cust_dlr_id, y.Account_id2, 0, y.paid_amount2, 'Receipt', s.sales_info_id, s.bill_no
+      SELECT s.company_id, y.`Date`, s.cust_dlr_id, IFNULL(y.Account_id2, '2'), 0, y.paid_amount2, 'Receipt', s.sales_info_id, s.bill_no
         FROM sales_payment y JOIN sales_info s ON s.sales_info_id = y.sales_info_id
        WHERE s.status = 'Active' AND y.is_order = 0 AND IFNULL(y.paid_amount2, 0) <> 0
       UNION ALL
