@@ -41,28 +41,28 @@ namespace lib_reports
 			// cb_user
 			// 
 			this.cb_user.AutoSize = true;
-			this.cb_user.Location = new System.Drawing.Point(226, 30);
+			this.cb_user.Location = new System.Drawing.Point(240, 30);
 			this.cb_user.Name = "cb_user";
 			this.cb_user.Text = "User";
 			// 
 			// cb_customer
 			// 
 			this.cb_customer.AutoSize = true;
-			this.cb_customer.Location = new System.Drawing.Point(302, 30);
+			this.cb_customer.Location = new System.Drawing.Point(330, 30);
 			this.cb_customer.Name = "cb_customer";
 			this.cb_customer.Text = "Customer";
 			// 
 			// cb_dealer
 			// 
 			this.cb_dealer.AutoSize = true;
-			this.cb_dealer.Location = new System.Drawing.Point(378, 30);
+			this.cb_dealer.Location = new System.Drawing.Point(420, 30);
 			this.cb_dealer.Name = "cb_dealer";
 			this.cb_dealer.Text = "Dealer";
 			// 
 			// cb_employee
 			// 
 			this.cb_employee.AutoSize = true;
-			this.cb_employee.Location = new System.Drawing.Point(454, 30);
+			this.cb_employee.Location = new System.Drawing.Point(510, 30);
 			this.cb_employee.Name = "cb_employee";
 			this.cb_employee.Text = "Employee";
 			// 
@@ -80,7 +80,7 @@ namespace lib_reports
 			this.btn_Search.BackColor = System.Drawing.Color.LightBlue;
 			this.btn_Search.ForeColor = System.Drawing.Color.Black;
 			this.btn_Search.Image = global::lib_reports.Properties.Resources.search_grey;
-			this.btn_Search.Location = new System.Drawing.Point(540, 19);
+			this.btn_Search.Location = new System.Drawing.Point(620, 19);
 			this.btn_Search.Name = "btn_Search";
 			this.btn_Search.Size = new System.Drawing.Size(79, 36);
 			this.btn_Search.Text = "&Show";
@@ -93,7 +93,7 @@ namespace lib_reports
 			this.btn_print.BackColor = System.Drawing.Color.LightBlue;
 			this.btn_print.ForeColor = System.Drawing.Color.Black;
 			this.btn_print.Image = global::lib_reports.Properties.Resources.Print;
-			this.btn_print.Location = new System.Drawing.Point(626, 19);
+			this.btn_print.Location = new System.Drawing.Point(706, 19);
 			this.btn_print.Name = "btn_print";
 			this.btn_print.Size = new System.Drawing.Size(79, 36);
 			this.btn_print.Text = "&Print";
@@ -106,7 +106,7 @@ namespace lib_reports
 			this.btn_exit.BackColor = System.Drawing.Color.LightBlue;
 			this.btn_exit.ForeColor = System.Drawing.Color.Black;
 			this.btn_exit.Image = global::lib_reports.Properties.Resources.Cancel1;
-			this.btn_exit.Location = new System.Drawing.Point(712, 19);
+			this.btn_exit.Location = new System.Drawing.Point(792, 19);
 			this.btn_exit.Name = "btn_exit";
 			this.btn_exit.Size = new System.Drawing.Size(79, 36);
 			this.btn_exit.Text = "&Exit";
@@ -128,7 +128,7 @@ namespace lib_reports
 			this.gb_single.ForeColor = System.Drawing.Color.White;
 			this.gb_single.Location = new System.Drawing.Point(8, 6);
 			this.gb_single.Name = "gb_single";
-			this.gb_single.Size = new System.Drawing.Size(800, 76);
+			this.gb_single.Size = new System.Drawing.Size(880, 76);
 			this.gb_single.TabStop = false;
 			this.gb_single.Text = "As On";
 			// 
@@ -145,7 +145,7 @@ namespace lib_reports
 			this.dgv_report.ReadOnly = true;
 			this.dgv_report.RowHeadersVisible = false;
 			this.dgv_report.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-			this.dgv_report.Size = new System.Drawing.Size(800, 365);
+			this.dgv_report.Size = new System.Drawing.Size(880, 365);
 			// 
 			// lbl_total
 			// 
@@ -161,7 +161,7 @@ namespace lib_reports
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackColor = System.Drawing.Color.Black;
 			this.CancelButton = this.btn_exit;
-			this.ClientSize = new System.Drawing.Size(816, 485);
+			this.ClientSize = new System.Drawing.Size(896, 485);
 			this.Controls.Add(this.lbl_total);
 			this.Controls.Add(this.dgv_report);
 			this.Controls.Add(this.gb_single);
