@@ -4,6 +4,13 @@ DELIMITER $$
 CREATE OR REPLACE PROCEDURE sp_get_itembalance(IN company_id VARCHAR(64), IN item_id VARCHAR(64), IN `date` DATETIME)
 BEGIN
   SELECT CAST(IFNULL(i.opening_stock, 0)
+         -- a production's products come in, its consumed items go out
+         + IFNULL((SELECT SUM(s.qty) FROM manufacture_sales_data s JOIN manufacture_info m ON m.manufact_info_id = s.manufact_info_id
+                    WHERE s.company_id = i.company_id AND s.item_id = i.item_id AND s.status = 'Active'
+                      AND m.manuf_status = 'Active' AND m.`date` <= IFNULL(`date`, NOW())), 0)
+         - IFNULL((SELECT SUM(md.qty) FROM manufacture_purchase_data md JOIN manufacture_info m ON m.manufact_info_id = md.manufact_info_id
+                    WHERE md.company_id = i.company_id AND md.item_id = i.item_id AND md.status = 'Active'
+                      AND m.manuf_status = 'Active' AND m.`date` <= IFNULL(`date`, NOW())), 0)
          + IFNULL((SELECT SUM(d.qty) FROM purchase_data d JOIN purchase_info p ON p.pur_info_id = d.pur_info_id
                     WHERE d.company_id = i.company_id AND d.item_id = i.item_id AND IFNULL(d.status, 'Active') = 'Active'
                       AND IFNULL(p.status, 'Active') <> 'Cancel' AND p.`date` <= IFNULL(`date`, NOW())), 0)

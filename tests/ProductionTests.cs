@@ -1,0 +1,290 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using lib_sales;
+using Xunit;
+
+using static Tests.Db;
+using static Tests.Ui;
+
+namespace Tests
+{
+    // Production menu: New Production (lib_sales.frm_Manufacturing, its picker frm_Search),
+    // Production Search (frm_ProductionCancel) and the production reports, driven as a user does.
+    public class ProductionTests
+    {
+        // A company of its own with a book, two raw items (100 and 50 in stock) and a product.
+        static void Company(string c)
+        {
+            Sql("DELETE FROM items WHERE company_id='" + c + "'; DELETE FROM book WHERE company_id='" + c + "';" +
+                "DELETE FROM manufacture_info WHERE company_id='" + c + "'; DELETE FROM manufacture_sales_data WHERE company_id='" + c + "';" +
+                "DELETE FROM manufacture_purchase_data WHERE company_id='" + c + "';" +
+                "INSERT INTO book (book_id, company_id, book_title, status, date_of_creation) VALUES ('" + c + "-B','" + c + "','Book P','Active',NOW());" +
+                "INSERT INTO items (item_id, company_id, item_name, status, barCode, MRP, purchaseAt, opening_stock) VALUES " +
+                "('" + c + "-R1','" + c + "','FLOUR','Active','" + c + "1',0,20,100),('" + c + "-R2','" + c + "','SUGAR','Active','" + c + "2',0,40,50)," +
+                "('" + c + "-P','" + c + "','CAKE','Active','" + c + "3',0,0,0);");
+            GenConfig.Config.comp_id = c;
+            GenConfig.Config.DATEONLYSEARCH = "1";
+            GenConfig.Config.DATEPICKER = "0";
+            GenConfig.Config.INVALIDSTOCK = "0";
+        }
+
+        // The user's steps and answers, with a failure in them carried out of the dialog loop.
+        static Exception failure;
+        static Action<Form> Safe(Action<Form> step)
+        {
+            return f => { try { step(f); } catch (Exception ex) { failure = failure ?? ex; } };
+        }
+        static List<string> Play(Form form, Action<Form> step, Func<Form, bool> answer = null)
+        {
+            failure = null;
+            List<string> seen = StartTests.Play(form, Safe(step), answer == null ? null : (Func<Form, bool>)(f =>
+            {
+                try { return answer(f); } catch (Exception ex) { failure = failure ?? ex; f.Close(); return true; }
+            }));
+            if (failure != null) throw new Exception("playing " + form.GetType().Name + " (seen: " + string.Join(" | ", seen) + ")", failure);
+            return seen;
+        }
+
+        // A control of frm_Manuf_Product_Report_Sales_, declared by its twin.
+        static T TwinField<T>(Form f, string name)
+        {
+            return (T)typeof(lib_reports.frm_Manuf_Conception_Report_Purchase).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+        }
+
+        internal static decimal Stock(string item)
+        {
+            return Convert.ToDecimal(MethordLib.Method.TempMethod.Select_ItemBalance(GenConfig.Config.comp_id, item, DateTime.Now.AddMinutes(1)).Rows[0][0]);
+        }
+
+        // A barcode typed into the grid's blank row, then the quantity.
+        static void Scan(Form f, string grid, string p, string barcode, string qty)
+        {
+            DataGridView g = Field<DataGridView>(f, grid);
+            int row = g.Rows.Count - 1;   // the blank row
+            foreach (string[] cell in new[] { new[] { p + "barcode", barcode }, new[] { p + "qty", qty } })
+            {
+                g.CurrentCell = g[cell[0], row];
+                g[cell[0], row].Value = cell[1];
+                Call(f, grid + "_CellEndEdit", g, new DataGridViewCellEventArgs(g.Columns[cell[0]].Index, row));
+            }
+        }
+
+        // What a printed report shows (the print dialog's viewer), then the dialog is closed.
+        static bool Printed(Form f, List<string> prints)
+        {
+            if (!(f is GenConfig.frm_print)) return false;
+            prints.Add(Field<CrystalDecisions.Windows.Forms.CrystalReportViewer>(f, "crystalReportViewer1").Controls[0].Text);
+            f.DialogResult = DialogResult.Cancel;
+            return true;
+        }
+
+        [Fact]
+        public void Production_saved_takes_the_consumed_items_out_of_stock_puts_the_product_in_and_prints()
+        {
+            Company("MF1");
+            List<string> prints = new List<string>();
+            List<string> seen = Play(new frm_Manufacturing(), f =>
+            {
+                Assert.Equal("1", Field<TextBox>(f, "txt_no").Text);
+                Scan(f, "datagrdview_purchase", "pur_", "MF11", "10");
+                Scan(f, "datagrdview_purchase", "pur_", "MF12", "5");
+                Scan(f, "datagrdview_sales", "sal_", "MF13", "4");
+                DataGridView s = Field<DataGridView>(f, "datagrdview_sales");
+                s["sal_rate", 0].Value = "100";
+                Call(f, "datagrdview_sales_CellEndEdit", s, new DataGridViewCellEventArgs(s.Columns["sal_rate"].Index, 0));
+                Assert.Equal("400.00", Field<TextBox>(f, "txt_salestotal").Text);
+                Assert.Equal("400.00", Field<TextBox>(f, "txt_purchasetotal").Text);   // 10 x 20 + 5 x 40
+                Field<Button>(f, "btn_save").PerformClick();
+                Assert.Equal("2", Field<TextBox>(f, "txt_no").Text);
+            }, f => Printed(f, prints));
+            Assert.Equal(new[] { "Print", "Production Saved Successfully" }, seen);
+            DataTable info = Query("SELECT manuf_No, manuf_salesTotal, manuf_PurchaseTotal, manuf_status FROM manufacture_info WHERE company_id='MF1'");
+            Assert.Equal(1, info.Rows.Count);
+            Assert.Equal(400m, info.Rows[0]["manuf_PurchaseTotal"]);
+            Assert.Equal(90m, Stock("MF1-R1"));
+            Assert.Equal(45m, Stock("MF1-R2"));
+            Assert.Equal(4m, Stock("MF1-P"));
+            Assert.Contains("CAKE | ", prints[0]);
+            Assert.Contains("FLOUR | ", prints[0]);
+        }
+
+        // A production made through New Production: 10 FLOUR and 5 SUGAR consumed, 4 CAKE at 100 made.
+        static void Produce(string c)
+        {
+            Play(new frm_Manufacturing(), f =>
+            {
+                Scan(f, "datagrdview_purchase", "pur_", c + "1", "10");
+                Scan(f, "datagrdview_purchase", "pur_", c + "2", "5");
+                Scan(f, "datagrdview_sales", "sal_", c + "3", "4");
+                DataGridView s = Field<DataGridView>(f, "datagrdview_sales");
+                s["sal_rate", 0].Value = "100";
+                Call(f, "datagrdview_sales_CellEndEdit", s, new DataGridViewCellEventArgs(s.Columns["sal_rate"].Index, 0));
+                Field<Button>(f, "btn_save").PerformClick();
+            });
+        }
+
+        [Fact]
+        public void Production_search_finds_a_production_by_date_and_number_reprints_and_cancels_it()
+        {
+            Company("MF4");
+            Produce("MF4");
+            Assert.Equal(90m, Stock("MF4-R1"));
+            List<string> prints = new List<string>();
+            List<string> seen = Play(new frm_ProductionCancel(), f =>
+            {
+                Field<TextBox>(f, "txt_billno1").Text = "1";
+                Field<Button>(f, "btn_view").PerformClick();
+                Assert.Equal("1", Field<TextBox>(f, "txt_billno2").Text);
+                Field<Button>(f, "btn_search").PerformClick();
+                Assert.Equal(1, Field<DataGridView>(f, "datagrdview_billsearch").Rows.Count);
+                DataGridView p = Field<DataGridView>(f, "datagrdview_purchase");
+                Assert.Equal(2, p.Rows.Count);
+                Assert.Equal("FLOUR", p["pur_item", 0].Value);
+                Assert.Equal(10m, p["pur_qty", 0].Value);
+                Assert.Equal("CAKE", Field<DataGridView>(f, "datagrdview_sales")["sal_item", 0].Value);
+                Field<Button>(f, "btn_print").PerformClick();
+                Field<Button>(f, "btn_cancel").PerformClick();
+                Assert.Equal("Cancel", Field<DataGridView>(f, "datagrdview_billsearch")["manuf_status", 0].Value);
+            }, f => Printed(f, prints));
+            Assert.Equal(new[] { "Print", "Your Production Successfully Canceled" }, seen);
+            Assert.Contains("CAKE | ", prints[0]);
+            Assert.Equal("Cancel", Scalar("SELECT manuf_status FROM manufacture_info WHERE company_id='MF4'"));
+            Assert.Equal(100m, Stock("MF4-R1"));
+            Assert.Equal(50m, Stock("MF4-R2"));
+            Assert.Equal(0m, Stock("MF4-P"));
+        }
+
+        [Fact]
+        public void Production_search_without_a_production_cancels_and_prints_nothing()
+        {
+            Company("MF5");
+            Produce("MF5");
+            List<string> seen = Play(new frm_ProductionCancel(), f =>
+            {
+                Field<TextBox>(f, "txt_billno1").Text = "9";
+                Field<Button>(f, "btn_view").PerformClick();
+                Field<Button>(f, "btn_cancel").PerformClick();
+                Field<Button>(f, "btn_print").PerformClick();
+            });
+            Assert.Equal(new[] { "Production Information Not Found.", "No Production Selected.", "No Data Available To Print" }, seen);
+            Assert.Equal("Active", Scalar("SELECT manuf_status FROM manufacture_info WHERE company_id='MF5'"));
+        }
+
+        [Fact]
+        public void Search_picks_an_earlier_production_whose_edit_is_stored_under_its_number()
+        {
+            Company("MF2");
+            Play(new frm_Manufacturing(), f =>
+            {
+                Scan(f, "datagrdview_purchase", "pur_", "MF21", "10");
+                Scan(f, "datagrdview_sales", "sal_", "MF23", "4");
+                Field<Button>(f, "btn_save").PerformClick();
+            });
+            List<string> seen = Play(new frm_Manufacturing(), f =>
+            {
+                Field<Button>(f, "btn_search").PerformClick();
+                DataGridView p = Field<DataGridView>(f, "datagrdview_purchase");
+                Assert.Equal("FLOUR", p["pur_item", 0].Value);
+                Assert.Equal("1", Field<TextBox>(f, "txt_no").Text);
+                p["pur_qty", 0].Value = "30";
+                Call(f, "datagrdview_purchase_CellEndEdit", p, new DataGridViewCellEventArgs(p.Columns["pur_qty"].Index, 0));
+                Field<Button>(f, "btn_save").PerformClick();
+            }, f =>
+            {
+                if (!(f is frm_Search)) return false;
+                Field<Button>(f, "btn_search").PerformClick();
+                DataGridView g = Field<DataGridView>(f, "datagrdview_ManufactSearch");
+                Assert.Equal(1, g.Rows.Count);
+                g.CurrentCell = g["manf_no", 0];
+                Call(f, "datagrdview_ManufactSearch_CellClick", g, new DataGridViewCellEventArgs(g.Columns["manf_no"].Index, 0));
+                return true;
+            });
+            Assert.Contains("Production Saved Successfully", seen);
+            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM manufacture_info WHERE company_id='MF2' AND manuf_No=1")));
+            Assert.Equal(70m, Stock("MF2-R1"));
+            Assert.Equal(4m, Stock("MF2-P"));
+        }
+
+        [Fact]
+        public void Production_without_a_product_or_without_consumed_items_is_refused()
+        {
+            Company("MF3");
+            List<string> seen = Play(new frm_Manufacturing(), f =>
+            {
+                Scan(f, "datagrdview_purchase", "pur_", "MF31", "10");
+                Field<Button>(f, "btn_save").PerformClick();
+                Field<Button>(f, "btn_new").PerformClick();
+                Scan(f, "datagrdview_sales", "sal_", "MF33", "4");
+                Field<Button>(f, "btn_save").PerformClick();
+            });
+            Assert.Equal(new[] { "No Product Added.", "No Consumed Item Added." }, seen);
+            Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM manufacture_info WHERE company_id='MF3'")));
+        }
+
+        [Fact]
+        public void Production_report_product_shows_the_consumed_quantities_of_the_ticked_items()
+        {
+            Company("MF6");
+            Produce("MF6");
+            Play(new lib_reports.frm_Manuf_Conception_Report_Purchase(), f =>
+            {
+                Field<Button>(f, "btn_Search").PerformClick();
+                DataGridView g = Field<DataGridView>(f, "datagrdview_Purchase");
+                Assert.Equal(2, g.Rows.Count);
+                Assert.Equal("FLOUR", g["pur_item", 0].Value);
+                Assert.Equal(10m, g["pur_qty", 0].Value);
+                Assert.Equal(200m, g["Total", 0].Value);
+                Field<CheckBox>(f, "cb_item").Checked = true;
+                DataGridView items = Field<DataGridView>(f, "dgv_item");
+                for (int i = 0; i < items.Rows.Count; i++)
+                    if ("SUGAR".Equals(items["i_name", i].Value)) items["i_check", i].Value = "True";
+                Field<Button>(f, "btn_Search").PerformClick();
+                Assert.Equal(1, g.Rows.Count);
+                Assert.Equal(5m, g["pur_qty", 0].Value);
+            });
+        }
+
+        [Fact]
+        public void Production_report_utalization_shows_and_prints_the_produced_quantities()
+        {
+            Company("MF7");
+            Produce("MF7");
+            List<string> prints = new List<string>();
+            List<string> seen = Play(new lib_reports.frm_Manuf_Product_Report_Sales_(), f =>
+            {
+                TwinField<Button>(f, "btn_Search").PerformClick();
+                DataGridView g = TwinField<DataGridView>(f, "datagrdview_Purchase");
+                Assert.Equal(1, g.Rows.Count);
+                Assert.Equal("CAKE", g["pur_item", 0].Value);
+                Assert.Equal(4m, g["pur_qty", 0].Value);
+                Assert.Equal(400m, g["Total", 0].Value);
+                TwinField<Button>(f, "btn_print").PerformClick();
+            }, f => Printed(f, prints));
+            Assert.Equal(new[] { "Print" }, seen);
+            Assert.Contains("CAKE | ", prints[0]);
+            Assert.DoesNotContain("FLOUR", prints[0]);
+        }
+
+        [Fact]
+        public void Summery_report_shows_and_prints_the_production_totals_and_prints_nothing_before_a_search()
+        {
+            Company("MF8");
+            Produce("MF8");
+            List<string> prints = new List<string>();
+            List<string> seen = Play(new lib_reports.frm_Manuf_Summery_Report(), f =>
+            {
+                Field<Button>(f, "btn_print").PerformClick();
+                Field<Button>(f, "btn_Search").PerformClick();
+                Assert.Equal(1, Field<DataGridView>(f, "datagrdview_summery").Rows.Count);
+                Assert.Equal("400.00", Field<TextBox>(f, "txt_purchasetotal").Text);
+                Assert.Equal("400.00", Field<TextBox>(f, "txt_salestotal").Text);
+                Field<Button>(f, "btn_print").PerformClick();
+            }, f => Printed(f, prints));
+            Assert.Equal(new[] { "No Data Available To Print", "Print" }, seen);
+            Assert.Contains("Production Summery", prints[0]);
+            Assert.Contains("| 400.00 | 400.00 |", prints[0]);
+        }
+    }
+}
