@@ -952,3 +952,110 @@ CREATE TABLE service_information_data (
   sd_status                VARCHAR(20)  NULL,
   KEY ix_service_information_data (sd_info_id)
 );
+
+-- ---------------------------------------------------------------- views
+-- Every stock movement of an item, one row a line of an active bill (opening stock is the item's
+-- own opening_stock): purchases in, purchase returns out, sales out with their free quantity, sales
+-- returns in, production made in and used out, stock adjustments in and out. kind names the bill
+-- ('Purchase', 'Purchase Return', 'Sales', 'Sales Return', 'Production', 'Stock Adjustment'), no_ its
+-- number, dt its date, ref_id the line's id, batch the line's batch ('' for none). The stock reports
+-- (rip_stock_*, rip_Stock_*, sp_selectReorder) read it with their own company, item and date filters.
+CREATE VIEW stock_movement AS
+SELECT p.company_id, d.item_id, p.`date` AS dt, 'Purchase' AS kind, p.pur_no AS no_, IFNULL(d.qty, 0) AS qin, 0 AS qout, d.rate, d.pur_data_id AS ref_id, IFNULL(d.batch, '') AS batch
+  FROM purchase_data d JOIN purchase_info p ON p.pur_info_id = d.pur_info_id
+ WHERE IFNULL(p.status, 'Active') = 'Active' AND IFNULL(d.status, 'Active') = 'Active'
+UNION ALL
+SELECT p.company_id, d.item_id, p.`date`, 'Purchase Return', p.pur_ret_no, 0, IFNULL(d.qty, 0), d.rate, d.pur_ret_data_id, IFNULL(d.batch, '')
+  FROM purchase_return_data d JOIN purchase_return_info p ON p.pur_ret_info_id = d.pur_ret_info_id
+ WHERE IFNULL(p.status, 'Active') = 'Active' AND IFNULL(d.status, 'Active') = 'Active'
+UNION ALL
+SELECT s.company_id, d.item_id, s.`date`, 'Sales', s.bill_no, 0, IFNULL(d.qty, 0) + IFNULL(d.free, 0), d.rate, d.sales_data_id, IFNULL(d.batch, '')
+  FROM sales_data d JOIN sales_info s ON s.sales_info_id = d.sales_info_id
+ WHERE IFNULL(s.status, 'Active') = 'Active' AND IFNULL(d.status, 'Active') = 'Active'
+UNION ALL
+SELECT s.company_id, d.item_id, s.`date`, 'Sales Return', s.sales_ret_no, IFNULL(d.qty, 0), 0, d.rate, d.sales_ret_data_id, IFNULL(d.batch, '')
+  FROM sales_return_data d JOIN sales_return_info s ON s.sales_ret_info_id = d.sales_ret_info_id
+ WHERE IFNULL(s.status, 'Active') = 'Active' AND IFNULL(d.status, 'Active') = 'Active'
+UNION ALL
+SELECT m.company_id, d.item_id, m.`date`, 'Production', m.manuf_No, IFNULL(d.qty, 0), 0, d.rate, d.sales_data_id, IFNULL(d.batch, '')
+  FROM manufacture_sales_data d JOIN manufacture_info m ON m.manufact_info_id = d.manufact_info_id
+ WHERE IFNULL(m.manuf_status, 'Active') = 'Active' AND IFNULL(d.status, 'Active') = 'Active'
+UNION ALL
+SELECT m.company_id, d.item_id, m.`date`, 'Production', m.manuf_No, 0, IFNULL(d.qty, 0), d.rate, d.pur_data_id, IFNULL(d.batch, '')
+  FROM manufacture_purchase_data d JOIN manufacture_info m ON m.manufact_info_id = d.manufact_info_id
+ WHERE IFNULL(m.manuf_status, 'Active') = 'Active' AND IFNULL(d.status, 'Active') = 'Active'
+UNION ALL
+SELECT a.company_id, d.item_id, a.`date`, 'Stock Adjustment', a.stock_No, IFNULL(d.qty, 0), 0, d.rate, d.sales_data_id, IFNULL(d.batch, '')
+  FROM stock_adjustment_sales_data d JOIN stock_adjustment_info a ON a.stock_info_id = d.stock_info_id
+ WHERE IFNULL(a.stock_status, 'Active') = 'Active' AND IFNULL(d.status, 'Active') = 'Active'
+UNION ALL
+SELECT a.company_id, d.item_id, a.`date`, 'Stock Adjustment', a.stock_No, 0, IFNULL(d.qty, 0), d.rate, d.pur_data_id, IFNULL(d.batch, '')
+  FROM stock_adjustment_purchase_data d JOIN stock_adjustment_info a ON a.stock_info_id = d.stock_info_id
+ WHERE IFNULL(a.stock_status, 'Active') = 'Active' AND IFNULL(d.status, 'Active') = 'Active';
+
+-- ---------------------------------------------------------------- account postings (view)
+-- Every posting as one side of an account (the account and class statements, day book, trial
+-- balance and account book read it): each active double-entry ledger row debits DR and credits CR
+-- (a settlement's parts that reference a sales bill are left out: the bill's sales_payment row
+-- holds them); an active sales bill debits the customer and credits Sales (acc_master 5); its
+-- payments debit the cash / bank account (none named: the Cash / Bank group, acc_master 1 / 2)
+-- and credit the customer; an active purchase bill debits
+-- Purchase (acc_master 6) and credits the dealer. kind is the account's class.
+CREATE VIEW acc_postings AS
+SELECT p.company_id, p.`date`, p.acc, p.other, p.debit, p.credit, p.particulars, p.ref, p.inv_no,
+       CASE WHEN EXISTS (SELECT 1 FROM user_accounts u WHERE u.user_ac_id = p.acc) THEN 'User'
+            WHEN EXISTS (SELECT 1 FROM customer_dealer c WHERE c.cust_dlr_id = p.acc AND c.cust_type = 'Dealer') THEN 'Dealer'
+            WHEN EXISTS (SELECT 1 FROM customer_dealer c WHERE c.cust_dlr_id = p.acc) OR p.acc IN ('0', '') THEN 'Customer'
+            WHEN EXISTS (SELECT 1 FROM employee e WHERE e.emp_id = p.acc) THEN 'Employee'
+            ELSE 'Master' END AS kind,
+       COALESCE((SELECT u.acc_name FROM user_accounts u WHERE u.user_ac_id = p.acc LIMIT 1),
+                (SELECT c.cust_name FROM customer_dealer c WHERE c.cust_dlr_id = p.acc LIMIT 1),
+                (SELECT e.emp_name FROM employee e WHERE e.emp_id = p.acc LIMIT 1),
+                (SELECT m.acc_name FROM acc_master m WHERE CAST(m.am_id AS CHAR) = p.acc LIMIT 1),
+                IF(p.acc IN ('0', ''), 'Cash Customer', p.acc)) AS acc_name,
+       COALESCE((SELECT u.acc_name FROM user_accounts u WHERE u.user_ac_id = p.other LIMIT 1),
+                (SELECT c.cust_name FROM customer_dealer c WHERE c.cust_dlr_id = p.other LIMIT 1),
+                (SELECT e.emp_name FROM employee e WHERE e.emp_id = p.other LIMIT 1),
+                (SELECT m.acc_name FROM acc_master m WHERE CAST(m.am_id AS CHAR) = p.other LIMIT 1),
+                IF(p.other IN ('0', ''), 'Cash Customer', p.other)) AS other_name
+FROM (SELECT l.company_id, l.`date`, l.DR AS acc, l.CR AS other, l.amount AS debit, CAST(0 AS DECIMAL(18,2)) AS credit,
+             l.particulars, l.ref, (SELECT b.pur_no FROM purchase_info b WHERE b.pur_info_id = l.ref LIMIT 1) AS inv_no
+        FROM ledger l
+       WHERE l.status = 'Active' AND l.DR IS NOT NULL AND NOT EXISTS (SELECT 1 FROM sales_info b WHERE b.sales_info_id = l.ref)
+      UNION ALL
+      SELECT l.company_id, l.`date`, l.CR, l.DR, 0, l.amount, l.particulars, l.ref,
+             (SELECT b.pur_no FROM purchase_info b WHERE b.pur_info_id = l.ref LIMIT 1)
+        FROM ledger l
+       WHERE l.status = 'Active' AND l.CR IS NOT NULL AND NOT EXISTS (SELECT 1 FROM sales_info b WHERE b.sales_info_id = l.ref)
+      UNION ALL
+      SELECT s.company_id, s.`date`, s.cust_dlr_id, '5', IFNULL(s.amt_tot, 0) - IFNULL(s.discount, 0) + IFNULL(s.roundoff, 0), 0,
+             'Sales', s.sales_info_id, s.bill_no
+        FROM sales_info s WHERE s.status = 'Active'
+      UNION ALL
+      SELECT s.company_id, s.`date`, '5', s.cust_dlr_id, 0, IFNULL(s.amt_tot, 0) - IFNULL(s.discount, 0) + IFNULL(s.roundoff, 0),
+             'Sales', s.sales_info_id, s.bill_no
+        FROM sales_info s WHERE s.status = 'Active'
+      UNION ALL
+      SELECT s.company_id, y.`Date`, IFNULL(y.Account_id, '1'), s.cust_dlr_id, y.paid_amount, 0, 'Receipt', s.sales_info_id, s.bill_no
+        FROM sales_payment y JOIN sales_info s ON s.sales_info_id = y.sales_info_id
+       WHERE s.status = 'Active' AND y.is_order = 0 AND IFNULL(y.paid_amount, 0) <> 0
+      UNION ALL
+      SELECT s.company_id, y.`Date`, s.cust_dlr_id, IFNULL(y.Account_id, '1'), 0, y.paid_amount, 'Receipt', s.sales_info_id, s.bill_no
+        FROM sales_payment y JOIN sales_info s ON s.sales_info_id = y.sales_info_id
+       WHERE s.status = 'Active' AND y.is_order = 0 AND IFNULL(y.paid_amount, 0) <> 0
+      UNION ALL
+      SELECT s.company_id, y.`Date`, IFNULL(y.Account_id2, '2'), s.cust_dlr_id, y.paid_amount2, 0, 'Receipt', s.sales_info_id, s.bill_no
+        FROM sales_payment y JOIN sales_info s ON s.sales_info_id = y.sales_info_id
+       WHERE s.status = 'Active' AND y.is_order = 0 AND IFNULL(y.paid_amount2, 0) <> 0
+      UNION ALL
+      SELECT s.company_id, y.`Date`, s.cust_dlr_id, IFNULL(y.Account_id2, '2'), 0, y.paid_amount2, 'Receipt', s.sales_info_id, s.bill_no
+        FROM sales_payment y JOIN sales_info s ON s.sales_info_id = y.sales_info_id
+       WHERE s.status = 'Active' AND y.is_order = 0 AND IFNULL(y.paid_amount2, 0) <> 0
+      UNION ALL
+      SELECT b.company_id, b.`date`, '6', b.dealer_id, IFNULL(b.amt_tot, 0) - IFNULL(b.discount, 0) + IFNULL(b.roundoff, 0), 0,
+             'Purchase', b.pur_info_id, b.pur_no
+        FROM purchase_info b WHERE b.status = 'Active'
+      UNION ALL
+      SELECT b.company_id, b.`date`, b.dealer_id, '6', 0, IFNULL(b.amt_tot, 0) - IFNULL(b.discount, 0) + IFNULL(b.roundoff, 0),
+             'Purchase', b.pur_info_id, b.pur_no
+        FROM purchase_info b WHERE b.status = 'Active') p;
