@@ -133,17 +133,7 @@ namespace lib_reports
 		{
 			DataTable companyTable = MethordLib.Method.CompanyMethod.company_by_companyid(Config.comp_id);
 			DataTable headerTable = Data_Table.CovertToDataTable(new string[3] { "type", "date1", "date2" }, new string[3] { title, date1, date2 });
-			DataSet dataSet = new DataSet();
-			dataSet.Tables.Add(companyTable);
-			dataSet.Tables.Add(headerTable);
-			dataSet.Tables.Add(rows);
-			int n = 1;
-			foreach (DataTable table in dataSet.Tables)
-			{
-				StringWriter stringWriter = new StringWriter();
-				table.WriteXml(stringWriter, XmlWriteMode.WriteSchema, writeHierarchy: true);
-				Config.write_File(stringWriter, "MZ" + n++ + ".xml");
-			}
+			Config.write_Tables(companyTable, headerTable, rows);
 			ReportDocument reportDocument = new ReportDocument();
 			reportDocument.Load(report);
 			reportDocument.Refresh();

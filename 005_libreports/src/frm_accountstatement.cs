@@ -140,18 +140,9 @@ namespace lib_reports
 				if (rows != null)
 				{
 					// Company in MZ1, header (title, dates, account) in MZ2, the rows in MZ3, then the report.
-					DataSet dataSet = new DataSet();
-					dataSet.Tables.Add(MethordLib.Method.CompanyMethod.company_by_companyid(Config.comp_id));
-					dataSet.Tables.Add(Data_Table.CovertToDataTable(new string[] { "type", "date1", "date2", "account" },
-						new string[] { Text.ToUpper(), dtp_fromdate.Text, dtp_todate.Text, cmb_account.Text }));
-					dataSet.Tables.Add(rows);
-					int n = 1;
-					foreach (DataTable table in dataSet.Tables)
-					{
-						StringWriter stringWriter = new StringWriter();
-						table.WriteXml(stringWriter, XmlWriteMode.WriteSchema, true);
-						Config.write_File(stringWriter, "MZ" + n++ + ".xml");
-					}
+					Config.write_Tables(MethordLib.Method.CompanyMethod.company_by_companyid(Config.comp_id),
+						Data_Table.CovertToDataTable(new string[] { "type", "date1", "date2", "account" },
+						new string[] { Text.ToUpper(), dtp_fromdate.Text, dtp_todate.Text, cmb_account.Text }), rows);
 					ReportDocument reportDocument = new ReportDocument();
 					reportDocument.Load("V7\\0\\AccountStatement.rpt");
 					reportDocument.Refresh();

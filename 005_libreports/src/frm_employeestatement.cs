@@ -87,19 +87,12 @@ namespace lib_reports
                     return;
                 }
                 string emp_id = cmb_employee.SelectedValue.ToString();
-                DataTable[] tables = {
+                Config.write_Tables(
                     CompanyMethod.company_by_companyid(Config.comp_id),
                     GenConfig.Data_Table.CovertToDataTable(new string[] { "type", "name", "date1", "date2" },
                         new string[] { "EMPLOYEE STATEMENT", cmb_employee.Text, from_date().ToString("dd-MM-yyyy"), to_date().ToString("dd-MM-yyyy") }),
                     rows,
-                    EmployeeMethod.employeesalaryprinttotals_dates(Config.comp_id, emp_id, from_date(), to_date()) };
-                for (int i = 0; i < tables.Length; i++)
-                {
-                    StringWriter sw = new StringWriter();
-                    if (tables[i].TableName == "") tables[i].TableName = "Table" + (i + 1);
-                    tables[i].WriteXml(sw, XmlWriteMode.WriteSchema, true);
-                    Config.write_File(sw, "MZ" + (i + 1) + ".xml");
-                }
+                    EmployeeMethod.employeesalaryprinttotals_dates(Config.comp_id, emp_id, from_date(), to_date()));
                 ReportDocument doc = new ReportDocument();
                 doc.Load("Print\\EmployeeStatement.rpt");
                 doc.Refresh();

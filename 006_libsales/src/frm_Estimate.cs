@@ -94,17 +94,8 @@ namespace lib_sales
         {
             string[] type = { "type", "tc1", "tc2", "tc3", "tc4", "tc5" };
             string[] type_value = { "ESTIMATE", "Estimate only valid for 15 Days ", "", "", "", "" };
-            DataSet ds = new DataSet();
-            DataTable[] tables = { CompanyMethod.company_by_companyid(Config.comp_id), Data_Table.CovertToDataTable(type, type_value), Print_info(info_id), Print_data(info_id) };
-            StringWriter theReader = null;
-            for (int i = 0; i < tables.Length; i++)
-            {
-                ds.Tables.Add(tables[i]);
-                theReader = new StringWriter();
-                tables[i].WriteXml(theReader, XmlWriteMode.WriteSchema, true);
-                Config.write_File(theReader, "MZ" + (i + 1) + ".xml");
-            }
-            Config.write_File(theReader, "MZ5.xml");
+            DataTable lines = Print_data(info_id);
+            Config.write_Tables(CompanyMethod.company_by_companyid(Config.comp_id), Data_Table.CovertToDataTable(type, type_value), Print_info(info_id), lines, lines);
 
             ReportDocument rpt = new ReportDocument();
             rpt.Load("Print\\Estimate.rpt");

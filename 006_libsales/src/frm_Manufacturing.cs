@@ -271,19 +271,10 @@ namespace lib_sales
         // The production's header, consumed and produced lines handed to the report as MZ1..MZ4.
         internal static void Print(string id)
         {
-            DataTable[] t = { MethordLib.Method.CompanyMethod.company_by_companyid(Config.comp_id),
-                              MethordLib.PrintMethod.Manufacturing.Info(id, Config.comp_id),
-                              MethordLib.PrintMethod.Manufacturing.PurchaseData(id, Config.comp_id),
-                              MethordLib.PrintMethod.Manufacturing.SalesData(id, Config.comp_id) };
-            DataSet ds = new DataSet();
-            for (int i = 0; i < t.Length; i++)
-            {
-                t[i].TableName = "Table" + (i + 1);
-                ds.Tables.Add(t[i]);
-                StringWriter sw = new StringWriter();
-                t[i].WriteXml(sw, XmlWriteMode.WriteSchema, true);
-                Config.write_File(sw, "MZ" + (i + 1) + ".xml");
-            }
+            Config.write_Tables(MethordLib.Method.CompanyMethod.company_by_companyid(Config.comp_id),
+                                MethordLib.PrintMethod.Manufacturing.Info(id, Config.comp_id),
+                                MethordLib.PrintMethod.Manufacturing.PurchaseData(id, Config.comp_id),
+                                MethordLib.PrintMethod.Manufacturing.SalesData(id, Config.comp_id));
             ReportDocument oRpt = new ReportDocument();
             oRpt.Load("Print\\rep_manufacture.rpt");
             oRpt.Refresh();

@@ -238,6 +238,21 @@ namespace GenConfig
             File.WriteAllText(Path.Combine(TempFolder, fileName), xml.ToString());
         }
 
+        /// <summary>
+        /// Hands tables to a report: each written with its schema as MZ1.xml, MZ2.xml ... in order
+        /// (a table with no name is named Table1, Table2 ... by its place, as XML needs a name).
+        /// </summary>
+        public static void write_Tables(params System.Data.DataTable[] tables)
+        {
+            for (int i = 0; i < tables.Length; i++)
+            {
+                if (tables[i].TableName == "") tables[i].TableName = "Table" + (i + 1);
+                StringWriter sw = new StringWriter();
+                tables[i].WriteXml(sw, System.Data.XmlWriteMode.WriteSchema, true);
+                write_File(sw, "MZ" + (i + 1) + ".xml");
+            }
+        }
+
         /// <summary>Starts the system's on-screen keyboard, if there is one.</summary>
         public static void showWinKeyBoard()
         {

@@ -71,14 +71,7 @@ namespace Service.V2_Report
                 DataTable company = CompanyMethod.company_by_companyid(Config.comp_id);
                 DataTable view = Data_Table.CovertToDataTable(new string[] { "type", "date1", "date2", "status" },
                     new string[] { "PRODUCTION REPORT", dtp_from.Value.ToString("dd-MM-yyyy"), dtp_to.Value.ToString("dd-MM-yyyy"), cmb_status.Text });
-                DataTable[] tables = { company, view, jobs };
-                for (int i = 0; i < tables.Length; i++)
-                {
-                    StringWriter sw = new StringWriter();
-                    if (tables[i].TableName == "") tables[i].TableName = "Table" + (i + 1);
-                    tables[i].WriteXml(sw, XmlWriteMode.WriteSchema, true);
-                    Config.write_File(sw, "MZ" + (i + 1) + ".xml");
-                }
+                Config.write_Tables(company, view, jobs);
                 ReportDocument doc = new ReportDocument();
                 doc.Load("Print\\ServiceProduction.rpt");
                 doc.Refresh();
