@@ -114,7 +114,7 @@ namespace Tests
             // his bills less his payments
             Assert.Equal(new List<string> { "Sales | 11 | 220.00 | 0.00 | 220", "Receipt | 11 | 0.00 | 120.00 | 100",
                 "Sales | 12 | 330.00 | 0.00 | 430", "Receipt | 11 | 0.00 | 100.00 | 330" }, customer);
-            Assert.Contains("AR CUSTOMER", StockReportsTests.Pdf(start, "V2_AccountstatementWithBalance"));
+            Assert.Contains("AR CUSTOMER", Printer.Pdf(start, "V2_AccountstatementWithBalance"));
             Assert.Empty(Use(new V2_customer_statement__report(), f =>
             {
                 Field<RadioButton>(f, "rb_dealer").Checked = true;
@@ -141,7 +141,7 @@ namespace Tests
             Assert.Equal(new List<string> { "Sales | 500.00 | 50.00 | 550.00", "Sales Return | 0.00 | 0.00 | 0.00", "Net Sales | 500.00 | 50.00 | 550.00",
                 "Purchase | 400.00 | 40.00 | 440.00", "Purchase Return | 0.00 | 0.00 | 0.00", "Net Purchase | 400.00 | 40.00 | 440.00",
                 "Receipts | 220.00 | 0.00 | 220.00", "Income | 70.00 | 0.00 | 70.00", "Expense | 40.00 | 0.00 | 40.00" }, rows);
-            Assert.Contains("Net Purchase", StockReportsTests.Pdf(start, "DayilReport"));
+            Assert.Contains("Net Purchase", Printer.Pdf(start, "DayilReport"));
         }
 
         [Fact]
@@ -162,7 +162,7 @@ namespace Tests
                 "AR DEALER | AR TILL : paid to dealer 21 | 0.00 | 150.00", "AR CUSTOMER | AR TILL : Receipt 11 | 100.00 | 0.00", " | Total  | 170.00 | 190.00" }, till);
             Assert.Contains("Sales | AR CUSTOMER : Sales 12 | 330.00 | 0.00", rows);
             Assert.DoesNotContain(rows, r => r.Contains("Sales 11"));   // day 1's bill
-            Assert.Contains("ART-CASH | | | | Total | 170.00 | 190.00", StockReportsTests.Pdf(start, "DayBook"));
+            Assert.Contains("ART-CASH | | | | Total | 170.00 | 190.00", Printer.Pdf(start, "DayBook"));
         }
 
         [Fact]
@@ -204,7 +204,7 @@ namespace Tests
                 "Income : commission (AR COMMISSION) | 70.00 | 0.00 | 140.00", "Expense : rent (AR RENT) | 0.00 | 40.00 | 100.00",
                 "Closing Balance | 290.00 | 190.00 | 100.00" },
                 Statement(new frm_accountstatement(), new[] { "Particulars", "Debit", "Credit", "Balance" }, f => Click(f, "btn_print")));
-            Assert.Contains("AR TILL", StockReportsTests.Pdf(start, "ACCOUNT STATEMENT"));
+            Assert.Contains("AR TILL", Printer.Pdf(start, "ACCOUNT STATEMENT"));
             Assert.Contains("paid to dealer | AR DEALER | 21 | 0.00 | 150.00 | -30.00",
                 Statement(new frm_accountstatementAdv(), new[] { "Particulars", "Account", "No", "Debit", "Credit", "Balance" }));
             Assert.Equal(5, Statement(new frm_accountstatementBasic(), new[] { "Particulars", "Debit", "Credit" }).Count);
@@ -253,7 +253,7 @@ namespace Tests
             Assert.Equal(new List<string> { "AR CUSTOMER | Customer | 330.00 | 0.00", "AR DEALER | Dealer | 0.00 | 290.00",
                 "Purchase | Master | 440.00 | 0.00", "Sales | Master | 0.00 | 550.00", "AR COMMISSION | User | 0.00 | 70.00",
                 "AR RENT | User | 40.00 | 0.00", "AR TILL | User | 100.00 | 0.00", "Total |  | 910.00 | 910.00" }, rows);
-            Assert.Contains("Total | | 910.00 | 910.00", StockReportsTests.Pdf(start, "frm_TrialBalance"));
+            Assert.Contains("Total | | 910.00 | 910.00", Printer.Pdf(start, "frm_TrialBalance"));
         }
 
         [Fact]
@@ -271,7 +271,7 @@ namespace Tests
             DateTime start = DateTime.UtcNow;
             Assert.Equal(new List<string> { "11 | 200.00 | 120.00 | 80.00", "12 | 300.00 | 200.00 | 100.00", " | 500.00 | 320.00 | 180.00" },
                 Report(new frm_ProfitStatement(), new[] { "Bill No", "Sales", "Cost", "Profit" }, true));
-            Assert.Contains("Total | 500.00 | 320.00 | 180.00", StockReportsTests.Pdf(start, "PROFIT STATEMENT"));
+            Assert.Contains("Total | 500.00 | 320.00 | 180.00", Printer.Pdf(start, "PROFIT STATEMENT"));
             Assert.Equal(" | 550.00 | 320.00 | 230.00", Report(new frm_ProfitStatement(), new[] { "Bill No", "Sales", "Cost", "Profit" }, false,
                 f => Field<CheckBox>(f, "cb_tax").Checked = true).Last());
         }
@@ -310,7 +310,7 @@ namespace Tests
             Assert.Equal(new List<string> { "Select Account" }, boxes);
             Assert.Equal(new List<string> { "AR CUSTOMER | Customer | 550.00 | 220.00 | 330.00", "AR DEALER | Dealer | 150.00 | 440.00 | -290.00" }, rows);
             Assert.Equal("Debit : 700.00   Credit : 660.00   Balance : 40.00", total);
-            Assert.Contains("AR DEALER | Dealer | 150.00 | 440.00 | -290.00", StockReportsTests.Pdf(start, "AccountBook"));
+            Assert.Contains("AR DEALER | Dealer | 150.00 | 440.00 | -290.00", Printer.Pdf(start, "AccountBook"));
         }
     }
 }

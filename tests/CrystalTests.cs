@@ -71,20 +71,7 @@ namespace Tests
             rd.PrintOptions.PaperOrientation = PaperOrientation.Portrait;
             rd.PrintToPrinter(1, true, 0, 0);
             rd.Dispose();
-            string pdfs = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
-            for (int i = 0; i < 60; i++)
-            {
-                Thread.Sleep(500);
-                if (!Directory.Exists(pdfs)) continue;
-                foreach (string pdf in Directory.GetFiles(pdfs, "*.pdf").Where(f => File.GetLastWriteTimeUtc(f) >= start))
-                {
-                    Process p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
-                    string text = p.StandardOutput.ReadToEnd();
-                    p.WaitForExit();
-                    if (text.Contains(item)) { Assert.Contains("WELVETRO STORES", text); return; }
-                }
-            }
-            Assert.True(false, "no PDF in " + pdfs + " holds " + item);
+            Assert.Contains("WELVETRO STORES", Printer.Pdf(start, item));
         }
     }
 }

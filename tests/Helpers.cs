@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -120,6 +123,32 @@ namespace Tests
                 g[cell[0], row].Value = cell[1];
                 Call(f, "datagrdview_purchase_CellEndEdit", g, new DataGridViewCellEventArgs(g.Columns[cell[0]].Index, row));
             }
+        }
+    }
+
+    // What the default printer wrote (cups-pdf, README: ~/PDF): the text of a PDF printed since
+    // start that holds mark, waited for. A PDF found once is not taken again, so that a test never
+    // reads the print of the test before it.
+    static class Printer
+    {
+        static readonly HashSet<string> taken = new HashSet<string>();
+
+        internal static string Pdf(DateTime start, string mark)
+        {
+            string dir = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+            for (int i = 0; i < 80; i++)
+            {
+                Thread.Sleep(500);
+                if (!Directory.Exists(dir)) continue;
+                foreach (string pdf in Directory.GetFiles(dir, "*.pdf").Where(p => File.GetLastWriteTimeUtc(p) >= start && !taken.Contains(p)))
+                {
+                    Process p = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+                    string text = p.StandardOutput.ReadToEnd();
+                    p.WaitForExit();
+                    if (text.Contains(mark) && taken.Add(pdf)) return text;
+                }
+            }
+            throw new Exception("no PDF in " + dir + " holds " + mark);
         }
     }
 }

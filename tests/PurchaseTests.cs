@@ -126,27 +126,6 @@ namespace Tests
         }
 
         // The text of the PDF printed since start that holds mark (the bill's id).
-        // A PDF found once is not taken again, so that a test never reads the print of the test before it.
-        static readonly HashSet<string> taken = new HashSet<string>();
-
-        static string Printed(DateTime start, string mark)
-        {
-            string pdfs = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
-            for (int i = 0; i < 60; i++)
-            {
-                Thread.Sleep(500);
-                if (!Directory.Exists(pdfs)) continue;
-                foreach (string pdf in Directory.GetFiles(pdfs, "*.pdf").Where(x => File.GetLastWriteTimeUtc(x) >= start && !taken.Contains(x)))
-                {
-                    Process p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
-                    string text = p.StandardOutput.ReadToEnd();
-                    p.WaitForExit();
-                    if (text.Contains(mark) && taken.Add(pdf)) return text;
-                }
-            }
-            throw new Exception("no PDF printed holds " + mark);
-        }
-
         // A purchase of qty at rate (+ 5 %) from the dealer through New Purchase; its info id.
         static string Buy(string qty, string rate, List<string> boxes)
         {
@@ -180,7 +159,7 @@ namespace Tests
             Assert.Equal(120m, lines.Rows[0]["m_p1"]);
             Assert.Equal(stock + 4, Stock("PUT-I1"));
             Assert.Equal(owed + 378, Owed("PUT-D1"));
-            string pdf = Printed(start, id);
+            string pdf = Printer.Pdf(start, id);
             Assert.Contains("PURCHASE", pdf);
             Assert.Contains("GREEN TEA 100G", pdf);
         }
@@ -239,7 +218,7 @@ namespace Tests
             Assert.Equal("Cancel", Scalar("SELECT status FROM purchase_info WHERE pur_info_id='" + id + "'"));
             Assert.Equal(stock - 5, Stock("PUT-I1"));
             Assert.Equal(owed - 525, Owed("PUT-D1"));
-            Assert.Contains("GREEN TEA 100G", Printed(start, id));
+            Assert.Contains("GREEN TEA 100G", Printer.Pdf(start, id));
         }
 
         [Fact]
@@ -273,7 +252,7 @@ namespace Tests
             Assert.Equal(3m, lines.Rows[0]["qty"]);
             Assert.Equal(80m, lines.Rows[0]["rate"]);
             Assert.Equal(stock - 3, Stock("PUT-I1"));
-            string pdf = Printed(start, id);
+            string pdf = Printer.Pdf(start, id);
             Assert.Contains("DEBIT NOTE", pdf);
             Assert.Contains("GREEN TEA 100G", pdf);
 
@@ -332,7 +311,7 @@ namespace Tests
                 Field<Button>(f, "btn_print").PerformClick();
             });
             Assert.Equal(new List<string> { "Nothing Selected For Print" }, boxes);
-            string pdf = Printed(start, "HERBAL SOAP");
+            string pdf = Printer.Pdf(start, "HERBAL SOAP");
             Assert.Equal(3, Count(pdf, "HERBAL SOAP |"));
             Assert.Contains("PUT2", pdf);
             Assert.DoesNotContain("LEMON SOAP", pdf);
@@ -358,7 +337,7 @@ namespace Tests
                 Field<Button>(f, "btn_print").PerformClick();
             });
             Assert.Equal(new List<string> { "Nothing Selected For Print", "Item Not Found" }, boxes);
-            string pdf = Printed(start, "LEMON SOAP");
+            string pdf = Printer.Pdf(start, "LEMON SOAP");
             Assert.Equal(2, Count(pdf, "LEMON SOAP |"));
             Assert.Equal(4, Count(pdf, "HERBAL SOAP |"));
             Assert.Contains("PUT3", pdf);

@@ -106,25 +106,6 @@ namespace Tests
             return rows;
         }
 
-        // The text of the PDF printed since start that holds token.
-        internal static string Pdf(DateTime start, string token)
-        {
-            string dir = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
-            for (int i = 0; i < 80; i++)
-            {
-                Thread.Sleep(500);
-                if (!Directory.Exists(dir)) continue;
-                foreach (string pdf in Directory.GetFiles(dir, "*.pdf").Where(p => File.GetLastWriteTimeUtc(p) >= start))
-                {
-                    Process p = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
-                    string text = p.StandardOutput.ReadToEnd();
-                    p.WaitForExit();
-                    if (text.Contains(token)) return text;
-                }
-            }
-            throw new Exception("no PDF in " + dir + " holds " + token);
-        }
-
         [Fact]
         public void Customer_is_found_by_its_searches_with_its_bill()
         {
@@ -257,7 +238,7 @@ namespace Tests
                 Click(f, "btn_print");
             }, true);
             Assert.Equal(new List<string> { "SR CABLE | MTR | 20.00 | 7.000 | 140.00 | 154.00", "SR PHONE | NOS | 100.00 | 2.000 | 200.00 | 220.00" }, rows);
-            Assert.Contains("SR CABLE | MTR | 20.00 | 10.00 | 7.000 | 140.00 | 154.00", Pdf(start, "STOCK SUMMERY |"));
+            Assert.Contains("SR CABLE | MTR | 20.00 | 10.00 | 7.000 | 140.00 | 154.00", Printer.Pdf(start, "STOCK SUMMERY |"));
         }
 
         [Fact]
@@ -279,7 +260,7 @@ namespace Tests
             }, true);
             Assert.Equal(new List<string> { "SR CABLE | 5.000 | 10.000 | 8.000 | 7.000 | ", "SR PHONE | 0.000 | 3.000 | 1.000 | 2.000 | " }, month);
             Assert.Equal(new List<string> { "SR CABLE | 15.000 | 0.000 | 8.000 | 7.000 | 20.00 | 140.00", "SR PHONE | 3.000 | 0.000 | 1.000 | 2.000 | 100.00 | 200.00" }, week);
-            Assert.Contains("SR PHONE | NOS | 3.000 | 0.000 | 0.000 | 1.000", Pdf(start, "STOCK REGISTER |"));
+            Assert.Contains("SR PHONE | NOS | 3.000 | 0.000 | 0.000 | 1.000", Printer.Pdf(start, "STOCK REGISTER |"));
         }
 
         [Fact]
@@ -295,7 +276,7 @@ namespace Tests
                 Click(f, "btn_print");
             }, true);
             Assert.Equal(new List<string> { "SR CABLE | 15.000 | 300.00 | 330.00", "SR PHONE | 3.000 | 300.00 | 330.00" }, items);
-            Assert.Contains("SR CABLE | MTR | 20.00 | 10.00 | 15.000 | 300.00 | 330.00", Pdf(start, "rep_stockbalance\n"));
+            Assert.Contains("SR CABLE | MTR | 20.00 | 10.00 | 15.000 | 300.00 | 330.00", Printer.Pdf(start, "rep_stockbalance\n"));
             Use(new frm_stockbalance2(), f =>
             {
                 Pick(f, "dtp_date", DateTime.Now);
@@ -304,7 +285,7 @@ namespace Tests
                 Click(f, "btn_print");
             }, true);
             Assert.Equal(new List<string> { "SR CABLE |  | 5.000 | 100.00", "SR CABLE | B2 | 2.000 | 40.00", "SR PHONE | B1 | 2.000 | 200.00" }, batches);
-            Assert.Contains("SR PHONE | B1 | NOS | 100.00 | 10.00 | 2.000", Pdf(start, "rep_stockbalance2"));
+            Assert.Contains("SR PHONE | B1 | NOS | 100.00 | 10.00 | 2.000", Printer.Pdf(start, "rep_stockbalance2"));
         }
 
         [Fact]
@@ -320,7 +301,7 @@ namespace Tests
                 Click(f, "btn_print");
             }, true);
             Assert.Equal(new List<string> { "SR CABLE | 7.000 | 0.000 | 7.000 | 0.000", "SR PHONE | 2.000 | 0.000 | 2.000 | 0.000" }, rows);
-            Assert.Contains("SR CABLE | MTR | 20.00 | 10.00 | 7.000 | 140.00 | 154.00", Pdf(start, "STOCK AGED REPORT |"));
+            Assert.Contains("SR CABLE | MTR | 20.00 | 10.00 | 7.000 | 140.00 | 154.00", Printer.Pdf(start, "STOCK AGED REPORT |"));
         }
 
         [Fact]
@@ -338,7 +319,7 @@ namespace Tests
                 Click(f, "btn_print");
             }, true);
             Assert.Equal(new List<string> { "Opening |  | 5.000 | 0.000 | 5.000", "Purchase | 7 | 10.000 | 0.000 | 15.000", "Sales | 5 | 0.000 | 8.000 | 7.000" }, rows);
-            Assert.Contains("| Sales | 5 | 0.000 | 8.000 | 7.000", Pdf(start, "STOCK STATITICS SR CABLE"));
+            Assert.Contains("| Sales | 5 | 0.000 | 8.000 | 7.000", Printer.Pdf(start, "STOCK STATITICS SR CABLE"));
         }
 
         [Fact]
@@ -354,7 +335,7 @@ namespace Tests
                 Click(f, "btn_print");
             }, true);
             Assert.Equal(new List<string> { "SR CABLE | 7.000 | 10.000 | 3.000" }, rows);   // SR PHONE: 2 on hand, level 1
-            Assert.Contains("SR CABLE | MTR | 7.000 | 10.000 | 3.000", Pdf(start, "REORDER STATEMENT SR ACCESSORIES"));
+            Assert.Contains("SR CABLE | MTR | 7.000 | 10.000 | 3.000", Printer.Pdf(start, "REORDER STATEMENT SR ACCESSORIES"));
         }
 
         [Fact]
