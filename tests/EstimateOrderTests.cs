@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using lib_sales;
 using Xunit;
@@ -77,12 +78,15 @@ namespace Tests
                 Field<TextBox>(f, "txt_estimatebill").Text = no;
                 Field<Button>(f, "btn_view").PerformClick();
                 Assert.Equal("Cash Customer", Field<TextBox>(f, "txt_name").Text);
+                DataGridView lines = Field<DataGridView>(f, "datagrdview_estimatecancel");
+                Assert.Equal("DIARY 2.000 50.00 5.00 100.00", string.Join(" ", new[] { "item_name", "qty", "rate", "taxper", "amount" }.Select(column => lines[column, 0].FormattedValue)));
                 Field<Button>(f, "btn_print").PerformClick();
                 Field<RadioButton>(f, "rdbtn_searchdate").Checked = true;
                 DataGridView list = Field<DataGridView>(f, "datagrdview_estimatesearch");
                 Assert.Equal(1, list.Rows.Count);
                 list.CurrentCell = list["bill_no", 0];
                 Call(f, "datagrdview_estimatesearch_CellClick", list, new DataGridViewCellEventArgs(1, 0));
+                Assert.Equal("ERASER", lines["item_name", 1].Value);
                 Field<Button>(f, "btn_cancel").PerformClick();
             }, printed);
         }

@@ -22,7 +22,8 @@ namespace Tests
         {
             Sql("DELETE FROM items WHERE company_id='ORT'; DELETE FROM tax_group WHERE company_id='ORT';" +
                 "DELETE FROM book WHERE company_id='ORT'; DELETE FROM sales_group WHERE company_id='ORT';" +
-                "DELETE FROM order_info WHERE company_id='ORT'; DELETE FROM order_data WHERE company_id='ORT';" +
+                "DELETE FROM order_info WHERE company_id='ORT'; DELETE FROM order_data WHERE company_id='ORT'; DELETE FROM sales_info WHERE company_id='ORT';" +
+                "INSERT INTO sales_info (sales_info_id, company_id, book_no, sg_id, bill_no, `date`, status) VALUES ('ORT-S7','ORT','ORT-B','ORT-G',7,NOW(),'Active');" +   // the sales series is at 7
                 "INSERT INTO book (book_id, company_id, book_title, status, date_of_creation) VALUES ('ORT-B','ORT','Book O','Active',NOW());" +
                 "INSERT INTO sales_group (sg_id, company_id, group_name, status, `text`) VALUES ('ORT-G','ORT','General','Active','ORDER');" +
                 "INSERT INTO tax_group (tax_grp_id, company_id, taxname, tax_percentage, status, cess) VALUES ('ORT-T5','ORT','GST 5',5,'Active',0);" +
@@ -44,15 +45,18 @@ namespace Tests
             Environment.CurrentDirectory = Dir;
             List<string> boxes = DriveBill<frm_Order>(f =>
             {
+                Assert.Equal("1", Field<Label>(f, "lbl_purchase_number").Text);   // the order series' next number
                 Sell(f, "ORT1", "2", "50");
                 Sell(f, "ORT2", "3", "10");
                 Assert.Equal("137.00", Field<TextBox>(f, "txt_grandtotal").Text);   // (100 + 30) + 5 %, rounded
                 Field<Button>(f, "btn_save").PerformClick();
                 Assert.Equal("", Field<Label>(f, "lbl_sales_info_id").Text);
+                Assert.Equal("2", Field<Label>(f, "lbl_purchase_number").Text);
             });
             Assert.Empty(boxes);
             DataTable info = Query("SELECT sales_info_id, bill_no, amt_tot, name FROM order_info WHERE company_id='ORT'");
             Assert.Equal(1, info.Rows.Count);
+            Assert.Equal(1, info.Rows[0]["bill_no"]);
             Assert.Equal(136.50m, info.Rows[0]["amt_tot"]);
             DataTable lines = Query("SELECT item_id, qty, rate, taxper FROM order_data WHERE sales_info_id='" + info.Rows[0]["sales_info_id"] + "' ORDER BY sales_data_id");
             Assert.Equal(2, lines.Rows.Count);

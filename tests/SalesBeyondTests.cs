@@ -44,11 +44,11 @@ namespace Tests
             GenConfig.Config.ROUNDOFF = "0";
             GenConfig.Config.AUTOPRINT = "1";
             GenConfig.Config.LinePrinter = "0";
-            // New Sales' working folder: its font size file and the tiles' blank picture.
+            // New Sales' working folder: its font size file and the tiles' blank picture as the program ships it.
             string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "sales-beyond-tests");
             System.IO.Directory.CreateDirectory(dir);
             System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "FontSize.dll"), "10");
-            using (System.Drawing.Bitmap blank = new System.Drawing.Bitmap(1, 1)) blank.Save(System.IO.Path.Combine(dir, "N0.jpg"));
+            System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "N0.jpg"), System.IO.Path.Combine(dir, "N0.jpg"), true);
             Environment.CurrentDirectory = dir;
         }
 
@@ -195,6 +195,7 @@ namespace Tests
         {
             Setup();
             int no = Bill(3, "SBT-C1");
+            Sql("UPDATE sales_info SET tin='32AAACS1234F1Z5' WHERE company_id='SBT' AND bill_no=" + no);   // the customer's GSTIN on the bill
             float stock = Stock();
             List<string> printed = new List<string>();
             Assert.Equal(new List<string> { "Sales Return Saved Successfully" }, DriveBill<frm_SalesReturn>(f =>
@@ -214,9 +215,10 @@ namespace Tests
             Assert.Contains("STAPLER", printedLines);
             Assert.Contains("105.00", printedLines);
             Assert.Equal(stock + 2, Stock());
-            DataTable ret = Query("SELECT r.sales_ret_info_id, r.sales_ret_no, r.amt_tot, r.cust_dlr_id FROM sales_return_info r WHERE r.company_id='SBT' AND r.remark='Bill No " + no + "'");
+            DataTable ret = Query("SELECT r.sales_ret_info_id, r.sales_ret_no, r.amt_tot, r.cust_dlr_id, r.tin FROM sales_return_info r WHERE r.company_id='SBT' AND r.remark='Bill No " + no + "'");
             Assert.Equal(105m, ret.Rows[0]["amt_tot"]);
             Assert.Equal("SBT-C1", ret.Rows[0]["cust_dlr_id"]);   // the bill's customer, credited with the return
+            Assert.Equal("32AAACS1234F1Z5", ret.Rows[0]["tin"]);
             string retNo = ret.Rows[0]["sales_ret_no"].ToString();
             Assert.Equal(new List<string> { "Bill Successfully Canceled" }, DriveBill<frm_SRSearch>(f =>
             {
@@ -288,6 +290,8 @@ namespace Tests
             {
                 TabControl tabs = Field<TabControl>(m, "tabControl1");
                 frm_Sales first = (frm_Sales)tabs.TabPages[0].Controls[0];
+                foreach (string button in new[] { "button2", "btn__new", "btn_save", "btn_exit" })   // Add Row, New, Save, Exit
+                    Assert.True(tabs.TabPages[0].ClientRectangle.Contains(SalesField<Button>(first, button).Bounds), button + " cut off");
                 Sell(first, "SBT1", "2", "30");
                 Field<Button>(m, "btn_new").PerformClick();
                 Assert.Equal(2, tabs.TabPages.Count);

@@ -29,9 +29,10 @@ namespace Tests
                 "DELETE FROM sales_payment WHERE company_id='SLT';" +
                 "INSERT INTO book (book_id, company_id, book_title, status, date_of_creation) VALUES ('SLT-B','SLT','Book S','Active',NOW());" +
                 "INSERT INTO sales_group (sg_id, company_id, group_name, status, `text`) VALUES ('SLT-G','SLT','General','Active','TAX INVOICE');" +
-                "INSERT INTO tax_group (tax_grp_id, company_id, taxname, tax_percentage, status, cess) VALUES ('SLT-T5','SLT','GST 5',5,'Active',0),('SLT-T12','SLT','GST 12',12,'Active',0);" +
+                "INSERT INTO tax_group (tax_grp_id, company_id, taxname, tax_percentage, status, cess) VALUES ('SLT-T5','SLT','GST 5',5,'Active',0),('639328095233112200','SLT','GST 12',12,'Active',0);" +
                 "INSERT INTO items (item_id, company_id, item_name, tax_grp_id, tax_percentage, status, barCode, MRP, opening_stock) VALUES " +
-                "('SLT-I1','SLT','NOTEBOOK','SLT-T5',5,'Active','SLT1',60,100),('SLT-I2','SLT','PENCIL BOX','SLT-T12',12,'Active','SLT2',25,100);");
+                "('SLT-I1','SLT','NOTEBOOK','SLT-T5',5,'Active','SLT1',60,100),('SLT-I2','SLT','PENCIL BOX','639328095233112200',12,'Active','SLT2',25,100);" +
+                "DELETE FROM customer_dealer WHERE company_id='SLT'; INSERT INTO customer_dealer (cust_dlr_id, company_id, cust_name, cust_type, status) VALUES ('SLT-C1','SLT','RAVI','Customer','Active');");
             Directory.CreateDirectory(Dir);
             File.WriteAllText(Path.Combine(Dir, "FontSize.dll"), "10");
             File.WriteAllText(Path.Combine(Dir, "print_line.txt"), "0");
@@ -84,9 +85,10 @@ namespace Tests
             Assert.Equal(172.20m, info.Rows[0]["amt_tot"]);
             Assert.Equal(-0.20m, info.Rows[0]["roundoff"]);
             Assert.Equal("Cash Customer", info.Rows[0]["name"]);
-            DataTable lines = Query("SELECT item_id, qty, rate, taxper FROM sales_data WHERE sales_info_id='" + id + "' ORDER BY sales_data_id");
+            DataTable lines = Query("SELECT item_id, qty, rate, taxper, tax_id FROM sales_data WHERE sales_info_id='" + id + "' ORDER BY sales_data_id");
             Assert.Equal(2, lines.Rows.Count);
             Assert.Equal("SLT-I2", lines.Rows[1]["item_id"]);
+            Assert.Equal("639328095233112200", lines.Rows[1]["tax_id"]);   // the tax group's id, exact
             Assert.Equal(3m, lines.Rows[1]["qty"]);
             Assert.Equal(20m, lines.Rows[1]["rate"]);
             Assert.Equal(stock1 - 2, Stock("SLT-I1"));
@@ -183,9 +185,12 @@ namespace Tests
         [Fact]
         public void Unpaid_bill_is_paid_through_the_settlement()
         {
-            string bill = null;
+            string bill = null, old = null, outstanding = null;
             List<string> boxes = Drive(f =>
             {
+                // a customer who owes nothing yet, picked as the customer picker hands him on
+                Field<CheckBox>(f, "cb_dealer").Checked = false;
+                typeof(frm_Sales).GetMethod("load_dealer_info", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(string) }, null).Invoke(f, new object[] { "SLT-C1" });
                 Sell(f, "SLT1", "1", "100");
                 Field<CheckBox>(f, "cb_paymentDone").Checked = false;
                 System.Windows.Forms.Timer payer = new System.Windows.Forms.Timer { Interval = 100 };
@@ -196,6 +201,8 @@ namespace Tests
                         {
                             payer.Stop();
                             bill = Field<TextBox>(x, "txt_billAmount").Text;
+                            old = Field<TextBox>(x, "txt_prev_balance").Text;
+                            outstanding = Field<TextBox>(x, "txt_oldBalance").Text;
                             Field<TextBox>(x, "txt_paid_amount").Text = "105";
                             Field<Button>(x, "btn_save").PerformClick();
                             break;
@@ -206,6 +213,8 @@ namespace Tests
             });
             Assert.Empty(boxes);
             Assert.Equal("105.00", bill);   // 100 + 5 %
+            Assert.Equal("0.00", old);   // before this bill
+            Assert.Equal("105.00", outstanding);   // with it, counted once
             DataTable pay = Query("SELECT p.paid_amount, p.Account_id FROM sales_info s JOIN sales_payment p ON p.sales_info_id = s.sales_info_id WHERE s.company_id='SLT' AND s.bill_no = (SELECT MAX(bill_no) FROM sales_info WHERE company_id='SLT')");
             Assert.Equal(1, pay.Rows.Count);
             Assert.Equal(105m, pay.Rows[0]["paid_amount"]);
@@ -213,11 +222,46 @@ namespace Tests
         }
 
         [Fact]
+        public void Bill_is_reprinted_and_canceled_by_its_day_number()
+        {
+            Assert.Empty(Drive(f =>
+            {
+                Sell(f, "SLT1", "1", "30");
+                Field<Button>(f, "btn_save").PerformClick();
+                Sell(f, "SLT2", "1", "20");
+                Field<Button>(f, "btn_save").PerformClick();
+            }));
+            DataTable bills = Query("SELECT sales_info_id, day_no FROM sales_info WHERE company_id='SLT' ORDER BY bill_no DESC LIMIT 2");
+            string last = bills.Rows[0]["day_no"].ToString(), first = bills.Rows[1]["day_no"].ToString();
+            Assert.Equal(Convert.ToInt32(first) + 1, Convert.ToInt32(last));
+            string offered = null, printed = null;
+            List<string> seen = StartTests.Play(new frm_SearchByDayNo(), f =>
+            {
+                offered = Field<TextBox>(f, "txt_no").Text;
+                Field<TextBox>(f, "txt_no").Text = first;
+                Field<Button>(f, "btn_print").PerformClick();
+                Field<TextBox>(f, "txt_no").Text = first;
+                Field<Button>(f, "btn_cancel").PerformClick();   // "Cancel/Delete the bill ?" answered Yes
+            }, f =>
+            {
+                if (f is GenConfig.frm_print) printed = Field<CrystalDecisions.Windows.Forms.CrystalReportViewer>(f, "crystalReportViewer1").Controls[0].Text;
+                if (f.Text != "Cancel Bill") return false;
+                f.DialogResult = DialogResult.Yes;
+                return true;
+            });
+            Assert.Equal(last, offered);   // today's last bill
+            Assert.Equal(new List<string> { "Print", "Cancel Bill", "Bill Successfully Canceled" }, seen);
+            Assert.Contains("NOTEBOOK", printed);
+            Assert.Equal("Cancel", Scalar("SELECT status FROM sales_info WHERE sales_info_id='" + bills.Rows[1]["sales_info_id"] + "'"));
+            Assert.Equal("Active", Scalar("SELECT status FROM sales_info WHERE sales_info_id='" + bills.Rows[0]["sales_info_id"] + "'"));
+        }
+
+        [Fact]
         public void Touch_tiles_of_group_and_item_put_the_item_in_the_grid()
         {
             Sql("DELETE FROM item_group WHERE company_id='SLT'; INSERT INTO item_group (item_grp_id, company_id, item_grp_name, status) VALUES ('SLT-IG','SLT','STATIONERY','Active');" +
                 "UPDATE items SET item_grp_id='SLT-IG' WHERE company_id='SLT'");
-            using (System.Drawing.Bitmap blank = new System.Drawing.Bitmap(1, 1)) blank.Save(Path.Combine(Dir, "N0.jpg"));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "N0.jpg"), Path.Combine(Dir, "N0.jpg"), true);   // as the program ships it
             GenConfig.Config.TUCHONSCREEN = "1";
             MouseEventArgs tap = new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0);
             try

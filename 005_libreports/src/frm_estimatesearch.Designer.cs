@@ -60,6 +60,11 @@ namespace lib_reports
             this.label4 = new System.Windows.Forms.Label();
             this.txt_estimatebill2 = new System.Windows.Forms.TextBox();
             this.datagrdview_estimatecancel = new System.Windows.Forms.DataGridView();
+            this.item_name = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.qty = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.rate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.taxper = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.amount = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.btn_tab = new System.Windows.Forms.Button();
             this.btn_cancel = new System.Windows.Forms.Button();
             this.btn_exit = new System.Windows.Forms.Button();
@@ -523,6 +528,12 @@ namespace lib_reports
             this.datagrdview_estimatecancel.BackgroundColor = System.Drawing.Color.Black;
             this.datagrdview_estimatecancel.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.datagrdview_estimatecancel.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.datagrdview_estimatecancel.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.item_name,
+            this.qty,
+            this.rate,
+            this.taxper,
+            this.amount});
             this.datagrdview_estimatecancel.Location = new System.Drawing.Point(312, 204);
             this.datagrdview_estimatecancel.MultiSelect = false;
             this.datagrdview_estimatecancel.Name = "datagrdview_estimatecancel";
@@ -533,6 +544,51 @@ namespace lib_reports
             this.datagrdview_estimatecancel.Size = new System.Drawing.Size(566, 165);
             this.datagrdview_estimatecancel.TabIndex = 47;
             this.datagrdview_estimatecancel.TabStop = false;
+            // 
+            // item_name
+            // 
+            this.item_name.DataPropertyName = "item_name";
+            this.item_name.HeaderText = "Item";
+            this.item_name.Name = "item_name";
+            this.item_name.ReadOnly = true;
+            this.item_name.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.item_name.Width = 230;
+            // 
+            // qty
+            // 
+            this.qty.DataPropertyName = "qty";
+            this.qty.HeaderText = "Qty";
+            this.qty.Name = "qty";
+            this.qty.ReadOnly = true;
+            this.qty.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.qty.Width = 70;
+            // 
+            // rate
+            // 
+            this.rate.DataPropertyName = "rate";
+            this.rate.HeaderText = "Rate";
+            this.rate.Name = "rate";
+            this.rate.ReadOnly = true;
+            this.rate.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.rate.Width = 80;
+            // 
+            // taxper
+            // 
+            this.taxper.DataPropertyName = "taxper";
+            this.taxper.HeaderText = "Tax %";
+            this.taxper.Name = "taxper";
+            this.taxper.ReadOnly = true;
+            this.taxper.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.taxper.Width = 60;
+            // 
+            // amount
+            // 
+            this.amount.DataPropertyName = "amount";
+            this.amount.HeaderText = "Amount";
+            this.amount.Name = "amount";
+            this.amount.ReadOnly = true;
+            this.amount.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.amount.Width = 100;
             // 
             // btn_tab
             // 
@@ -697,5 +753,10 @@ namespace lib_reports
         private System.Windows.Forms.DataGridViewTextBoxColumn amt_tot;
         private System.Windows.Forms.DataGridViewTextBoxColumn status;
         private System.Windows.Forms.Label lbl_info_id;
+        private System.Windows.Forms.DataGridViewTextBoxColumn item_name;
+        private System.Windows.Forms.DataGridViewTextBoxColumn qty;
+        private System.Windows.Forms.DataGridViewTextBoxColumn rate;
+        private System.Windows.Forms.DataGridViewTextBoxColumn taxper;
+        private System.Windows.Forms.DataGridViewTextBoxColumn amount;
     }
 }

@@ -545,7 +545,7 @@ namespace lib_sales
 
         protected virtual DataTable NextNumber(string book_id)
         {
-            return MethordLib.Method.SalesInfoMethod.select_lastsaleseNo(GenConfig.Config.comp_id, book_id, cmb_purchasegroupname.SelectedValue.ToString());
+            return OrederMethod.select_lastorderNo(GenConfig.Config.comp_id, book_id, cmb_purchasegroupname.SelectedValue.ToString());
         }
 
         /// <summary>

@@ -12,6 +12,9 @@ namespace lib_sales
     /// </summary>
     public partial class frm_SalesReturn : Form
     {
+        // The bill's customer GSTIN, stored on the credit note as New Sales stores it on the bill.
+        private string tin = "";
+
         public frm_SalesReturn()
         {
             InitializeComponent();
@@ -114,6 +117,7 @@ namespace lib_sales
                 txt_phone.Text = info.Rows[0]["phone"].ToString();
                 txt_billno.Text = info.Rows[0]["bill_no"].ToString();
                 txt_address.Text = info.Rows[0]["address"].ToString();
+                tin = info.Rows[0]["tin"].ToString();
                 datagrdview_purchase.Rows.Clear();
                 foreach (DataRow r in MethordLib.Method.SalesInfoMethod.Select_SalesDataCanceled(GenConfig.Config.comp_id, sales_info_id).Rows)
                 {
@@ -173,7 +177,7 @@ namespace lib_sales
                     Name = txt_name.Text,
                     Phone = txt_phone.Text,
                     Address = txt_address.Text,
-                    TIN = "",
+                    TIN = tin,
                     CST = "",
                     salesGroup = GenConfig.Math.RetrunStingString(cmb_salesGroup.SelectedValue),
                     book_no = GenConfig.Math.RetrunStingString(cmb_bookno.SelectedValue),

@@ -47,8 +47,9 @@ namespace lib_sales
                 DataTable dt = MethordLib.Method.CustomerDealerMethod.SelectCustomerDealer(GenConfig.Config.comp_id, dealer_id);
                 if (dt.Rows.Count != 0)
                 {
-                    txt_prev_balance.Text = dt.Rows[0]["balance2"].ToString();
-                    txt_oldBalance.Text = GenConfig.Math.Ruppes(Math.Round(GenConfig.Math.RetrunFloat(txt_prev_balance.Text) + GenConfig.Math.RetrunFloat(txt_billAmount.Text), 2).ToString());
+                    // balance2 already holds the saved bill: the old balance is what came before it.
+                    txt_oldBalance.Text = GenConfig.Math.Ruppes(dt.Rows[0]["balance2"]);
+                    txt_prev_balance.Text = GenConfig.Math.Ruppes(Math.Round(GenConfig.Math.RetrunFloat(txt_oldBalance.Text) - GenConfig.Math.RetrunFloat(txt_billAmount.Text), 2).ToString());
                 }
                 else
                 {

@@ -55,7 +55,7 @@ namespace Welvetro
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1024, 700);
+            this.ClientSize = new System.Drawing.Size(1024, 740);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.btn_new);
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;

@@ -51,6 +51,11 @@ namespace GenConfig
             double d;
             if (!TryNumber(value, out d))
                 return "0";
+            // Through decimal where it can hold the number, so a long id (a tax group's) stays exact.
+            decimal m;
+            string s = Convert.ToString(value, CultureInfo.CurrentCulture).Trim();
+            if (decimal.TryParse(s, NumberStyles.Any, CultureInfo.CurrentCulture, out m) || decimal.TryParse(s, NumberStyles.Any, CultureInfo.InvariantCulture, out m))
+                return m.ToString("0.############################", CultureInfo.InvariantCulture);
             return d.ToString(CultureInfo.InvariantCulture);
         }
 
