@@ -328,22 +328,24 @@ namespace Tests
             MethordLib.Data.PurchaseInfoData p = new MethordLib.Data.PurchaseInfoData
             {
                 pur_info_id = GenConfig.Config.genID(), company_id = Comp, dealer_id = dealer, Name = "DEALER", Phone = "", Address = "", TIN = "", CST = "",
-                purchaseGroup = "1", book_no = "ACT-PB", date = DateTime.Now, amt_tot = "300", discount = "0", roundoff = "0", remark = "", invno = "INV-1",
+                purchaseGroup = "1", book_no = "ACT-PB", date = DateTime.Now, amt_tot = "315", discount = "0", roundoff = "0", remark = "", invno = "INV-1",
                 due = DateTime.Now, exp_amt = "0"
             };
             MethordLib.Method.PurchaseInfoMethod.Insert(p, "0");
-            Assert.Equal("300.00", Balance<frm_DealerSettlement>(dealer));
+            // its line: 300 + 5 % tax (in amt_tot) + 1 % cess; the grand total is 318
+            Sql("INSERT INTO purchase_data (pur_data_id, company_id, pur_info_id, item_id, qty, rate, taxper, cess, status) VALUES ('" + p.pur_info_id + "-1','ACT','" + p.pur_info_id + "','ACT-I1',1,300,5,1,'Active')");
+            Assert.Equal("318.00", Balance<frm_DealerSettlement>(dealer));
             decimal due = Due("Payable");
             int count = DueCount("Payable");
 
             Assert.Equal(new List<string> { "Settlement Saved Successfully" }, Settle<frm_DealerSettlement>(dealer, "1", "120"));
-            Assert.Equal("180.00", Balance<frm_DealerSettlement>(dealer));
+            Assert.Equal("198.00", Balance<frm_DealerSettlement>(dealer));
             Assert.Equal(due - 120, Due("Payable"));
             Assert.Equal(count, DueCount("Payable"));
 
-            Assert.Equal(new List<string> { "Settlement Saved Successfully" }, Settle<frm_DealerSettlement>(dealer, "1", "180"));
+            Assert.Equal(new List<string> { "Settlement Saved Successfully" }, Settle<frm_DealerSettlement>(dealer, "1", "198"));
             Assert.Equal("0.00", Balance<frm_DealerSettlement>(dealer));
-            Assert.Equal(due - 300, Due("Payable"));
+            Assert.Equal(due - 318, Due("Payable"));
             Assert.Equal(count - 1, DueCount("Payable"));
             DataTable l = Query("SELECT CR, ref FROM ledger WHERE DR='" + dealer + "' AND status='Active'");
             Assert.Equal(2, l.Rows.Count);

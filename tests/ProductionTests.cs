@@ -19,11 +19,12 @@ namespace Tests
         {
             Sql("DELETE FROM items WHERE company_id='" + c + "'; DELETE FROM book WHERE company_id='" + c + "';" +
                 "DELETE FROM manufacture_info WHERE company_id='" + c + "'; DELETE FROM manufacture_sales_data WHERE company_id='" + c + "';" +
-                "DELETE FROM manufacture_purchase_data WHERE company_id='" + c + "';" +
+                "DELETE FROM manufacture_purchase_data WHERE company_id='" + c + "'; DELETE FROM tax_group WHERE company_id='" + c + "';" +
+                "INSERT INTO tax_group (tax_grp_id, company_id, taxname, tax_percentage, status, cess) VALUES ('" + c + "-T5','" + c + "','GST 5',5,'Active',0);" +
                 "INSERT INTO book (book_id, company_id, book_title, status, date_of_creation) VALUES ('" + c + "-B','" + c + "','Book P','Active',NOW());" +
-                "INSERT INTO items (item_id, company_id, item_name, status, barCode, MRP, purchaseAt, opening_stock) VALUES " +
-                "('" + c + "-R1','" + c + "','FLOUR','Active','" + c + "1',0,20,100),('" + c + "-R2','" + c + "','SUGAR','Active','" + c + "2',0,40,50)," +
-                "('" + c + "-P','" + c + "','CAKE','Active','" + c + "3',0,0,0);");
+                "INSERT INTO items (item_id, company_id, item_name, status, barCode, MRP, purchaseAt, opening_stock, tax_grp_id) VALUES " +
+                "('" + c + "-R1','" + c + "','FLOUR','Active','" + c + "1',0,20,100,NULL),('" + c + "-R2','" + c + "','SUGAR','Active','" + c + "2',0,40,50,NULL)," +
+                "('" + c + "-P','" + c + "','CAKE','Active','" + c + "3',0,0,0,'" + c + "-T5');");
             GenConfig.Config.comp_id = c;
             GenConfig.Config.DATEONLYSEARCH = "1";
             GenConfig.Config.DATEPICKER = "0";
@@ -103,6 +104,7 @@ namespace Tests
             DataTable info = Query("SELECT manuf_No, manuf_salesTotal, manuf_PurchaseTotal, manuf_status FROM manufacture_info WHERE company_id='MF1'");
             Assert.Equal(1, info.Rows.Count);
             Assert.Equal(400m, info.Rows[0]["manuf_PurchaseTotal"]);
+            Assert.Equal(5m, Scalar("SELECT taxper FROM manufacture_sales_data WHERE company_id='MF1'"));   // CAKE's tax group
             Assert.Equal(90m, Stock("MF1-R1"));
             Assert.Equal(45m, Stock("MF1-R2"));
             Assert.Equal(4m, Stock("MF1-P"));

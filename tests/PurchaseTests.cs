@@ -165,6 +165,51 @@ namespace Tests
         }
 
         [Fact]
+        public void Serial_numbers_keyed_into_a_purchase_are_found_by_serial_number_search()
+        {
+            // The serial picker that a key in the Sl Nos cell opens: two serials typed, each with Enter.
+            System.Windows.Forms.Timer serials = new System.Windows.Forms.Timer { Interval = 100 };
+            serials.Tick += (s, e) =>
+            {
+                foreach (Form x in Application.OpenForms)
+                    if (x is frm_Serial)
+                    {
+                        serials.Stop();
+                        DataGridView g = Field<DataGridView>(x, "datagrdview_stockbal");
+                        foreach (string no in new[] { "STSN7001", "STSN7002" })
+                        {
+                            g.CurrentCell = g[0, g.Rows.Count - 1];
+                            g[0, g.Rows.Count - 1].Value = no;
+                            Call(x, "datagrdview_stockbal_KeyDown", g, new KeyEventArgs(Keys.Return));
+                        }
+                        x.Close();
+                        break;
+                    }
+            };
+            List<string> boxes = Drive<frm_Purchase>(f =>
+            {
+                PickDealer(f, 'Z');
+                Line(f, "PUT1", "2", "90");
+                DataGridView g = Field<DataGridView>(f, "datagrdview_purchase");
+                g.CurrentCell = g["cell_slno", 0];
+                serials.Start();
+                Call(f, "datagrdview_purchase_KeyDown", g, new KeyEventArgs(Keys.S));
+                Assert.Equal("STSN7001,STSN7002", g["cell_slno", 0].Value);
+                Field<Button>(f, "btn_save").PerformClick();
+            });
+            Assert.Equal(new List<string> { "Information Saved Successfully" }, boxes);
+            List<string> found = new List<string>();
+            StartTests.Play(new lib_reports.frm_SerialNumberSearch(), f =>
+            {
+                Field<TextBox>(f, "txt_slno").Text = "STSN7002";
+                Field<Button>(f, "btn_Search").PerformClick();
+                foreach (DataGridViewRow r in Field<DataGridView>(f, "dgv_report").Rows)
+                    found.Add(r.Cells["c1"].Value + " | " + r.Cells["c4"].Value + " | " + r.Cells["c5"].Value);
+            });
+            Assert.Equal(new List<string> { "Purchase | ZEN WHOLESALE | GREEN TEA 100G" }, found);
+        }
+
+        [Fact]
         public void Purchase_without_dealer_or_lines_is_refused_and_previous_bill_loads()
         {
             List<string> boxes = new List<string>();

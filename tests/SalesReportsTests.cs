@@ -494,5 +494,59 @@ namespace Tests
             Assert.Contains("GSTIN", text);
             Assert.Contains("32AAACB1234C1Z5", text);
         }
+    
+        // The reports left at (or set to) today for their dates, with DATEONLYSEARCH on: a bill, a
+        // purchase, a purchase return and a backup made at 00:01 today are all in the range.
+        [Fact]
+        public void Date_ranges_take_in_the_whole_of_their_days()
+        {
+            Sql("DELETE FROM customer_dealer WHERE company_id='R26'; DELETE FROM sales_info WHERE company_id='R26'; DELETE FROM sales_data WHERE company_id='R26';" +
+                "DELETE FROM purchase_info WHERE company_id='R26'; DELETE FROM purchase_data WHERE company_id='R26'; DELETE FROM backup_log WHERE company_id='R26';" +
+                "DELETE FROM purchase_return_info WHERE company_id='R26'; DELETE FROM purchase_return_data WHERE company_id='R26';" +
+                "INSERT INTO customer_dealer (cust_dlr_id, company_id, cust_name, cust_type, status) VALUES ('R26-C','R26','TODAY CUSTOMER','Customer','Active'),('R26-D','R26','TODAY DEALER','Dealer','Active');");
+            DateTime t = DateTime.Today.AddMinutes(1);
+            Exec("INSERT INTO sales_info (sales_info_id, company_id, cust_dlr_id, name, bill_no, `date`, amt_tot, discount, roundoff, status) VALUES ('R26-S','R26','R26-C','TODAY CUSTOMER',1,@t,105,0,0,'Active');" +
+                 "INSERT INTO sales_data (sales_data_id, company_id, sales_info_id, item_id, qty, rate, taxper, cess, ISIGST, status) VALUES ('R26-S-1','R26','R26-S','R26-I',1,100,5,0,'NO','Active');" +
+                 "INSERT INTO purchase_info (pur_info_id, company_id, dealer_id, name, pur_no, `date`, amt_tot, discount, roundoff, status, invno) VALUES ('R26-P','R26','R26-D','TODAY DEALER',1,@t,210,0,0,'Active','SUP-26');" +
+                 "INSERT INTO purchase_data (pur_data_id, company_id, pur_info_id, item_id, qty, rate, taxper, cess, ISIGST, status) VALUES ('R26-P-1','R26','R26-P','R26-I',2,100,5,0,'NO','Active');" +
+                 "INSERT INTO purchase_return_info (pur_ret_info_id, company_id, dealer_id, name, pur_ret_no, `date`, amt_tot, status) VALUES ('R26-PR','R26','R26-D','TODAY DEALER',1,@t,84,'Active');" +
+                 "INSERT INTO purchase_return_data (pur_ret_data_id, company_id, pur_ret_info_id, item_id, qty, rate, taxper, cess, ISIGST, status) VALUES ('R26-PR-1','R26','R26-PR','R26-I',1,80,5,0,'NO','Active');" +
+                 "INSERT INTO backup_log (backup_log_id, company_id, `time`, action, remark, status) VALUES ('R26-B','R26',@t,'Backup','backup R26','Active')", "@t", t);
+            Settings();
+            GenConfig.Config.comp_id = "R26";
+            List<string> rows = new List<string>(), prints = new List<string>();
+            Func<Form, bool> printed = w =>
+            {
+                if (!(w is GenConfig.frm_print)) return false;
+                prints.Add(Field<CrystalDecisions.Windows.Forms.CrystalReportViewer>(w, "crystalReportViewer1").Controls[0].Text);
+                return false;
+            };
+            Action<Form, string, string, string> search = (form, button, grid, column) =>
+            {
+                Exception failure = null;
+                StartTests.Play(form, f =>
+                {
+                    try
+                    {
+                        Field<Button>(f, button).PerformClick();
+                        DataGridView g = Grid(f, grid);
+                        rows.Add(g.Rows.Count == 0 ? "" : Convert.ToString(g.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.OwningColumn.Name == column || c.OwningColumn.DataPropertyName == column).Value).Trim());
+                        if (form is frm_backupReport || form is frm_gst_PurchaseReturn) Field<Button>(f, "btn_print").PerformClick();
+                    }
+                    catch (Exception ex) { failure = ex; }
+                }, printed);
+                if (failure != null) throw new Exception("checking " + form.GetType().Name, failure);
+            };
+            search(new frm_Customer_SearchStatement(), "btn_Search", "datagrdview_purchase", "name");
+            search(new frm_Dealer_SearchStatement(), "btn_Search", "datagrdview_purchase", "name");
+            search(new frm_backupReport(), "button2", "dataGrdView_errorlogReport", "remark");
+            search(new frm_gst_Sales(), "button1", "dataGridView_usersales", "col_name");
+            search(new frm_gst_Purchase(), "button1", "dataGridView_usersales", "col_name");
+            search(new frm_gst_PurchaseReturn(), "button1", "dataGridView_purchase", "col_name");
+            Assert.Equal(new List<string> { "TODAY CUSTOMER", "TODAY DEALER", "backup R26", "TODAY CUSTOMER", "TODAY DEALER", "TODAY DEALER" }, rows);
+            Assert.Equal(2, prints.Count);
+            Assert.Contains("backup R26", prints[0]);
+            Assert.Contains("TODAY DEALER", prints[1]);
+        }
     }
 }

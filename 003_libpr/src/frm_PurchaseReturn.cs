@@ -1694,9 +1694,9 @@ namespace lib_pr
                     {
                         datagrdview_purchase["cell_date", CurrentRow].Value = frm_Date.show();
                     }
-                    else if (columnName == "cell_slnos")
+                    else if (columnName == "cell_slno")
                     {
-                        datagrdview_purchase["cell_slnos", CurrentRow].Value = frm_Serial.Show();
+                        datagrdview_purchase["cell_slno", CurrentRow].Value = frm_Serial.Show();
                     }
                     else if (columnName == "cell_batch")
                     {

@@ -133,7 +133,7 @@ namespace lib_sales
                     g[p + "tax", row].Value = item.Rows[0]["tax_grp_id"].ToString();
                     g[p + "mrp", row].Value = item.Rows[0]["MRP"].ToString();
                     g[p + "batch", row].Value = "";
-                    g[p + "tax_per", row].Value = "0";
+                    g[p + "tax_per", row].Value = item.Rows[0]["tax_percentage"].ToString();
                     string rate = item.Rows[0]["purchaseAt"].ToString();
                     DataTable last;
                     if (g == datagrdview_purchase)

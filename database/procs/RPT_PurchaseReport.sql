@@ -1,6 +1,6 @@
 -- ReportMethod.SalesMethod.PurchaseRegister (Reports > Tax Report > Purchase): one row per purchase bill
 -- (INV is the supplier's invoice number, else the purchase number)
--- between two dates: taxable value, tax as IGST or CGST + SGST, Total (taxable + tax), cess,
+-- of the days of date1 through date2: taxable value, tax as IGST or CGST + SGST, Total (taxable + tax), cess,
 -- netamount_ (Total + cess); TAXPERTOTAL and TAX_TOTAL are the tax rate and tax of the VAT layout.
 DELIMITER $$
 CREATE OR REPLACE PROCEDURE RPT_PurchaseReport(IN company_id VARCHAR(64), IN date1 DATETIME, IN date2 DATETIME)
@@ -23,7 +23,7 @@ BEGIN
            SUM(IF(d.ISIGST = 'YES', 0, d.qty * d.rate * IFNULL(d.taxper, 0) / 200)) AS halftax,
            SUM(d.qty * d.rate * IFNULL(d.cess, 0) / 100) AS cess
     FROM purchase_info s JOIN purchase_data d ON d.pur_info_id = s.pur_info_id AND d.status = 'Active'
-    WHERE s.company_id = company_id AND s.status = 'Active' AND s.`date` BETWEEN date1 AND date2
+    WHERE s.company_id = company_id AND s.status = 'Active' AND DATE(s.`date`) BETWEEN DATE(date1) AND DATE(date2)
     GROUP BY s.pur_info_id, s.`date`, INV, s.name, s.phone, s.tin
   ) t
   ORDER BY t.`date`, t.INV;

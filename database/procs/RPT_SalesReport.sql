@@ -1,5 +1,5 @@
 -- ReportMethod.SalesMethod.SalesRegister (Reports > Tax Report > Sales): one row per sales bill
--- between two dates: taxable value, tax as IGST or CGST + SGST, Total (taxable + tax), cess,
+-- of the days of date1 through date2: taxable value, tax as IGST or CGST + SGST, Total (taxable + tax), cess,
 -- netamount_ (Total + cess); TAXPERTOTAL and TAX_TOTAL are the tax rate and tax of the VAT layout.
 DELIMITER $$
 CREATE OR REPLACE PROCEDURE RPT_SalesReport(IN company_id VARCHAR(64), IN date1 DATETIME, IN date2 DATETIME)
@@ -22,7 +22,7 @@ BEGIN
            SUM(IF(d.ISIGST = 'YES', 0, d.qty * d.rate * IFNULL(d.taxper, 0) / 200)) AS halftax,
            SUM(d.qty * d.rate * IFNULL(d.cess, 0) / 100) AS cess
     FROM sales_info s JOIN sales_data d ON d.sales_info_id = s.sales_info_id AND d.status = 'Active'
-    WHERE s.company_id = company_id AND s.status = 'Active' AND s.`date` BETWEEN date1 AND date2
+    WHERE s.company_id = company_id AND s.status = 'Active' AND DATE(s.`date`) BETWEEN DATE(date1) AND DATE(date2)
     GROUP BY s.sales_info_id, s.`date`, INV, s.name, s.phone, s.tin
   ) t
   ORDER BY t.`date`, t.INV;

@@ -23,7 +23,7 @@ BEGIN
     SET bill_ = NULL;
     SELECT t.pur_info_id, t.owed INTO bill_, part_
       FROM (SELECT p.pur_info_id, p.`date`, p.pur_no,
-                   IFNULL(p.amt_tot, 0) - IFNULL(p.discount, 0) + IFNULL(p.roundoff, 0)
+                   IFNULL(p.amt_tot, 0) - IFNULL(p.discount, 0) + IFNULL(p.roundoff, 0) + purchase_cess(p.pur_info_id)
                    - IFNULL((SELECT SUM(l.amount) FROM ledger l
                              WHERE l.company_id = p.company_id AND l.ref = p.pur_info_id AND l.DR = p.dealer_id AND l.status = 'Active'), 0) AS owed
               FROM purchase_info p

@@ -1,6 +1,6 @@
 -- PrintMethod.GetDealerStatement (frm_Dealer_SearchStatement, Reports > Dealer > Dealer Purchase
 -- Statement): one row a dealer whose name, address, phone, GSTIN (tin), CST and reg. no contain
--- the typed texts (empty = any), over its active purchase bills dated date1..date2: PCS (the
+-- the typed texts (empty = any), over its active purchase bills of the days of date1 through date2: PCS (the
 -- quantity bought), Amount (the lines before tax), credit (the bill totals) and Debit (the ledger
 -- rows of that time that debit the dealer, its payments).
 DELIMITER $$
@@ -11,16 +11,16 @@ BEGIN
   FROM (SELECT c.cust_name AS name,
                CAST(IFNULL((SELECT SUM(d.qty) FROM purchase_data d JOIN purchase_info p ON p.pur_info_id = d.pur_info_id
                              WHERE p.company_id = c.company_id AND p.dealer_id = c.cust_dlr_id AND p.status = 'Active'
-                               AND IFNULL(d.status, 'Active') = 'Active' AND p.`date` BETWEEN date1 AND date2), 0) AS DECIMAL(18,3)) AS PCS,
+                               AND IFNULL(d.status, 'Active') = 'Active' AND DATE(p.`date`) BETWEEN DATE(date1) AND DATE(date2)), 0) AS DECIMAL(18,3)) AS PCS,
                CAST(IFNULL((SELECT SUM(d.qty * d.rate) FROM purchase_data d JOIN purchase_info p ON p.pur_info_id = d.pur_info_id
                              WHERE p.company_id = c.company_id AND p.dealer_id = c.cust_dlr_id AND p.status = 'Active'
-                               AND IFNULL(d.status, 'Active') = 'Active' AND p.`date` BETWEEN date1 AND date2), 0) AS DECIMAL(18,2)) AS Amount,
+                               AND IFNULL(d.status, 'Active') = 'Active' AND DATE(p.`date`) BETWEEN DATE(date1) AND DATE(date2)), 0) AS DECIMAL(18,2)) AS Amount,
                CAST(IFNULL((SELECT SUM(l.amount) FROM ledger l
                              WHERE l.company_id = c.company_id AND l.DR = c.cust_dlr_id AND l.status = 'Active'
-                               AND l.`date` BETWEEN date1 AND date2), 0) AS DECIMAL(18,2)) AS Debit,
+                               AND DATE(l.`date`) BETWEEN DATE(date1) AND DATE(date2)), 0) AS DECIMAL(18,2)) AS Debit,
                CAST(IFNULL((SELECT SUM(IFNULL(p.amt_tot, 0) - IFNULL(p.discount, 0) + IFNULL(p.roundoff, 0)) FROM purchase_info p
                              WHERE p.company_id = c.company_id AND p.dealer_id = c.cust_dlr_id AND p.status = 'Active'
-                               AND p.`date` BETWEEN date1 AND date2), 0) AS DECIMAL(18,2)) AS credit
+                               AND DATE(p.`date`) BETWEEN DATE(date1) AND DATE(date2)), 0) AS DECIMAL(18,2)) AS credit
         FROM customer_dealer c
         WHERE c.company_id = company_id AND c.cust_type = 'Dealer' AND IFNULL(c.status, 'Active') = 'Active'
           AND IFNULL(c.cust_name, '') LIKE CONCAT('%', IFNULL(cust_name, ''), '%')

@@ -7,7 +7,7 @@ BEGIN
   SELECT t.`Bill No`, t.`Date`, t.`Due`, t.`Name`, t.`Phone`, t.`Amount`, t.`Paid`,
          CAST(t.`Amount` - t.`Paid` AS DECIMAL(18,2)) AS `Balance`
   FROM (SELECT p.pur_no AS `Bill No`, p.`date` AS `Date`, p.due AS `Due`, p.name AS `Name`,
-               p.phone AS `Phone`, CAST(COALESCE(p.amt_tot, 0) - COALESCE(p.discount, 0) + COALESCE(p.roundoff, 0) AS DECIMAL(18,2)) AS `Amount`,
+               p.phone AS `Phone`, CAST(COALESCE(p.amt_tot, 0) - COALESCE(p.discount, 0) + COALESCE(p.roundoff, 0) + purchase_cess(p.pur_info_id) AS DECIMAL(18,2)) AS `Amount`,
                CAST(COALESCE((SELECT SUM(l.amount) FROM ledger l
                               WHERE l.company_id = p.company_id AND l.ref = p.pur_info_id
                                 AND l.DR = p.dealer_id AND l.status = 'Active'), 0) AS DECIMAL(18,2)) AS `Paid`

@@ -1,7 +1,8 @@
 -- DueMethod.GetDueCount (frm_main.Load_Dues): two rows, row 0 payable (purchase bills),
 -- row 1 receivable (sales bills). PZero, POne, PTwo, PThree count the outstanding bills due by
 -- the day of @due and by 5, 10 and 15 days later (the labels under p1..p4 / r1..r4).
--- Outstanding: an active bill with a due date whose total (amt_tot - discount + roundoff) is more than what was paid
+-- Outstanding: an active bill with a due date whose total (amt_tot - discount + roundoff, and a purchase's
+-- cess, purchase_cess) is more than what was paid
 -- on it: for sales the sales_payment rows of the bill, for purchases the ledger rows that
 -- reference the bill (ref = pur_info_id) debiting the dealer.
 DELIMITER $$
@@ -15,7 +16,7 @@ BEGIN
          CAST(COALESCE(SUM(DATE(p.due) <= d0 + INTERVAL 15 DAY), 0) AS SIGNED) AS PThree
   FROM purchase_info p
   WHERE p.company_id = company_id AND p.status = 'Active' AND p.due IS NOT NULL
-    AND COALESCE(p.amt_tot, 0) - COALESCE(p.discount, 0) + COALESCE(p.roundoff, 0) > COALESCE((SELECT SUM(l.amount) FROM ledger l
+    AND COALESCE(p.amt_tot, 0) - COALESCE(p.discount, 0) + COALESCE(p.roundoff, 0) + purchase_cess(p.pur_info_id) > COALESCE((SELECT SUM(l.amount) FROM ledger l
                                            WHERE l.company_id = p.company_id AND l.ref = p.pur_info_id
                                              AND l.DR = p.dealer_id AND l.status = 'Active'), 0)
   UNION ALL

@@ -1,6 +1,6 @@
 -- CustomerDealerMethod.SelectCustomerDealer(company_id, cust_dlr_id): one customer or dealer with
 -- its balance (balance2): for a customer the active sales bills (amt_tot - discount + roundoff)
--- less their payments, for a dealer the active purchase bills less the ledger rows that debit
+-- less their payments, for a dealer the active purchase bills (with their cess, purchase_cess) less the ledger rows that debit
 -- the dealer.
 DELIMITER $$
 CREATE OR REPLACE PROCEDURE sp_select_CustomerDealer_by_custdlrid(IN company_id VARCHAR(64), IN cust_dlr_id VARCHAR(64))
@@ -8,7 +8,7 @@ BEGIN
   SELECT c.cust_dlr_id, c.company_id, c.cust_name, c.cust_adrs, c.cust_phone, c.tin, c.cst, c.reg_no,
          c.cust_type, c.status, c.days, c.`limit`,
          CAST(IF(c.cust_type = 'Dealer',
-                 IFNULL((SELECT SUM(IFNULL(p.amt_tot, 0) - IFNULL(p.discount, 0) + IFNULL(p.roundoff, 0))
+                 IFNULL((SELECT SUM(IFNULL(p.amt_tot, 0) - IFNULL(p.discount, 0) + IFNULL(p.roundoff, 0) + purchase_cess(p.pur_info_id))
                            FROM purchase_info p WHERE p.company_id = c.company_id AND p.dealer_id = c.cust_dlr_id AND p.status = 'Active'), 0)
                  - IFNULL((SELECT SUM(l.amount) FROM ledger l
                            WHERE l.company_id = c.company_id AND l.DR = c.cust_dlr_id AND l.status = 'Active'), 0),
