@@ -1,5 +1,5 @@
 -- First data: one company, its admin user, the current book, the settings the login loads,
--- the account groups, a default sales/purchase group and the day/token series.
+-- the account groups, a default sales/purchase group, the day/token series, units and customer types.
 -- The company has no activation code (act_code NULL, so no code matches it): the program's
 -- activation check stays in force.
 --
@@ -183,3 +183,13 @@ INSERT INTO configuration (config_id, company_id, config_setting, config_value, 
   ('S142', '1', 'RATE3UPDATEWITHPURCHASE', '0', 'Active'),
   ('S143', '1', 'DIGIT4', '0', 'Active'),
   ('S144', '1', 'CESSDEDUCTION', '0', 'Active');
+
+-- units for the item and service masters (sp_select_umit) and the service customers' types
+-- (v2_select_customer_type); no screen writes these tables
+INSERT INTO unit (company_id, unit) VALUES
+  ('1', 'NOS'), ('1', 'PCS'), ('1', 'BOX'), ('1', 'SET'), ('1', 'KG'), ('1', 'GM'), ('1', 'LTR'), ('1', 'ML'),
+  ('1', 'MTR'), ('1', 'HRS');
+
+INSERT INTO customer_type (type_id, company_id, type_name, status) VALUES
+  ('1', '1', 'Retail', 'Active'),
+  ('2', '1', 'Wholesale', 'Active');

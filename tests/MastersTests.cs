@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -134,6 +135,23 @@ namespace Tests
         }
 
         [Fact]
+        public void Item_group_opens_with_its_own_tax_group_and_saves_it_back()
+        {
+            Sql("DELETE FROM tax_group WHERE company_id='MSG'; DELETE FROM item_group WHERE company_id='MSG';" +
+                "INSERT INTO tax_group (tax_grp_id, company_id, taxname, tax_percentage, status, cess) VALUES ('MSG-T18','MSG','Ma GST 18',18,'Active',0),('MSG-T5','MSG','Or GST 5',5,'Active',0);" +
+                "INSERT INTO item_group (item_grp_id, company_id, item_grp_name, tax_grp_id, tax_percentage, status) VALUES ('MSG-IG','MSG','GROCERY','MSG-T5',5,'Active')");
+            GenConfig.Config.comp_id = "MSG";
+            List<string> boxes = DriveBill<lib_pr.frm_ItemGroupManagement>(f =>
+            {
+                Assert.Equal("GROCERY", Field<TextBox>(f, "txt_groupname").Text);
+                Assert.Equal("MSG-T5", Field<ComboBox>(f, "cmb_taxgroup").SelectedValue);
+                Field<Button>(f, "btn_save").PerformClick();
+            });
+            Assert.Single(boxes);   // updated
+            Assert.Equal("MSG-T5", Scalar("SELECT tax_grp_id FROM item_group WHERE item_grp_id='MSG-IG'"));
+        }
+
+        [Fact]
         public void Purchase_group_is_added_and_edited()
         {
             DataRow r = Group<lib_pr.frm_PurchaseGroupManagement>("purchase_group", "pg_name", f => { });
@@ -201,6 +219,10 @@ namespace Tests
                     Field<ComboBox>(d, "cmb_tax").SelectedValue = "MST-T12";
                     Field<TextBox>(d, "txt_mrp").Text = "40";
                     Field<TextBox>(d, "txt_rate").Text = "30";
+                    ComboBox unit = Field<ComboBox>(d, "cmb_unit");
+                    Assert.Contains("NOS", unit.Items.Cast<DataRowView>().Select(u => u["unit"]));   // the first data's units
+                    unit.SelectedValue = "NOS";
+                    Field<TextBox>(d, "txt_reorder").Text = "15";
                     Field<Button>(d, "btn_save").PerformClick();
                 });
                 Field<Button>(f, "btn_new").PerformClick();
@@ -212,6 +234,7 @@ namespace Tests
                 OnDialog<lib_pr.frm_newItem>(d =>
                 {
                     Assert.Equal(barcode, Field<TextBox>(d, "txt_barcode").Text);
+                    Assert.Equal("15.000", Field<TextBox>(d, "txt_reorder").Text);
                     Field<TextBox>(d, "txt_mrp").Text = "45";
                     Field<Button>(d, "btn_save").PerformClick();
                 });
@@ -224,6 +247,8 @@ namespace Tests
             Assert.Equal(30m, t.Rows[0]["purchaseAt"]);
             Assert.Equal("MST-IG", t.Rows[0]["item_grp_id"]);
             Assert.Equal("MST-T12", t.Rows[0]["tax_grp_id"]);
+            Assert.Equal("NOS", t.Rows[0]["unit"]);
+            Assert.Equal(15m, t.Rows[0]["Reorder"]);   // the level Reorder Statement compares the stock with
             Assert.Equal("Active", t.Rows[0]["status"]);
 
             GenConfig.Config.username = "tester";
@@ -458,6 +483,9 @@ namespace Tests
                 " ON DUPLICATE KEY UPDATE status='Active'; DELETE FROM items_outer WHERE o_item_id='MST-OP';");
             List<string> boxes = Drive<lib_pr.frm_ItemManagement>(f =>
             {
+                Button outer = Field<Button>(f, "btn_outer"), more = Field<Button>(f, "btn_more");
+                Assert.False(outer.Bounds.IntersectsWith(more.Bounds), "Outer under Barcodes");
+                Assert.Equal(more.Top, outer.Top);
                 DataGridView g = Field<DataGridView>(f, "datagrdview_list");
                 g.CurrentCell = g["cell_name", Row(g, "cell_name", "CHALK")];
                 OnDialog<lib_pr.frm_ItemOuter>(d =>

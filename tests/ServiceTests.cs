@@ -73,6 +73,60 @@ namespace Tests
         }
 
         [Fact]
+        public void Service_master_keeps_unit_and_tax_group_and_refreshes_its_list_after_saves_and_a_delete()
+        {
+            GenConfig.Config.comp_id = "SVM";
+            Sql("DELETE FROM service_master WHERE company_id='SVM';" +
+                "INSERT INTO tax_group (tax_grp_id, company_id, taxname, tax_percentage, status) VALUES ('SVM-T5', 'SVM', 'GST 5', 5, 'Active'), ('SVM-T18', 'SVM', 'GST 18', 18, 'Active') ON DUPLICATE KEY UPDATE status='Active';" +
+                "INSERT INTO service_type (service_type_id, company_id, service_type_name, service_type_status) VALUES ('SVM-TY', 'SVM', 'Laptop', 'Active') ON DUPLICATE KEY UPDATE service_type_status='Active'");
+            string first = Uniq("Battery"), second = Uniq("Keyboard");
+            Func<Form, List<string>> names = f => Field<DataGridView>(f, "datagrdview_itemmanagement").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["Column1"].Value)).ToList();
+            string tax = null, unit = null;
+            List<string> seen = StartTests.Play(new Frm_ServiceMaster(), f =>
+            {
+                foreach (string[] service in new[] { new[] { first, "HRS", "SVM-T18" }, new[] { second, "NOS", "SVM-T5" } })
+                {
+                    Field<TextBox>(f, "txt_itemName").Text = service[0];
+                    Field<ComboBox>(f, "cmb_unit").SelectedValue = service[1];
+                    Field<ComboBox>(f, "cmb_taxname").SelectedValue = service[2];
+                    Field<Button>(f, "btn_save").PerformClick();
+                }
+                Assert.Contains(first, names(f));
+                Assert.Contains(second, names(f));
+                ClickRow(f, "datagrdview_itemmanagement", "Column1", first);
+                tax = Field<ComboBox>(f, "cmb_taxname").Text;
+                Field<TextBox>(f, "txt_Rate").Text = "300";
+                Field<Button>(f, "btn_save").PerformClick();
+                unit = Field<ComboBox>(f, "cmb_unit").Text;
+                ClickRow(f, "datagrdview_itemmanagement", "Column1", second);
+                Field<Button>(f, "btn_delete").PerformClick();
+                Assert.DoesNotContain(second, names(f));
+            }, Yes);
+            Assert.Equal(new[] { "New Item Information Saved Successfully", "New Item Information Saved Successfully", "Item Information Updated Successfully", "Delete" }, seen);
+            Assert.Equal("GST 18", tax);
+            Assert.Equal("HRS", unit);
+            Assert.Equal("HRS SVM-T18 300.00", Scalar("SELECT CONCAT(service_unit, ' ', service_taxgroup_id, ' ', service_rate1) FROM service_master WHERE service_name='" + first + "'"));
+        }
+
+        [Fact]
+        public void Customer_master_of_the_first_company_offers_its_customer_types()
+        {
+            GenConfig.Config.comp_id = "1";
+            string name = Uniq("Wholesale buyer");
+            List<string> types = null;
+            Assert.Equal(new[] { "Information Saved Successfully" }, StartTests.Play(new Frm_CustomerMaster(), f =>
+            {
+                ComboBox type = Field<ComboBox>(f, "cmb_type");
+                types = type.Items.Cast<DataRowView>().Select(t => t["type_name"].ToString()).ToList();
+                Field<TextBox>(f, "txt_name").Text = name;
+                type.SelectedValue = "2";
+                Field<Button>(f, "btn_save").PerformClick();
+            }));
+            Assert.Equal(new List<string> { "Retail", "Wholesale" }, types);
+            Assert.Equal("2", Scalar("SELECT cust_type FROM service_customer WHERE cust_name='" + name + "'"));
+        }
+
+        [Fact]
         public void Service_job_for_a_picked_service_is_saved_updated_and_reported()
         {
             GenConfig.Config.comp_id = "SVJ";

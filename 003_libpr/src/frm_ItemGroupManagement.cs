@@ -18,10 +18,10 @@ namespace lib_pr
             NameMessage = "Enter Item Group Name";
             lbl_value1.Text = "Tax Group";
             lbl_value1.Visible = cmb_taxgroup.Visible = true;
-            this.Load += frm_ItemGroupManagement_Load;
         }
 
-        private void frm_ItemGroupManagement_Load(object sender, System.EventArgs e)
+        // The tax group list is bound before the base form's Load shows the first group.
+        protected override void OnLoad(System.EventArgs e)
         {
             try
             {
@@ -33,6 +33,7 @@ namespace lib_pr
             {
                 Config.Error(this.Text, ex.Message);
             }
+            base.OnLoad(e);
         }
 
         protected override DataTable ListGroups(string status)

@@ -18,6 +18,8 @@ namespace lib_pr
             cell_detail.HeaderText = "Barcode";
             btn_more.Text = "&Barcodes";
             btn_more.Visible = true;
+            // Outer comes after Barcodes, placed and scaled as the base form's buttons are.
+            btn_outer.Bounds = new System.Drawing.Rectangle(2 * btn_more.Left - btn_status.Left, btn_more.Top, btn_more.Width, btn_more.Height);
         }
 
         protected override DataTable ListRows(string status)

@@ -46,6 +46,8 @@ namespace lib_pr
             this.txt_mrp = new System.Windows.Forms.TextBox();
             this.label8 = new System.Windows.Forms.Label();
             this.txt_rate = new System.Windows.Forms.TextBox();
+            this.label9 = new System.Windows.Forms.Label();
+            this.txt_reorder = new System.Windows.Forms.TextBox();
             this.btn_save = new System.Windows.Forms.Button();
             this.btn_exit = new System.Windows.Forms.Button();
             this.btn_tab = new System.Windows.Forms.Button();
@@ -184,14 +186,30 @@ namespace lib_pr
             this.txt_rate.Size = new System.Drawing.Size(250, 20);
             this.txt_rate.TabIndex = 7;
             // 
+            // label9
+            // 
+            this.label9.AutoSize = true;
+            this.label9.ForeColor = System.Drawing.Color.White;
+            this.label9.Location = new System.Drawing.Point(12, 259);
+            this.label9.Name = "label9";
+            this.label9.Size = new System.Drawing.Size(100, 13);
+            this.label9.Text = "Reorder Level";
+            // 
+            // txt_reorder
+            // 
+            this.txt_reorder.Location = new System.Drawing.Point(120, 255);
+            this.txt_reorder.Name = "txt_reorder";
+            this.txt_reorder.Size = new System.Drawing.Size(250, 20);
+            this.txt_reorder.TabIndex = 8;
+            // 
             // btn_save
             // 
             this.btn_save.BackColor = System.Drawing.Color.LightBlue;
             this.btn_save.Image = global::lib_pr.Properties.Resources.Save;
-            this.btn_save.Location = new System.Drawing.Point(214, 260);
+            this.btn_save.Location = new System.Drawing.Point(214, 290);
             this.btn_save.Name = "btn_save";
             this.btn_save.Size = new System.Drawing.Size(75, 29);
-            this.btn_save.TabIndex = 8;
+            this.btn_save.TabIndex = 9;
             this.btn_save.Text = "&Save";
             this.btn_save.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btn_save.UseVisualStyleBackColor = false;
@@ -202,10 +220,10 @@ namespace lib_pr
             this.btn_exit.BackColor = System.Drawing.Color.LightBlue;
             this.btn_exit.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btn_exit.Image = global::lib_pr.Properties.Resources.Cancel;
-            this.btn_exit.Location = new System.Drawing.Point(295, 260);
+            this.btn_exit.Location = new System.Drawing.Point(295, 290);
             this.btn_exit.Name = "btn_exit";
             this.btn_exit.Size = new System.Drawing.Size(75, 29);
-            this.btn_exit.TabIndex = 9;
+            this.btn_exit.TabIndex = 10;
             this.btn_exit.Text = "&Exit";
             this.btn_exit.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btn_exit.UseVisualStyleBackColor = false;
@@ -232,7 +250,7 @@ namespace lib_pr
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.Black;
             this.CancelButton = this.btn_exit;
-            this.ClientSize = new System.Drawing.Size(390, 300);
+            this.ClientSize = new System.Drawing.Size(390, 330);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.txt_itemname);
             this.Controls.Add(this.label2);
@@ -249,6 +267,8 @@ namespace lib_pr
             this.Controls.Add(this.txt_mrp);
             this.Controls.Add(this.label8);
             this.Controls.Add(this.txt_rate);
+            this.Controls.Add(this.label9);
+            this.Controls.Add(this.txt_reorder);
             this.Controls.Add(this.btn_save);
             this.Controls.Add(this.btn_exit);
             this.Controls.Add(this.btn_tab);
@@ -281,6 +301,8 @@ namespace lib_pr
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.TextBox txt_mrp;
         private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.TextBox txt_reorder;
         private System.Windows.Forms.TextBox txt_rate;
         private System.Windows.Forms.Button btn_save;
         private System.Windows.Forms.Button btn_exit;

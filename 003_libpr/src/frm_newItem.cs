@@ -82,6 +82,7 @@ namespace lib_pr
                     cmb_unit.Text = item_["unit"].ToString();
                     txt_mrp.Text = item_["MRP"].ToString();
                     txt_rate.Text = item_["purchaseAt"].ToString();
+                    txt_reorder.Text = item_["Reorder"].ToString();
                 }
             }
             catch (Exception ex)
@@ -118,7 +119,7 @@ namespace lib_pr
                 data.barCode = txt_barcode.Text;
                 data.itemCode = txt_itemcode.Text;
                 data.minrate = item_ == null ? "0" : GenConfig.Math.RetrunStingInt(item_["minRate"]);
-                data.Reorder = item_ == null ? "0" : GenConfig.Math.RetrunStingInt(item_["Reorder"]);
+                data.Reorder = GenConfig.Math.RetrunStingInt(txt_reorder.Text);
                 if (item_ != null)
                 {
                     if (ItemsMethod.Update(data))

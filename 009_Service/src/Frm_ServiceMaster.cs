@@ -363,8 +363,9 @@ namespace Service
             {
                 
                 // CellClick and SelectionChanged both call this method, and SelectionChanged also
-                // fires while the grid is being rebound, so an empty grid has to be skipped here.
-                if (datagrdview_itemmanagement.Rows.Count > 0)
+                // fires while the grid is being rebound (under Mono before it has a current row),
+                // so a grid with no current row has to be skipped here.
+                if (datagrdview_itemmanagement.Rows.Count > 0 && datagrdview_itemmanagement.CurrentRow != null)
                 {
                     string str_id;
                     // The hidden grid_id column is bound to service_id, so the visible name column
@@ -381,9 +382,11 @@ namespace Service
                         txt_Rate.Text = dt.Rows[0]["service_rate1"].ToString();
                         txt_itemName.Text = dt.Rows[0]["service_name"].ToString();
                         txt_description.Text = dt.Rows[0]["service_description1"].ToString();
-                        cmb_unit.SelectedValue=dt.Rows[0]["service_unit"].ToString();
+                        // Save stores the unit box's text, so the text is set: selecting the unit the
+                        // list already stands on (after a save cleared the text) would leave it empty.
+                        cmb_unit.Text = dt.Rows[0]["service_unit"].ToString();
                         txt_cost.Text = dt.Rows[0]["service_cost"].ToString();
-                        cmb_taxname.DisplayMember = dt.Rows[0]["service_taxgroup_id"].ToString();
+                        cmb_taxname.SelectedValue = dt.Rows[0]["service_taxgroup_id"].ToString();
                         txt_taxpercentage.Text = dt.Rows[0]["tax_percentage"].ToString();
                         // Setting SelectedValue only selects an item whose value matches; if the
                         // stored type is no longer active, the previous selection stays in place.
