@@ -529,8 +529,7 @@ namespace Tests
                     try
                     {
                         Field<Button>(f, button).PerformClick();
-                        DataGridView g = Grid(f, grid);
-                        rows.Add(g.Rows.Count == 0 ? "" : Convert.ToString(g.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.OwningColumn.Name == column || c.OwningColumn.DataPropertyName == column).Value).Trim());
+                        rows.Add(StockReportsTests.Rows(f, grid, column).Select(r => r.Trim()).FirstOrDefault() ?? "");
                         if (form is frm_backupReport || form is frm_gst_PurchaseReturn) Field<Button>(f, "btn_print").PerformClick();
                     }
                     catch (Exception ex) { failure = ex; }

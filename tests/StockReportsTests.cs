@@ -94,7 +94,7 @@ namespace Tests
         }
 
         // The grid's rows as "column value | ..." lines over the given DataPropertyNames.
-        static List<string> Rows(Form f, string grid, params string[] props)
+        internal static List<string> Rows(Form f, string grid, params string[] props)
         {
             DataGridView g = Field<DataGridView>(f, grid);
             List<string> rows = new List<string>();
