@@ -993,14 +993,25 @@ SELECT a.company_id, d.item_id, a.`date`, 'Stock Adjustment', a.stock_No, 0, IFN
   FROM stock_adjustment_purchase_data d JOIN stock_adjustment_info a ON a.stock_info_id = d.stock_info_id
  WHERE IFNULL(a.stock_status, 'Active') = 'Active' AND IFNULL(d.status, 'Active') = 'Active';
 
+-- ---------------------------------------------------------------- purchase cess (function)
+-- The cess of purchase bill @pur_info_id: its active lines' qty x rate x cess %, as New Purchase
+-- adds it to the Grand Total (purchase_info.amt_tot holds subtotal + tax only). A purchase counts at
+-- amt_tot - discount + roundoff + its cess in the dealer's balance (sp_select_CustomerDealer_by_custdlrid),
+-- the pending payments (rip_due, rip_due_Count), a settlement (V2_Update_Ledge_Dlr), the account
+-- postings (acc_postings) and Dealer Purchase Statement (rip_dealer_statement_).
+CREATE FUNCTION purchase_cess(pur_info_id VARCHAR(64)) RETURNS DECIMAL(18,2) READS SQL DATA
+  RETURN (SELECT IFNULL(ROUND(SUM(d.qty * d.rate * IFNULL(d.cess, 0) / 100), 2), 0) FROM purchase_data d
+           WHERE d.pur_info_id = pur_info_id AND IFNULL(d.status, 'Active') = 'Active');
+
 -- ---------------------------------------------------------------- account postings (view)
 -- Every posting as one side of an account (the account and class statements, day book, trial
 -- balance and account book read it): each active double-entry ledger row debits DR and credits CR
 -- (a settlement's parts that reference a sales bill are left out: the bill's sales_payment row
 -- holds them); an active sales bill debits the customer and credits Sales (acc_master 5); its
 -- payments debit the cash / bank account (none named: the Cash / Bank group, acc_master 1 / 2)
--- and credit the customer; an active purchase bill debits
--- Purchase (acc_master 6) and credits the dealer. kind is the account's class.
+-- and credit the customer; an active purchase bill (with its cess) debits
+-- Purchase (acc_master 6) and credits the dealer, or Cash (acc_master 1) when it has none (a cash
+-- purchase, paid with the bill). kind is the account's class.
 CREATE VIEW acc_postings AS
 SELECT p.company_id, p.`date`, p.acc, p.other, p.debit, p.credit, p.particulars, p.ref, p.inv_no,
        CASE WHEN EXISTS (SELECT 1 FROM user_accounts u WHERE u.user_ac_id = p.acc) THEN 'User'
@@ -1052,10 +1063,10 @@ FROM (SELECT l.company_id, l.`date`, l.DR AS acc, l.CR AS other, l.amount AS deb
         FROM sales_payment y JOIN sales_info s ON s.sales_info_id = y.sales_info_id
        WHERE s.status = 'Active' AND y.is_order = 0 AND IFNULL(y.paid_amount2, 0) <> 0
       UNION ALL
-      SELECT b.company_id, b.`date`, '6', b.dealer_id, IFNULL(b.amt_tot, 0) - IFNULL(b.discount, 0) + IFNULL(b.roundoff, 0), 0,
+      SELECT b.company_id, b.`date`, '6', IFNULL(NULLIF(b.dealer_id, ''), '1'), IFNULL(b.amt_tot, 0) - IFNULL(b.discount, 0) + IFNULL(b.roundoff, 0) + purchase_cess(b.pur_info_id), 0,
              'Purchase', b.pur_info_id, b.pur_no
         FROM purchase_info b WHERE b.status = 'Active'
       UNION ALL
-      SELECT b.company_id, b.`date`, b.dealer_id, '6', 0, IFNULL(b.amt_tot, 0) - IFNULL(b.discount, 0) + IFNULL(b.roundoff, 0),
+      SELECT b.company_id, b.`date`, IFNULL(NULLIF(b.dealer_id, ''), '1'), '6', 0, IFNULL(b.amt_tot, 0) - IFNULL(b.discount, 0) + IFNULL(b.roundoff, 0) + purchase_cess(b.pur_info_id),
              'Purchase', b.pur_info_id, b.pur_no
         FROM purchase_info b WHERE b.status = 'Active') p;

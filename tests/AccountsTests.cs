@@ -342,6 +342,25 @@ namespace Tests
             Assert.Equal("198.00", Balance<frm_DealerSettlement>(dealer));
             Assert.Equal(due - 120, Due("Payable"));
             Assert.Equal(count, DueCount("Payable"));
+            // Accounts > Statements > Dealer and Reports > Dealer > Dealer Purchase Statement count the purchase with its cess
+            List<string> statement = null, purchases = null;
+            Drive<lib_reports.V2_customer_statement__report>(f =>
+            {
+                Field<RadioButton>(f, "rb_dealer").Checked = true;
+                Field<ComboBox>(f, "cmb_acntname").SelectedValue = dealer;
+                Field<DateTimePicker>(f, "dtp_fromdate").Value = DateTime.Today;
+                Field<DateTimePicker>(f, "dtp_todate").Value = DateTime.Today;
+                Field<Button>(f, "button1").PerformClick();
+                statement = StockReportsTests.Rows(f, "dataGridView_statmtrept", "col_debit", "col_credit", "col_Balance");
+            });
+            Assert.Equal(new List<string> { "0.00 | 318.00 | -318", "120.00 | 0.00 | -198" }, statement);
+            Drive<lib_reports.frm_Dealer_SearchStatement>(f =>
+            {
+                Field<TextBox>(f, "txt_name").Text = "DEALER " + dealer;
+                Field<Button>(f, "btn_Search").PerformClick();
+                purchases = StockReportsTests.Rows(f, "datagrdview_purchase", "Debit", "credit");
+            });
+            Assert.Equal(new List<string> { "120.00 | 318.00" }, purchases);
 
             Assert.Equal(new List<string> { "Settlement Saved Successfully" }, Settle<frm_DealerSettlement>(dealer, "1", "198"));
             Assert.Equal("0.00", Balance<frm_DealerSettlement>(dealer));
@@ -351,6 +370,37 @@ namespace Tests
             Assert.Equal(2, l.Rows.Count);
             Assert.Equal("1", l.Rows[0]["CR"]);          // paid from the cash account, against the purchase
             Assert.Equal(p.pur_info_id, l.Rows[0]["ref"]);
+        }
+
+        // Accounts > Statements > Account book, Master ticked, as on today: what the Cash account paid out.
+        static decimal CashCredit()
+        {
+            decimal credit = 0;
+            Drive<lib_reports.frm_AccountBook>(f =>
+            {
+                Field<CheckBox>(f, "cb_master").Checked = true;
+                Field<Button>(f, "btn_Search").PerformClick();
+                foreach (DataGridViewRow r in Field<DataGridView>(f, "dgv_report").Rows)
+                    if (Convert.ToString(r.Cells["Account"].Value) == "Cash") credit = Convert.ToDecimal(r.Cells["Credit"].Value);
+            });
+            return credit;
+        }
+
+        [Fact]
+        public void Cash_purchase_is_paid_from_cash_with_the_bill_and_is_not_pending()
+        {
+            decimal due = Due("Payable"), cash = CashCredit();
+            int count = DueCount("Payable");
+            // New Purchase with Cash Purchase ticked: no dealer
+            MethordLib.Method.PurchaseInfoMethod.Insert(new MethordLib.Data.PurchaseInfoData
+            {
+                pur_info_id = GenConfig.Config.genID(), company_id = Comp, dealer_id = "", Name = "CASH", Phone = "", Address = "", TIN = "", CST = "",
+                purchaseGroup = "1", book_no = "ACT-PB", date = DateTime.Now, amt_tot = "105", discount = "0", roundoff = "0", remark = "", invno = "INV-2",
+                due = DateTime.Now, exp_amt = "0"
+            }, "0");
+            Assert.Equal(due, Due("Payable"));
+            Assert.Equal(count, DueCount("Payable"));
+            Assert.Equal(cash + 105, CashCredit());
         }
 
         [Fact]

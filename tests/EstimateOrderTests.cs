@@ -56,8 +56,8 @@ namespace Tests
             return seen;
         }
 
-        // An estimate of two lines saved on the bill form (Estimate or Estimate II), and the
-        // message boxes and reports it raised.
+        // An estimate of two lines saved on the bill form (Estimate or Estimate II), then loaded
+        // again by "<" from the next number, and the message boxes and reports it raised.
         static List<string> Save(Form bill, List<string> printed)
         {
             return Run(bill, f =>
@@ -65,6 +65,9 @@ namespace Tests
                 Sell(f, GenConfig.Config.comp_id + "1", "2", "50");
                 Sell(f, GenConfig.Config.comp_id + "2", "3", "10");
                 Field<Button>(f, "btn_save").PerformClick();
+                Field<Button>(f, "btn__new").PerformClick();
+                Field<Button>(f, "btn_prevouse").PerformClick();
+                Assert.Equal("ERASER", Field<DataGridView>(f, "datagrdview_purchase")["cell_item", 1].Value);
             }, printed);
         }
 

@@ -12,7 +12,7 @@ using static Tests.Ui;
 namespace Tests
 {
     // New Order (lib_sales.frm_Order) driven as a user fills it: barcodes scanned into the grid,
-    // quantity and rate typed, Save clicked; the order is printed line by line.
+    // quantity and rate typed, Save clicked; the order is printed line by line and "<" loads it again.
     public class OrderTests
     {
         static readonly string Dir = Path.Combine(Path.GetTempPath(), "order-tests");
@@ -52,6 +52,8 @@ namespace Tests
                 Field<Button>(f, "btn_save").PerformClick();
                 Assert.Equal("", Field<Label>(f, "lbl_sales_info_id").Text);
                 Assert.Equal("2", Field<Label>(f, "lbl_purchase_number").Text);
+                Field<Button>(f, "btn_prevouse").PerformClick();   // "<": order 1, not sales bill 1
+                Assert.Equal("DIARY", Field<DataGridView>(f, "datagrdview_purchase")["cell_item", 0].Value);
             });
             Assert.Empty(boxes);
             DataTable info = Query("SELECT sales_info_id, bill_no, amt_tot, name FROM order_info WHERE company_id='ORT'");

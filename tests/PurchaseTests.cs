@@ -167,7 +167,7 @@ namespace Tests
         [Fact]
         public void Serial_numbers_keyed_into_a_purchase_are_found_by_serial_number_search()
         {
-            // The serial picker that a key in the Sl Nos cell opens: two serials typed, each with Enter.
+            // The serial picker that a key or a click in the Sl Nos cell opens: two serials typed, each with Enter.
             System.Windows.Forms.Timer serials = new System.Windows.Forms.Timer { Interval = 100 };
             serials.Tick += (s, e) =>
             {
@@ -194,6 +194,10 @@ namespace Tests
                 g.CurrentCell = g["cell_slno", 0];
                 serials.Start();
                 Call(f, "datagrdview_purchase_KeyDown", g, new KeyEventArgs(Keys.S));
+                Assert.Equal("STSN7001,STSN7002", g["cell_slno", 0].Value);
+                g["cell_slno", 0].Value = "";
+                serials.Start();
+                Call(f, "datagrdview_purchase_Click", g, EventArgs.Empty);   // a click opens the picker too
                 Assert.Equal("STSN7001,STSN7002", g["cell_slno", 0].Value);
                 Field<Button>(f, "btn_save").PerformClick();
             });

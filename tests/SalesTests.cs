@@ -224,23 +224,26 @@ namespace Tests
         [Fact]
         public void Bill_is_reprinted_and_canceled_by_its_day_number()
         {
+            MethordLib.AdvancedReport.ConfigMethod.DateReset(Comp);   // Day Management's New Day
             Assert.Empty(Drive(f =>
             {
-                Sell(f, "SLT1", "1", "30");
+                Sell(f, "SLT2", "1", "20");
                 Field<Button>(f, "btn_save").PerformClick();
                 Sell(f, "SLT2", "1", "20");
                 Field<Button>(f, "btn_save").PerformClick();
+                MethordLib.AdvancedReport.ConfigMethod.DateReset(Comp);   // New Day again: the numbers start at 1
+                Sell(f, "SLT1", "1", "30");
+                Field<Button>(f, "btn_save").PerformClick();
             }));
-            DataTable bills = Query("SELECT sales_info_id, day_no FROM sales_info WHERE company_id='SLT' ORDER BY bill_no DESC LIMIT 2");
-            string last = bills.Rows[0]["day_no"].ToString(), first = bills.Rows[1]["day_no"].ToString();
-            Assert.Equal(Convert.ToInt32(first) + 1, Convert.ToInt32(last));
+            DataTable bills = Query("SELECT sales_info_id, day_no FROM sales_info WHERE company_id='SLT' ORDER BY bill_no DESC LIMIT 3");
+            Assert.Equal("1 2 1", string.Join(" ", bills.Rows[0]["day_no"], bills.Rows[1]["day_no"], bills.Rows[2]["day_no"]));
             string offered = null, printed = null;
             List<string> seen = StartTests.Play(new frm_SearchByDayNo(), f =>
             {
                 offered = Field<TextBox>(f, "txt_no").Text;
-                Field<TextBox>(f, "txt_no").Text = first;
+                Field<TextBox>(f, "txt_no").Text = "1";
                 Field<Button>(f, "btn_print").PerformClick();
-                Field<TextBox>(f, "txt_no").Text = first;
+                Field<TextBox>(f, "txt_no").Text = "1";
                 Field<Button>(f, "btn_cancel").PerformClick();   // "Cancel/Delete the bill ?" answered Yes
             }, f =>
             {
@@ -249,11 +252,11 @@ namespace Tests
                 f.DialogResult = DialogResult.Yes;
                 return true;
             });
-            Assert.Equal(last, offered);   // today's last bill
+            Assert.Equal("1", offered);   // today's last bill, not the day's highest number
             Assert.Equal(new List<string> { "Print", "Cancel Bill", "Bill Successfully Canceled" }, seen);
-            Assert.Contains("NOTEBOOK", printed);
-            Assert.Equal("Cancel", Scalar("SELECT status FROM sales_info WHERE sales_info_id='" + bills.Rows[1]["sales_info_id"] + "'"));
-            Assert.Equal("Active", Scalar("SELECT status FROM sales_info WHERE sales_info_id='" + bills.Rows[0]["sales_info_id"] + "'"));
+            Assert.Contains("NOTEBOOK", printed);   // the new series' bill 1
+            Assert.Equal("Cancel", Scalar("SELECT status FROM sales_info WHERE sales_info_id='" + bills.Rows[0]["sales_info_id"] + "'"));
+            Assert.Equal("Active", Scalar("SELECT status FROM sales_info WHERE sales_info_id='" + bills.Rows[2]["sales_info_id"] + "'"));
         }
 
         [Fact]

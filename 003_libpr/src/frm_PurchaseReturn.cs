@@ -3940,9 +3940,9 @@ namespace lib_pr
                     datagrdview_purchase_CellEndEdit(sender, null);
                     SendKeys.Send("{ENTER}");
                 }
-                else if (columnName == "cell_sl_no")
+                else if (columnName == "cell_slno")
                 {
-                    datagrdview_purchase["cell_sl_no", x].Value =
+                    datagrdview_purchase["cell_slno", x].Value =
                         frm_Serial.Show();
                 }
                 else if (columnName == "cell_batch")

@@ -39,6 +39,16 @@ namespace lib_sales
             return EstimateMethod.select_lastsaleseNo(Config.comp_id, book_id);
         }
 
+        protected override DataTable SelectByNo(string book_id, string bill_no)
+        {
+            return EstimateSearchMethod.SearchByNo(Config.comp_id, book_id, bill_no);
+        }
+
+        protected override DataTable SelectLines(string info_id)
+        {
+            return EstimateSearchMethod.SelectData(Config.comp_id, info_id);
+        }
+
         protected EstimateInfoData Estimate_info(SalesInfoData info)
         {
             EstimateInfoData e = new EstimateInfoData();

@@ -36,6 +36,16 @@ namespace lib_sales
             return Estimate2Method.select_lastsaleseNo(Config.comp_id, book_id);
         }
 
+        protected override DataTable SelectByNo(string book_id, string bill_no)
+        {
+            return Estimate2SearchMethod.SearchByNo(Config.comp_id, book_id, bill_no);
+        }
+
+        protected override DataTable SelectLines(string info_id)
+        {
+            return Estimate2SearchMethod.SelectData(Config.comp_id, info_id);
+        }
+
         protected override DataTable Print_info(string info_id)
         {
             return MethordLib.PrintMethod.Estimate2.Info(info_id, Config.comp_id);

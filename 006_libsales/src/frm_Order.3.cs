@@ -548,6 +548,17 @@ namespace lib_sales
             return OrederMethod.select_lastorderNo(GenConfig.Config.comp_id, book_id, cmb_purchasegroupname.SelectedValue.ToString());
         }
 
+        // The saved bill of this form's series with that number, and its lines ("<" and ">").
+        protected virtual DataTable SelectByNo(string book_id, string bill_no)
+        {
+            return OrederMethod.SelectSalesInfoByBillNo(Config.comp_id, book_id, cmb_purchasegroupname.SelectedValue.ToString(), bill_no);
+        }
+
+        protected virtual DataTable SelectLines(string info_id)
+        {
+            return OrederMethod.Select_OrderData(Config.comp_id, info_id);
+        }
+
         /// <summary>
         /// Prints the saved order. It clears the form only when reset is already 1 from an earlier
         /// order-to-sale answer.

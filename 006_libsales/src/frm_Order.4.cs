@@ -381,8 +381,7 @@ namespace lib_sales
                 bool success = false;
                 // If the group combo has no selection, SelectedValue is null and ToString throws.
                 // The catch below then reports the error and returns false.
-                System.Data.DataTable dt_purchaseInfo = MethordLib.Method.SalesInfoMethod.SelectSalesInfoByBillNo
-                    (GenConfig.Config.comp_id, lbl_book_id.Text, cmb_purchasegroupname.SelectedValue.ToString(), bill_no.ToString());
+                System.Data.DataTable dt_purchaseInfo = SelectByNo(lbl_book_id.Text, bill_no.ToString());
                 if (dt_purchaseInfo.Rows.Count != 0)
                 {
                     string status = dt_purchaseInfo.Rows[0]["status"].ToString();
@@ -412,8 +411,7 @@ namespace lib_sales
                         txt_discount.Text = dt_purchaseInfo.Rows[0]["discount"].ToString();
                         lbl_sales_info_id.Text = dt_purchaseInfo.Rows[0]["sales_info_id"].ToString();
                         success = true;
-                        System.Data.DataTable dt_purchaseData = MethordLib.Method.SalesInfoMethod.Select_SalesDataMin_
-                            (GenConfig.Config.comp_id, p_id);
+                        System.Data.DataTable dt_purchaseData = SelectLines(p_id);
                         DisplayGrid(dt_purchaseData);
                     }
                     else

@@ -1,7 +1,7 @@
 -- PrintMethod.GetDealerStatement (frm_Dealer_SearchStatement, Reports > Dealer > Dealer Purchase
 -- Statement): one row a dealer whose name, address, phone, GSTIN (tin), CST and reg. no contain
 -- the typed texts (empty = any), over its active purchase bills of the days of date1 through date2: PCS (the
--- quantity bought), Amount (the lines before tax), credit (the bill totals) and Debit (the ledger
+-- quantity bought), Amount (the lines before tax), credit (the bill totals with their cess) and Debit (the ledger
 -- rows of that time that debit the dealer, its payments).
 DELIMITER $$
 CREATE OR REPLACE PROCEDURE rip_dealer_statement_(IN cust_name VARCHAR(200), IN company_id VARCHAR(64), IN cust_address VARCHAR(1000),
@@ -18,7 +18,7 @@ BEGIN
                CAST(IFNULL((SELECT SUM(l.amount) FROM ledger l
                              WHERE l.company_id = c.company_id AND l.DR = c.cust_dlr_id AND l.status = 'Active'
                                AND DATE(l.`date`) BETWEEN DATE(date1) AND DATE(date2)), 0) AS DECIMAL(18,2)) AS Debit,
-               CAST(IFNULL((SELECT SUM(IFNULL(p.amt_tot, 0) - IFNULL(p.discount, 0) + IFNULL(p.roundoff, 0)) FROM purchase_info p
+               CAST(IFNULL((SELECT SUM(IFNULL(p.amt_tot, 0) - IFNULL(p.discount, 0) + IFNULL(p.roundoff, 0) + purchase_cess(p.pur_info_id)) FROM purchase_info p
                              WHERE p.company_id = c.company_id AND p.dealer_id = c.cust_dlr_id AND p.status = 'Active'
                                AND DATE(p.`date`) BETWEEN DATE(date1) AND DATE(date2)), 0) AS DECIMAL(18,2)) AS credit
         FROM customer_dealer c

@@ -1,6 +1,6 @@
 -- DueMethod.GetPayable (lib_reports.frm_Due "Payable"): the outstanding purchase bills due by
 -- the day of @due, as rip_due_Count counts them (paid = ledger rows referencing the bill that
--- debit the dealer).
+-- debit the dealer). A cash purchase (no dealer) is paid with the bill and is not listed.
 DELIMITER $$
 CREATE OR REPLACE PROCEDURE rip_due(IN due DATETIME, IN company_id VARCHAR(64))
 BEGIN
@@ -12,7 +12,7 @@ BEGIN
                               WHERE l.company_id = p.company_id AND l.ref = p.pur_info_id
                                 AND l.DR = p.dealer_id AND l.status = 'Active'), 0) AS DECIMAL(18,2)) AS `Paid`
         FROM purchase_info p
-        WHERE p.company_id = company_id AND p.status = 'Active' AND p.due IS NOT NULL
+        WHERE p.company_id = company_id AND p.status = 'Active' AND p.due IS NOT NULL AND IFNULL(p.dealer_id, '') <> ''
           AND DATE(p.due) <= DATE(COALESCE(due, NOW()))) t
   WHERE t.`Amount` > t.`Paid`
   ORDER BY t.`Due`, t.`Bill No`;

@@ -4,7 +4,8 @@
 -- Outstanding: an active bill with a due date whose total (amt_tot - discount + roundoff, and a purchase's
 -- cess, purchase_cess) is more than what was paid
 -- on it: for sales the sales_payment rows of the bill, for purchases the ledger rows that
--- reference the bill (ref = pur_info_id) debiting the dealer.
+-- reference the bill (ref = pur_info_id) debiting the dealer. A cash purchase (no dealer) is paid
+-- with the bill and is not counted.
 DELIMITER $$
 CREATE OR REPLACE PROCEDURE rip_due_Count(IN due DATETIME, IN company_id VARCHAR(64))
 BEGIN
@@ -15,7 +16,7 @@ BEGIN
          CAST(COALESCE(SUM(DATE(p.due) <= d0 + INTERVAL 10 DAY), 0) AS SIGNED) AS PTwo,
          CAST(COALESCE(SUM(DATE(p.due) <= d0 + INTERVAL 15 DAY), 0) AS SIGNED) AS PThree
   FROM purchase_info p
-  WHERE p.company_id = company_id AND p.status = 'Active' AND p.due IS NOT NULL
+  WHERE p.company_id = company_id AND p.status = 'Active' AND p.due IS NOT NULL AND IFNULL(p.dealer_id, '') <> ''
     AND COALESCE(p.amt_tot, 0) - COALESCE(p.discount, 0) + COALESCE(p.roundoff, 0) + purchase_cess(p.pur_info_id) > COALESCE((SELECT SUM(l.amount) FROM ledger l
                                            WHERE l.company_id = p.company_id AND l.ref = p.pur_info_id
                                              AND l.DR = p.dealer_id AND l.status = 'Active'), 0)
