@@ -253,6 +253,19 @@ namespace Tests
             return id;
         }
 
+        // A purchase header from the dealer (or "" for a cash purchase), due today, as New Purchase saves it; its id.
+        static string Purchase(string dealer, string amount)
+        {
+            string id = GenConfig.Config.genID();
+            MethordLib.Method.PurchaseInfoMethod.Insert(new MethordLib.Data.PurchaseInfoData
+            {
+                pur_info_id = id, company_id = Comp, dealer_id = dealer, Name = dealer == "" ? "CASH" : "DEALER", Phone = "", Address = "", TIN = "", CST = "",
+                purchaseGroup = "1", book_no = "ACT-PB", date = DateTime.Now, amt_tot = amount, discount = "0", roundoff = "0", remark = "", invno = "INV-" + amount,
+                due = DateTime.Now, exp_amt = "0"
+            }, "0");
+            return id;
+        }
+
         static string Balance<F>(string party) where F : frm_CustomerSettlement, new()
         {
             string balance = null;
@@ -325,15 +338,9 @@ namespace Tests
         public void Dealer_owed_for_a_purchase_is_settled_and_the_pending_payment_goes_down()
         {
             string dealer = Party("Dealer");
-            MethordLib.Data.PurchaseInfoData p = new MethordLib.Data.PurchaseInfoData
-            {
-                pur_info_id = GenConfig.Config.genID(), company_id = Comp, dealer_id = dealer, Name = "DEALER", Phone = "", Address = "", TIN = "", CST = "",
-                purchaseGroup = "1", book_no = "ACT-PB", date = DateTime.Now, amt_tot = "315", discount = "0", roundoff = "0", remark = "", invno = "INV-1",
-                due = DateTime.Now, exp_amt = "0"
-            };
-            MethordLib.Method.PurchaseInfoMethod.Insert(p, "0");
+            string purchase = Purchase(dealer, "315");
             // its line: 300 + 5 % tax (in amt_tot) + 1 % cess; the grand total is 318
-            Sql("INSERT INTO purchase_data (pur_data_id, company_id, pur_info_id, item_id, qty, rate, taxper, cess, status) VALUES ('" + p.pur_info_id + "-1','ACT','" + p.pur_info_id + "','ACT-I1',1,300,5,1,'Active')");
+            Sql("INSERT INTO purchase_data (pur_data_id, company_id, pur_info_id, item_id, qty, rate, taxper, cess, status) VALUES ('" + purchase + "-1','ACT','" + purchase + "','ACT-I1',1,300,5,1,'Active')");
             Assert.Equal("318.00", Balance<frm_DealerSettlement>(dealer));
             decimal due = Due("Payable");
             int count = DueCount("Payable");
@@ -369,7 +376,7 @@ namespace Tests
             DataTable l = Query("SELECT CR, ref FROM ledger WHERE DR='" + dealer + "' AND status='Active'");
             Assert.Equal(2, l.Rows.Count);
             Assert.Equal("1", l.Rows[0]["CR"]);          // paid from the cash account, against the purchase
-            Assert.Equal(p.pur_info_id, l.Rows[0]["ref"]);
+            Assert.Equal(purchase, l.Rows[0]["ref"]);
         }
 
         // Accounts > Statements > Account book, Master ticked, as on today: what the Cash account paid out.
@@ -391,13 +398,7 @@ namespace Tests
         {
             decimal due = Due("Payable"), cash = CashCredit();
             int count = DueCount("Payable");
-            // New Purchase with Cash Purchase ticked: no dealer
-            MethordLib.Method.PurchaseInfoMethod.Insert(new MethordLib.Data.PurchaseInfoData
-            {
-                pur_info_id = GenConfig.Config.genID(), company_id = Comp, dealer_id = "", Name = "CASH", Phone = "", Address = "", TIN = "", CST = "",
-                purchaseGroup = "1", book_no = "ACT-PB", date = DateTime.Now, amt_tot = "105", discount = "0", roundoff = "0", remark = "", invno = "INV-2",
-                due = DateTime.Now, exp_amt = "0"
-            }, "0");
+            Purchase("", "105");   // New Purchase with Cash Purchase ticked: no dealer
             Assert.Equal(due, Due("Payable"));
             Assert.Equal(count, DueCount("Payable"));
             Assert.Equal(cash + 105, CashCredit());
