@@ -132,6 +132,66 @@ namespace Tests
             Estimate_saved_found_printed_cancelled("F12", new frm_Estimate2(), new frm_EstimateSearch2(), "2");
         }
 
+        // A bill of one line saved, loaded again by "<", its quantity changed and saved again: the
+        // same number holds the new line once, in the form's own series (info / data, keyed by
+        // id), and no sales bill is made.
+        static void Resaved(string c, Form bill, string info, string data, string id)
+        {
+            Shop(c);
+            Sql("DELETE FROM " + data + " WHERE company_id='" + c + "'; DELETE FROM " + info + " WHERE company_id='" + c + "'; DELETE FROM sales_info WHERE company_id='" + c + "';");
+            List<string> printed = new List<string>();
+            Assert.Equal(new[] { "Print", "Print" }, Run(bill, f =>
+            {
+                Sell(f, c + "1", "2", "50");
+                Field<Button>(f, "btn_save").PerformClick();
+                Field<Button>(f, "btn_prevouse").PerformClick();
+                DataGridView g = Field<DataGridView>(f, "datagrdview_purchase");
+                g.CurrentCell = g["cell_qty", 0];
+                g["cell_qty", 0].Value = "4";
+                Call(f, "datagrdview_purchase_CellEndEdit", g, new DataGridViewCellEventArgs(g.Columns["cell_qty"].Index, 0));
+                Field<Button>(f, "btn_save").PerformClick();
+            }, printed));
+            DataTable saved = Query("SELECT i.bill_no, d.qty FROM " + info + " i JOIN " + data + " d ON d." + id + " = i." + id + " WHERE i.company_id='" + c + "'");
+            Assert.Equal(1, saved.Rows.Count);
+            Assert.Equal("1 4.000", saved.Rows[0]["bill_no"] + " " + saved.Rows[0]["qty"]);
+            Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM sales_info WHERE company_id='" + c + "'")));
+        }
+
+        [Fact]
+        public void Order_loaded_with_previous_is_saved_again_under_its_number()
+        {
+            Resaved("R12", new frm_Order(), "order_info", "order_data", "sales_info_id");
+        }
+
+        [Fact]
+        public void Estimate_loaded_with_previous_is_saved_again_under_its_number()
+        {
+            Resaved("R13", new frm_Estimate(), "estimate_info", "estimate_data", "estimate_info_id");
+        }
+
+        [Fact]
+        public void Unpaid_order_opens_Order_to_Sale_which_is_disposed_once_closed()
+        {
+            Shop("U12");
+            Sql("DELETE FROM order_info WHERE company_id='U12';");
+            Form toSale = null;
+            bool disposed = false;
+            List<string> seen = StartTests.Play(new frm_Order(), f =>
+            {
+                Sell(f, "U121", "2", "50");
+                Field<CheckBox>(f, "cb_paymentDone").Checked = false;
+                Field<Button>(f, "btn_save").PerformClick();
+                disposed = toSale != null && toSale.IsDisposed;
+            }, f =>
+            {
+                if (f is frm_OrdertoSale) toSale = f;
+                return false;
+            });
+            Assert.Equal(new[] { "Enable Partial Payment" }, seen);
+            Assert.True(disposed);
+            Assert.Equal(105m, Scalar("SELECT amt_tot FROM order_info WHERE company_id='U12'"));
+        }
+
         [Fact]
         public void Estimate_without_lines_is_refused()
         {

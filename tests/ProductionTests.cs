@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using lib_sales;
 using Xunit;
@@ -156,6 +157,37 @@ namespace Tests
             Assert.Equal(100m, Stock("MF4-R1"));
             Assert.Equal(50m, Stock("MF4-R2"));
             Assert.Equal(0m, Stock("MF4-P"));
+        }
+
+        [Fact]
+        public void Production_of_today_counts_in_the_stock_balance_as_on_today_and_in_the_labels_for_the_stock()
+        {
+            Company("MF9");
+            Produce("MF9");
+            List<string> balance = null, labels = null;
+            Play(new lib_reports.frm_stockbalance(), f =>
+            {
+                Field<DateTimePicker>(f, "dtp_date").Value = DateTime.Now;
+                Field<Button>(f, "button1").PerformClick();
+                balance = StockReportsTests.Rows(f, "datagrdview_stockregister", "item", "qty");
+            });
+            Assert.Equal(new List<string> { "CAKE | 4.000", "FLOUR | 90.000", "SUGAR | 45.000" }, balance);
+            // Print Barcode: one label of each chosen item for each piece in stock.
+            Sql("INSERT IGNORE INTO item_group (item_grp_id, company_id, item_grp_name, status) VALUES ('MF9-G','MF9','BAKERY','Active'); UPDATE items SET item_grp_id='MF9-G' WHERE company_id='MF9'");
+            Play(new lib_reports.frm_barcode(), f =>
+            {
+                Field<CheckBox>(f, "cb_group").Checked = true;
+                Field<DataGridView>(f, "dgv_group")["g_check", 0].Value = true;
+                Field<CheckBox>(f, "cb_item").Checked = true;
+                DataGridView items = Field<DataGridView>(f, "dgv_item");
+                foreach (DataGridViewRow r in items.Rows)
+                    if (!r.IsNewRow) r.Cells["i_check"].Value = Convert.ToString(r.Cells["i_name"].Value) != "FLOUR";
+                Field<CheckBox>(f, "cb_stock").Checked = true;
+                Field<TextBox>(f, "textBox1").Text = "1";
+                Field<Button>(f, "button1").PerformClick();
+                labels = Field<DataTable>(f, "barcode").Rows.Cast<DataRow>().GroupBy(r => r["item_name"]).Select(g => g.Key + " " + g.Count()).ToList();
+            });
+            Assert.Equal(new List<string> { "CAKE 4", "SUGAR 45" }, labels);
         }
 
         [Fact]

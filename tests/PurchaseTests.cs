@@ -367,14 +367,15 @@ namespace Tests
         }
 
         [Fact]
-        public void Print_barcode_advanced_prints_each_items_count_of_labels()
+        public void Print_barcode_advanced_finds_items_by_their_own_or_an_extra_barcode_and_prints_each_count_of_labels()
         {
+            Sql("DELETE FROM item_barcode WHERE company_id='PUT'; INSERT INTO item_barcode (item_id, company_id, barCode) VALUES ('PUT-I2','PUT','PUT2X');");   // Stock Items > Barcodes
             DateTime start = DateTime.UtcNow.AddSeconds(-2);
             List<string> boxes = Drive<frm_BarcodeAdvanced>(f =>
             {
                 Field<Button>(f, "btn_print").PerformClick();
                 TextBox code = Field<TextBox>(f, "txt_barcode");
-                foreach (string c in new[] { "PUT3", "PUT3", "PUT2", "NOSUCH" })
+                foreach (string c in new[] { "PUT3", "PUT3", "PUT2X", "NOSUCH" })
                 {
                     code.Text = c;
                     Call(f, "txt_barcode_KeyDown", code, new KeyEventArgs(Keys.Return));

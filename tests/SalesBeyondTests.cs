@@ -116,6 +116,28 @@ namespace Tests
         }
 
         [Fact]
+        public void Bill_cancel_advanced_search_lists_the_bills_of_a_phone_and_shows_one()
+        {
+            Setup();
+            int no = Bill(3);
+            System.Windows.Forms.Timer other = new System.Windows.Forms.Timer { Interval = 100 };
+            other.Tick += (s, e) =>
+            {
+                foreach (Form x in Application.OpenForms)
+                    if (x is frm_SearchInput) { Field<TextBox>(x, "txt_phone").Text = "98" + no; Field<Button>(x, "btn_ok").PerformClick(); break; }
+            };
+            Assert.Empty(DriveBill<frm_BillCancel>(f =>
+            {
+                other.Start();
+                Field<RadioButton>(f, "rdbtn_searchdate").Checked = true;
+                Field<Button>(f, "button2").PerformClick();
+                Assert.Contains(no.ToString(), ColumnValues(Field<DataGridView>(f, "datagrdview_billsearch"), "bill_no"));
+                Assert.StartsWith("98" + no, Field<TextBox>(f, "txt_phone").Text);
+            }));
+            other.Stop();
+        }
+
+        [Fact]
         public void Bill_search_finds_by_number_and_phone_reprints_and_opens_the_bill_in_edit_sales()
         {
             Setup();

@@ -183,6 +183,33 @@ namespace Tests
         }
 
         [Fact]
+        public void Bill_loaded_with_previous_is_saved_again_under_its_number_with_its_customer_and_lines()
+        {
+            string id = null;
+            List<string> boxes = Drive(f =>
+            {
+                Field<CheckBox>(f, "cb_dealer").Checked = false;
+                typeof(frm_Sales).GetMethod("load_dealer_info", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(string) }, null).Invoke(f, new object[] { "SLT-C1" });
+                Sell(f, "SLT1", "1", "40");
+                Field<Button>(f, "btn_save").PerformClick();
+                Field<Button>(f, "btn_prevouse").PerformClick();
+                id = Field<Label>(f, "lbl_sales_info_id").Text;
+                DataGridView g = Field<DataGridView>(f, "datagrdview_purchase");
+                g.CurrentCell = g["cell_qty", 0];
+                g["cell_qty", 0].Value = "3";
+                Call(f, "datagrdview_purchase_CellEndEdit", g, new DataGridViewCellEventArgs(g.Columns["cell_qty"].Index, 0));
+                Field<CheckBox>(f, "cb_paymentDone").Checked = true;
+                Field<Button>(f, "btn_save").PerformClick();
+            });
+            Assert.Empty(boxes);
+            DataTable bill = Query("SELECT s.bill_no, s.cust_dlr_id, d.qty FROM sales_info s JOIN sales_data d ON d.sales_info_id = s.sales_info_id WHERE s.sales_info_id='" + id + "'");
+            Assert.Equal(1, bill.Rows.Count);
+            Assert.Equal("SLT-C1", bill.Rows[0]["cust_dlr_id"]);
+            Assert.Equal(3m, bill.Rows[0]["qty"]);
+            Assert.Equal(bill.Rows[0]["bill_no"].ToString(), Scalar("SELECT MAX(bill_no) FROM sales_info WHERE company_id='SLT'").ToString());
+        }
+
+        [Fact]
         public void Unpaid_bill_is_paid_through_the_settlement()
         {
             string bill = null, old = null, outstanding = null;

@@ -175,12 +175,14 @@ namespace lib_pr
 
         public static string Show(string dealer_id, string item_id)
         {
-            frm_BachList d_bach_data = new frm_BachList();
-            d_bach_data.dealer_id = dealer_id;
-            d_bach_data.item = item_id;
-            d_bach_data.load_data();
-            d_bach_data.ShowDialog();
-            return d_bach_data.batch_name;
+            using (frm_BachList d_bach_data = new frm_BachList())
+            {
+                d_bach_data.dealer_id = dealer_id;
+                d_bach_data.item = item_id;
+                d_bach_data.load_data();
+                d_bach_data.ShowDialog();
+                return d_bach_data.batch_name;
+            }
         }
     }
 }

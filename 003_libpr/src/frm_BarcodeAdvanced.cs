@@ -108,15 +108,21 @@ namespace lib_pr
                 if (e.KeyCode == Keys.Return && txt_barcode.Text != "")
                 {
                     e.Handled = true;
-                    // One item with this barcode is taken; several open the picker on them.
+                    // One item with this barcode is taken; several open the picker on them. No
+                    // item's own barcode falls back to the extra barcodes, as the purchase grid does.
                     DataTable dt = MethordLib.Method.PurchaseDataMethod.Barcode(txt_barcode.Text, GenConfig.Config.comp_id);
+                    bool list = dt.Rows.Count == 0;
+                    if (list)
+                    {
+                        dt = MethordLib.Method.PurchaseDataMethod.BarcodeList(txt_barcode.Text, GenConfig.Config.comp_id);
+                    }
                     if (dt.Rows.Count == 1)
                     {
                         add_item(dt.Rows[0]["item_id"].ToString());
                     }
                     else if (dt.Rows.Count > 1)
                     {
-                        add_item(frm_product_list2.showNow(txt_barcode.Text));
+                        add_item(list ? frm_product_list2.showNowList(txt_barcode.Text) : frm_product_list2.showNow(txt_barcode.Text));
                     }
                     else
                     {

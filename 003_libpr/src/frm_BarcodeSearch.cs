@@ -20,9 +20,11 @@ namespace lib_pr
         /// </summary>
         public static void show(string id)
         {
-            frm_BarcodeSearch fr = new frm_BarcodeSearch();
-            fr.id_ = id;
-            fr.ShowDialog();
+            using (frm_BarcodeSearch fr = new frm_BarcodeSearch())
+            {
+                fr.id_ = id;
+                fr.ShowDialog();
+            }
         }
         private void frm_Accounts_Load(object sender, EventArgs e)
         {

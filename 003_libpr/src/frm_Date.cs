@@ -26,9 +26,11 @@ namespace lib_pr
         /// </summary>
         public static string show()
         {
-            frm_Date dp = new frm_Date();
-            dp.ShowDialog();
-            return dp.date;
+            using (frm_Date dp = new frm_Date())
+            {
+                dp.ShowDialog();
+                return dp.date;
+            }
         }
 
         private void dataGridView1_CellContentClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)

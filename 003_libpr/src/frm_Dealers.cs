@@ -107,11 +107,13 @@ namespace lib_pr
 
         public static string Show(string type)
         {
-            frm_Dealers frm = new frm_Dealers();
-            frm.type = type;
-            frm.load_dealer();
-            frm.ShowDialog();
-            return frm.dealer_id;
+            using (frm_Dealers frm = new frm_Dealers())
+            {
+                frm.type = type;
+                frm.load_dealer();
+                frm.ShowDialog();
+                return frm.dealer_id;
+            }
         }
 
         /// <summary>
@@ -119,15 +121,17 @@ namespace lib_pr
         /// </summary>
         public static string Show(string type, char firstKey)
         {
-            frm_Dealers frm = new frm_Dealers();
-            frm.type = type;
-            if (!char.IsControl(firstKey))
+            using (frm_Dealers frm = new frm_Dealers())
             {
-                frm.txt_search.Text = firstKey.ToString();
+                frm.type = type;
+                if (!char.IsControl(firstKey))
+                {
+                    frm.txt_search.Text = firstKey.ToString();
+                }
+                frm.load_dealer();
+                frm.ShowDialog();
+                return frm.dealer_id;
             }
-            frm.load_dealer();
-            frm.ShowDialog();
-            return frm.dealer_id;
         }
 
         private void select_row()

@@ -25,9 +25,11 @@ namespace lib_pr
 
         public static string showNow()
         {
-            frm_ItemImages frm = new frm_ItemImages();
-            frm.ShowDialog();
-            return frm.item_id;
+            using (frm_ItemImages frm = new frm_ItemImages())
+            {
+                frm.ShowDialog();
+                return frm.item_id;
+            }
         }
 
         private void lang_action(Control c)

@@ -108,10 +108,12 @@ namespace lib_pr
         /// </summary>
         public static  string  Show()
         {
-            frm_Serial frm_SEarch = new frm_Serial();
-            frm_SEarch.datagrdview_stockbal.Rows.Add();  
-            frm_SEarch.ShowDialog();
-            return frm_SEarch.serial;
+            using (frm_Serial frm_SEarch = new frm_Serial())
+            {
+                frm_SEarch.datagrdview_stockbal.Rows.Add();  
+                frm_SEarch.ShowDialog();
+                return frm_SEarch.serial;
+            }
         }
 
         private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)

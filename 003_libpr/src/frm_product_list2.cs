@@ -154,10 +154,12 @@ namespace lib_pr
         {
             if (c == '`') c = '0';
             else if (c >= 'a' && c <= 'i') c = (char)('1' + (c - 'a'));
-            frm_product_list2 frm = new frm_product_list2();
-            frm.textBox1.Text = c.ToString();
-            frm.ShowDialog();
-            return frm.itemId;
+            using (frm_product_list2 frm = new frm_product_list2())
+            {
+                frm.textBox1.Text = c.ToString();
+                frm.ShowDialog();
+                return frm.itemId;
+            }
         }
 
         /// <summary>
@@ -165,10 +167,12 @@ namespace lib_pr
         /// </summary>
         public static string showNow()
         {
-            frm_product_list2 frm = new frm_product_list2();
-            frm.load_item();
-            frm.ShowDialog();
-            return frm.itemId;
+            using (frm_product_list2 frm = new frm_product_list2())
+            {
+                frm.load_item();
+                frm.ShowDialog();
+                return frm.itemId;
+            }
         }
 
         /// <summary>
@@ -176,10 +180,12 @@ namespace lib_pr
         /// </summary>
         public static string showNow(string barcode)
         {
-            frm_product_list2 frm = new frm_product_list2();
-            frm.load_itemByBarcode(barcode);
-            frm.ShowDialog();
-            return frm.itemId;
+            using (frm_product_list2 frm = new frm_product_list2())
+            {
+                frm.load_itemByBarcode(barcode);
+                frm.ShowDialog();
+                return frm.itemId;
+            }
         }
 
         /// <summary>
@@ -187,10 +193,12 @@ namespace lib_pr
         /// </summary>
         public static string showNowList(string barcode)
         {
-            frm_product_list2 frm = new frm_product_list2();
-            frm.load_itemByBarcodeList(barcode);
-            frm.ShowDialog();
-            return frm.itemId;
+            using (frm_product_list2 frm = new frm_product_list2())
+            {
+                frm.load_itemByBarcodeList(barcode);
+                frm.ShowDialog();
+                return frm.itemId;
+            }
         }
 
         private void select_row()

@@ -145,9 +145,11 @@ namespace lib_pr
         /// </summary>
         public static string Show()
         {
-            frm_search_return frm_SEarch = new frm_search_return();
-            frm_SEarch.ShowDialog();
-            return frm_SEarch.billno_;
+            using (frm_search_return frm_SEarch = new frm_search_return())
+            {
+                frm_SEarch.ShowDialog();
+                return frm_SEarch.billno_;
+            }
         }
 
         /// <summary>

@@ -302,23 +302,27 @@ namespace lib_sales
 
         public static string Show(string d_id, string item_id)
         {
-            frm_BachLis4Sales d_bach_data = new frm_BachLis4Sales();
-            d_bach_data.dealer_id = d_id;
-            d_bach_data.item = item_id;
-            // Data is loaded before ShowDialog so the grid is filled when the form first appears.
-            d_bach_data.load_data();
-            d_bach_data.ShowDialog();
-            return d_bach_data.batch_data_id;
+            using (frm_BachLis4Sales d_bach_data = new frm_BachLis4Sales())
+            {
+                d_bach_data.dealer_id = d_id;
+                d_bach_data.item = item_id;
+                // Data is loaded before ShowDialog so the grid is filled when the form first appears.
+                d_bach_data.load_data();
+                d_bach_data.ShowDialog();
+                return d_bach_data.batch_data_id;
+            }
         }
 
         public static string Show_batch(string d_id, string item_id)
         {
-            frm_BachLis4Sales d_bach_data = new frm_BachLis4Sales();
-            d_bach_data.dealer_id = d_id;
-            d_bach_data.item = item_id;
-            d_bach_data.load_data();
-            d_bach_data.ShowDialog();
-            return d_bach_data.batch_name;
+            using (frm_BachLis4Sales d_bach_data = new frm_BachLis4Sales())
+            {
+                d_bach_data.dealer_id = d_id;
+                d_bach_data.item = item_id;
+                d_bach_data.load_data();
+                d_bach_data.ShowDialog();
+                return d_bach_data.batch_name;
+            }
         }
     }
 }

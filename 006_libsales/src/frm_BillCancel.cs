@@ -766,11 +766,13 @@ namespace lib_sales
         {
             try
             {
-                if (datagrdview_billsearch.Rows.Count != 0)
+                // Under Mono, binding the list raises SelectionChanged before the grid has a current
+                // row; the bill is loaded once it has one.
+                if (datagrdview_billsearch.CurrentRow != null)
                 {
                     loaad();
                 }
-                else
+                else if (datagrdview_billsearch.Rows.Count == 0)
                 {
                     datagrdview_purchase.DataSource = null;
                     cleartextbox();

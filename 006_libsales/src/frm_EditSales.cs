@@ -31,10 +31,12 @@ namespace lib_sales
         System.Drawing.Printing.PrintDocument printDocument1 = new System.Drawing.Printing.PrintDocument();
         public static void Edit(string info_id)
         {
-            frm_EditSales f = new frm_EditSales();
-            f.info_id_ = info_id;
-            f.loading = 1;
-            f.ShowDialog();
+            using (frm_EditSales f = new frm_EditSales())
+            {
+                f.info_id_ = info_id;
+                f.loading = 1;
+                f.ShowDialog();
+            }
         }
         private string info_id_ = "";
         #endregion

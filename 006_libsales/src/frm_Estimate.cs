@@ -24,6 +24,11 @@ namespace lib_sales
             return EstimateMethod.Insert(Estimate_info(info));
         }
 
+        protected override DataTable UpdateInfo(SalesInfoData info)
+        {
+            return EstimateMethod.Update(Estimate_info(info));
+        }
+
         protected override bool InsertData(SalesDataData line)
         {
             return EstimateMethod.Insert(Estimate_data(line));

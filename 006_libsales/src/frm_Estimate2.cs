@@ -21,6 +21,11 @@ namespace lib_sales
             return Estimate2Method.Insert(Estimate_info(info));
         }
 
+        protected override DataTable UpdateInfo(SalesInfoData info)
+        {
+            return Estimate2Method.Update(Estimate_info(info));
+        }
+
         protected override bool InsertData(SalesDataData line)
         {
             return Estimate2Method.insert(Estimate_data(line));

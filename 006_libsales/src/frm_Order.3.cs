@@ -296,8 +296,8 @@ namespace lib_sales
         }
 
         /// <summary>
-        /// Mirrors the new-order path, but keeps the existing sales_info_id and uses
-        /// SalesInfoMethod.Update or Update2 according to the payment box.
+        /// Mirrors the new-order path, but keeps the existing id and number: UpdateInfo rewrites
+        /// the header in this form's series and drops its lines, and the grid's lines go in again.
         /// </summary>
         private void update_bill()
         {
@@ -410,13 +410,12 @@ namespace lib_sales
                         if (this.cb_paymentDone.Checked)
                         {
                             type = 0;
-                            dt = MethordLib.Method.SalesInfoMethod.Update(orderinfoitem);
                         }
                         else
                         {
                             type = 1;
-                            dt = MethordLib.Method.SalesInfoMethod.Update2(orderinfoitem);
                         }
+                        dt = UpdateInfo(orderinfoitem);
 
                         #endregion
 
@@ -425,8 +424,8 @@ namespace lib_sales
 
                             string info_id = orderinfoitem.sales_info_id;
                             // A new instance is used here, reused across rows. free, landingprice,
-                            // batch, rate1 and exp_date are not assigned in this loop, so they
-                            // keep whatever the new instance starts with.
+                            // batch and rate1 are not assigned in this loop, so they keep whatever
+                            // the new instance starts with.
                             SalesDataData orderItem = new MethordLib.Data.SalesDataData();
                             orderItem.company_id = Config.comp_id;
                             orderItem.sales_info_id = info_id;
@@ -463,8 +462,9 @@ namespace lib_sales
                                         orderItem.remark = remark;
 
                                         orderItem.ISIGST = this.cb_igst.Checked ? "YES" : "NO";
+                                        orderItem.exp_date = Math.RetrunDate(this.datagrdview_purchase["cell_date", i].Value);
 
-                                        if (OrederMethod.Insertorderdata(orderItem))
+                                        if (InsertData(orderItem))
                                         {
                                             p++;
                                         }
@@ -500,9 +500,9 @@ namespace lib_sales
                             }
                             else
                             {
-                                // On an insert count mismatch the whole order under this id is
+                                // On an insert count mismatch the whole bill under this id is
                                 // deleted, not only the lines added in this pass.
-                                MethordLib.Method.OrederMethod.Deleteorder(Config.comp_id, info_id);
+                                DeleteSaved(info_id);
                                 MyMessageBox.ShowMessage("Saving Failed Unknown Reason", "error");
                             }
 
@@ -526,11 +526,17 @@ namespace lib_sales
             }
         }
 
-        // What a new paid bill is saved, dropped and numbered with: an order here; frm_Estimate and
-        // frm_Estimate2 derive from this form and save an estimate instead.
+        // What a bill is saved (a new paid one), rewritten (a loaded one), dropped and numbered
+        // with: an order here; frm_Estimate and frm_Estimate2 derive from this form and save an
+        // estimate instead.
         protected virtual DataTable InsertInfo(SalesInfoData info)
         {
             return OrederMethod.InsertOrderInfo(info, Config.ROUNDOFF);
+        }
+
+        protected virtual DataTable UpdateInfo(SalesInfoData info)
+        {
+            return OrederMethod.UpdateOrderInfo(info);
         }
 
         protected virtual bool InsertData(SalesDataData line)

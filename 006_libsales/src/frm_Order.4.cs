@@ -397,8 +397,8 @@ namespace lib_sales
                         txt_billNos.Text = dt_purchaseInfo.Rows[0]["bill_no"].ToString();
                         txt_tin.Text = dt_purchaseInfo.Rows[0]["tin"].ToString();
                         txt_cst.Text = dt_purchaseInfo.Rows[0]["cst"].ToString();
-                        lbl_dealer_id.Text = dt_purchaseInfo.Rows[0]["sales_info_id"].ToString();
-                        // An empty sales_info_id ticks cb_dealer.
+                        lbl_dealer_id.Text = dt_purchaseInfo.Rows[0]["cust_dlr_id"].ToString();
+                        // An empty cust_dlr_id (no linked customer) ticks cb_dealer.
                         if (lbl_dealer_id.Text == "")
                         {
                             cb_dealer.Checked = true;

@@ -16,16 +16,16 @@ namespace lib_sales
         /// </summary>
         public static int show(string sales_info_id)
         {
-            frm_OrdertoSale frm = new frm_OrdertoSale();
+            using (frm_OrdertoSale frm = new frm_OrdertoSale())
+            {
+                // lbl_id is hidden and holds the order id. Every save and print reads it, so it
+                // must be set before load_bill runs.
+                frm.lbl_id.Text = sales_info_id;
+                frm.load_bill();
+                frm.ShowDialog();
 
-
-            // lbl_id is hidden and holds the order id. Every save and print reads it, so it must
-            // be set before load_bill runs.
-            frm.lbl_id.Text = sales_info_id;
-            frm.load_bill();
-            frm.ShowDialog();
-
-            return frm.reset_;
+                return frm.reset_;
+            }
         }
         public frm_OrdertoSale()
         {

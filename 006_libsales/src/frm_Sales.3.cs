@@ -440,6 +440,7 @@ namespace lib_sales
                                         data.slNos = slnos;
                                         data.remark = remark;
                                         data.ISIGST = (cb_igst.Checked) ? "YES" : "NO";
+                                        data.exp_date = Math.RetrunDate(datagrdview_purchase["cell_date", i].Value);
                                         if (MethordLib.Method.SalesDataMethod.Insert(data,Config.TOKEN))
                                         {
                                             sa++;

@@ -39,8 +39,8 @@ namespace lib_sales
                         txt_billNos.Text = dt.Rows[0]["bill_no"].ToString();
                         txt_tin.Text = dt.Rows[0]["tin"].ToString();
                         txt_cst.Text = dt.Rows[0]["cst"].ToString();
-                        lbl_dealer_id.Text = dt.Rows[0]["sales_info_id"].ToString();
-                        // An empty sales_info_id marks the bill as having no linked dealer, so
+                        lbl_dealer_id.Text = dt.Rows[0]["cust_dlr_id"].ToString();
+                        // An empty cust_dlr_id marks the bill as having no linked customer, so
                         // cb_dealer is checked.
                         if (lbl_dealer_id.Text == "")
                         {

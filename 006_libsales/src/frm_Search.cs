@@ -108,11 +108,13 @@ namespace lib_sales
 
         public static string show()
         {
-            frm_Search frm = new frm_Search();
-            frm.ShowDialog();
-            // Returns "0" when the dialog closes without a row click, through Exit or the window
-            // close box; callers must treat "0" as no selection.
-            return frm.manuf_no;
+            using (frm_Search frm = new frm_Search())
+            {
+                frm.ShowDialog();
+                // Returns "0" when the dialog closes without a row click, through Exit or the window
+                // close box; callers must treat "0" as no selection.
+                return frm.manuf_no;
+            }
         }
 
         private void datagrdview_ManufactSearch_CellClick(object sender, DataGridViewCellEventArgs e)

@@ -26,9 +26,11 @@ namespace lib_sales
 
         public static ReturnData ShowNow()
         {
-            frm_SearchInput frm = new frm_SearchInput();
-            frm.ShowDialog();
-            return frm.data;
+            using (frm_SearchInput frm = new frm_SearchInput())
+            {
+                frm.ShowDialog();
+                return frm.data;
+            }
         }
 
         private void btn_ok_Click(object sender, EventArgs e)

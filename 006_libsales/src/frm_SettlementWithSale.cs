@@ -14,10 +14,12 @@ namespace lib_sales
     {
         public static void show(string sales_info_id)
         {
-            frm_SettlementWithSale frm = new frm_SettlementWithSale();
-            frm.lbl_id.Text = sales_info_id;
-            frm.load_bill();
-            frm.ShowDialog();
+            using (frm_SettlementWithSale frm = new frm_SettlementWithSale())
+            {
+                frm.lbl_id.Text = sales_info_id;
+                frm.load_bill();
+                frm.ShowDialog();
+            }
         }
         public frm_SettlementWithSale()
         {

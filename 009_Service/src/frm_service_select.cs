@@ -157,32 +157,40 @@ namespace Service
             else if (c == 'g') c = '7';
             else if (c == 'h') c = '8';
             else if (c == 'i') c = '9';
-            frm_service_select frm = new frm_service_select();
-            frm.textBox1.Text = c.ToString();
-            frm.ShowDialog();
-            return frm.itemId;
+            using (frm_service_select frm = new frm_service_select())
+            {
+                frm.textBox1.Text = c.ToString();
+                frm.ShowDialog();
+                return frm.itemId;
+            }
         }
         public static string showNow()
         {
-            frm_service_select frm = new frm_service_select();
-            frm.ShowDialog();
-            return frm.itemId;
+            using (frm_service_select frm = new frm_service_select())
+            {
+                frm.ShowDialog();
+                return frm.itemId;
+            }
         }
         public static string showNow(string barcode)
         {
-            frm_service_select frm = new frm_service_select();
-            // This binds the grid before ShowDialog, so the stock rows are visible when the form
-            // opens.
-            frm.load_itemByBarcode(barcode);
-            frm.ShowDialog();
-            return frm.itemId;
+            using (frm_service_select frm = new frm_service_select())
+            {
+                // This binds the grid before ShowDialog, so the stock rows are visible when the form
+                // opens.
+                frm.load_itemByBarcode(barcode);
+                frm.ShowDialog();
+                return frm.itemId;
+            }
         }
         public static string showNowList(string barcode)
         {
-            frm_service_select frm = new frm_service_select();
-            frm.load_itemByBarcodeList(barcode);
-            frm.ShowDialog();
-            return frm.itemId;
+            using (frm_service_select frm = new frm_service_select())
+            {
+                frm.load_itemByBarcodeList(barcode);
+                frm.ShowDialog();
+                return frm.itemId;
+            }
         }
 
         private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)

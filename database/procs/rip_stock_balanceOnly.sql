@@ -15,7 +15,7 @@ BEGIN
         FROM (SELECT i.item_id, i.item_name AS item, i.unit,
                      CAST(IFNULL((SELECT d.rate FROM purchase_data d JOIN purchase_info p ON p.pur_info_id = d.pur_info_id
                                    WHERE d.item_id = i.item_id AND p.company_id = i.company_id AND IFNULL(p.status, 'Active') = 'Active'
-                                     AND IFNULL(d.status, 'Active') = 'Active' AND p.`date` <= `date`
+                                     AND IFNULL(d.status, 'Active') = 'Active' AND DATE(p.`date`) <= DATE(`date`)
                                    ORDER BY p.`date` DESC LIMIT 1), IFNULL(i.purchaseAt, 0)) AS DECIMAL(18,2)) AS PurchaseRate,
                      CAST(IFNULL(g.tax_percentage, IFNULL(i.tax_percentage, 0)) AS DECIMAL(9,2)) AS taxPer,
                      CAST(IFNULL(i.opening_stock, 0) + IFNULL(mv.q, 0) AS DECIMAL(18,3)) AS qty
@@ -23,7 +23,7 @@ BEGIN
               LEFT JOIN tax_group g ON g.tax_grp_id = i.tax_grp_id
               LEFT JOIN (SELECT m.item_id, SUM(m.qin - m.qout) AS q
                            FROM stock_movement m
-                          WHERE m.company_id = company_id AND m.dt <= `date` GROUP BY m.item_id) mv ON mv.item_id = i.item_id
+                          WHERE m.company_id = company_id AND DATE(m.dt) <= DATE(`date`) GROUP BY m.item_id) mv ON mv.item_id = i.item_id
               WHERE i.company_id = company_id AND IFNULL(i.status, 'Active') = 'Active'
                 AND (IFNULL(group_id, '') IN ('', '0') OR i.item_grp_id = group_id)) s
         WHERE s.qty <> 0) t

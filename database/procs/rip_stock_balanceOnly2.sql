@@ -16,7 +16,7 @@ BEGIN
         FROM (SELECT i.item_id, i.item_name AS item, b.batch, i.unit,
                      CAST(IFNULL((SELECT d.rate FROM purchase_data d JOIN purchase_info p ON p.pur_info_id = d.pur_info_id
                                    WHERE d.item_id = i.item_id AND IFNULL(d.batch, '') = b.batch AND p.company_id = i.company_id
-                                     AND IFNULL(p.status, 'Active') = 'Active' AND IFNULL(d.status, 'Active') = 'Active' AND p.`date` <= `date`
+                                     AND IFNULL(p.status, 'Active') = 'Active' AND IFNULL(d.status, 'Active') = 'Active' AND DATE(p.`date`) <= DATE(`date`)
                                    ORDER BY p.`date` DESC LIMIT 1), IFNULL(i.purchaseAt, 0)) AS DECIMAL(18,2)) AS PurchaseRate,
                      CAST(IFNULL(g.tax_percentage, IFNULL(i.tax_percentage, 0)) AS DECIMAL(9,2)) AS taxPer,
                      CAST(b.q AS DECIMAL(18,3)) AS qty
@@ -25,7 +25,7 @@ BEGIN
               JOIN (SELECT x.item_id, x.batch, SUM(x.q) AS q
                       FROM (SELECT i2.item_id, '' AS batch, IFNULL(i2.opening_stock, 0) AS q FROM items i2 WHERE i2.company_id = company_id
                             UNION ALL
-                            SELECT m.item_id, m.batch, m.qin - m.qout FROM stock_movement m WHERE m.company_id = company_id AND m.dt <= `date`) x
+                            SELECT m.item_id, m.batch, m.qin - m.qout FROM stock_movement m WHERE m.company_id = company_id AND DATE(m.dt) <= DATE(`date`)) x
                      GROUP BY x.item_id, x.batch) b ON b.item_id = i.item_id
               WHERE i.company_id = company_id AND IFNULL(i.status, 'Active') = 'Active'
                 AND (IFNULL(group_id, '') IN ('', '0') OR i.item_grp_id = group_id)) s

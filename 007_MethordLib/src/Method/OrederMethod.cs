@@ -116,6 +116,51 @@ namespace MethordLib.Method
         }
 
         /// <summary>
+        /// Rewrites a saved order's header under its id, keeping its number, and removes its lines
+        /// (the caller inserts the grid's lines again). The due date is not changed.
+        /// </summary>
+        public static DataTable UpdateOrderInfo(MethordLib.Data.SalesInfoData data)
+        {
+            SqlConnection con = DataLib.Method.StartConnection();
+            SqlCommand cmd = new SqlCommand("sp_update_Orderinfo", con);
+            SqlDataAdapter adpt = new SqlDataAdapter();
+
+            DataTable twb = new DataTable();
+            try
+            {
+                cmd.CommandType = CommandType.StoredProcedure;
+                cmd.Parameters.AddWithValue("@Address", data.Address);
+                cmd.Parameters.AddWithValue("@amt_tot", data.amt_tot);
+                cmd.Parameters.AddWithValue("@company_id", data.company_id);
+                cmd.Parameters.AddWithValue("@CST", data.CST);
+                cmd.Parameters.AddWithValue("@date", data.date);
+                cmd.Parameters.AddWithValue("@dealer_id", data.dealer_id);
+                cmd.Parameters.AddWithValue("@discount", data.discount);
+                cmd.Parameters.AddWithValue("@Name", data.Name);
+                cmd.Parameters.AddWithValue("@Phone", data.Phone);
+                cmd.Parameters.AddWithValue("@sales_info_id", data.sales_info_id);
+                cmd.Parameters.AddWithValue("@remark", data.remark);
+                cmd.Parameters.AddWithValue("@roundoff", data.roundoff);
+                cmd.Parameters.AddWithValue("@TIN", data.TIN);
+
+                adpt.SelectCommand = cmd;
+                adpt.Fill(twb);
+                return twb;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+            finally
+            {
+                twb.Dispose();
+                adpt.Dispose();
+                cmd.Dispose();
+                con.Dispose();
+            }
+        }
+
+        /// <summary>
         /// Finds order headers for one company between date1 and date2. Whether the bounds are
         /// inclusive is decided by the procedure.
         /// </summary>
