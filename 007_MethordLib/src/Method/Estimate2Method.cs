@@ -15,42 +15,7 @@ namespace MethordLib.Method
         /// </summary>
         public static DataTable Insert(Data.EstimateInfoData data)
         {
-            SqlConnection con = DataLib.Method.StartConnection();
-            SqlCommand comm = new SqlCommand("sp_insert_estimateInfo2", con);
-            SqlDataAdapter adapter = new SqlDataAdapter();
-            DataTable ds = new DataTable();
-            try
-            {
-                comm.CommandType = CommandType.StoredProcedure;
-                comm.Parameters.AddWithValue("@Address", data.address);
-                comm.Parameters.AddWithValue("@amt_tot", data.amt_tot);
-                comm.Parameters.AddWithValue("@book_no", data.book_no);
-                comm.Parameters.AddWithValue("@company_id", data.company_id);
-                comm.Parameters.AddWithValue("@CST", data.cst);
-                comm.Parameters.AddWithValue("@date", data.date);
-                comm.Parameters.AddWithValue("@dealer_id", data.cust_dlr_id);
-                comm.Parameters.AddWithValue("@discount", data.discount);
-                comm.Parameters.AddWithValue("@Name", data.name);
-                comm.Parameters.AddWithValue("@Phone", data.phone);
-                comm.Parameters.AddWithValue("@estimate_info_id", data.Estimate_info_id);
-                comm.Parameters.AddWithValue("@remark", data.remark);
-                comm.Parameters.AddWithValue("@roundoff", data.roundoff);
-                comm.Parameters.AddWithValue("@TIN", data.tin);
-                adapter.SelectCommand = comm;
-                adapter.Fill(ds);
-                return ds;
-            }
-            catch (Exception ex)
-            {
-                throw ex;
-            }
-            finally
-            {
-                ds.Dispose();
-                adapter.Dispose();
-                comm.Dispose();
-                con.Dispose();
-            }
+            return EstimateMethod.Header("sp_insert_estimateInfo2", data);
         }
         /// <summary>
         /// Rewrites a saved estimate's header under its id, keeping its number, and removes its
@@ -58,41 +23,7 @@ namespace MethordLib.Method
         /// </summary>
         public static DataTable Update(Data.EstimateInfoData data)
         {
-            SqlConnection con = DataLib.Method.StartConnection();
-            SqlCommand comm = new SqlCommand("sp_update_estimateInfo2", con);
-            SqlDataAdapter adapter = new SqlDataAdapter();
-            DataTable ds = new DataTable();
-            try
-            {
-                comm.CommandType = CommandType.StoredProcedure;
-                comm.Parameters.AddWithValue("@Address", data.address);
-                comm.Parameters.AddWithValue("@amt_tot", data.amt_tot);
-                comm.Parameters.AddWithValue("@company_id", data.company_id);
-                comm.Parameters.AddWithValue("@CST", data.cst);
-                comm.Parameters.AddWithValue("@date", data.date);
-                comm.Parameters.AddWithValue("@dealer_id", data.cust_dlr_id);
-                comm.Parameters.AddWithValue("@discount", data.discount);
-                comm.Parameters.AddWithValue("@Name", data.name);
-                comm.Parameters.AddWithValue("@Phone", data.phone);
-                comm.Parameters.AddWithValue("@estimate_info_id", data.Estimate_info_id);
-                comm.Parameters.AddWithValue("@remark", data.remark);
-                comm.Parameters.AddWithValue("@roundoff", data.roundoff);
-                comm.Parameters.AddWithValue("@TIN", data.tin);
-                adapter.SelectCommand = comm;
-                adapter.Fill(ds);
-                return ds;
-            }
-            catch (Exception ex)
-            {
-                throw ex;
-            }
-            finally
-            {
-                ds.Dispose();
-                adapter.Dispose();
-                comm.Dispose();
-                con.Dispose();
-            }
+            return EstimateMethod.Header("sp_update_estimateInfo2", data);
         }
         /// <summary>
         /// Saves one estimate line. Call it once per line, with the same Estimate_info_id as the

@@ -441,8 +441,26 @@ namespace MethordLib.Method
         /// </summary>
         public static System.Data.DataTable Insert(EstimateInfoData data)
         {
+            return Header("sp_insert_estimateInfo", data);
+        }
+
+        /// <summary>
+        /// Rewrites a saved estimate's header under its id, keeping its number, and removes its
+        /// lines (the caller inserts them again). Returns whatever sp_update_estimateInfo selects.
+        /// </summary>
+        public static System.Data.DataTable Update(EstimateInfoData data)
+        {
+            return Header("sp_update_estimateInfo", data);
+        }
+
+        /// <summary>
+        /// Hands an estimate header to procedure (the insert or update of either estimate series,
+        /// see Estimate2Method) and returns what it selects.
+        /// </summary>
+        internal static System.Data.DataTable Header(string procedure, EstimateInfoData data)
+        {
             SqlConnection conn = DataLib.Method.StartConnection();
-            SqlCommand _cmd = new SqlCommand("sp_insert_estimateInfo", conn);
+            SqlCommand _cmd = new SqlCommand(procedure, conn);
             SqlDataAdapter da = new SqlDataAdapter();
             DataTable dt = new DataTable();
             try
@@ -467,49 +485,6 @@ namespace MethordLib.Method
                 da.Fill(dt);
                 return dt;
 
-            }
-            catch (Exception ex)
-            {
-                throw ex;
-            }
-            finally
-            {
-                dt.Dispose();
-                da.Dispose();
-                _cmd.Dispose();
-                conn.Dispose();
-            }
-        }
-
-        /// <summary>
-        /// Rewrites a saved estimate's header under its id, keeping its number, and removes its
-        /// lines (the caller inserts them again). Returns whatever sp_update_estimateInfo selects.
-        /// </summary>
-        public static System.Data.DataTable Update(EstimateInfoData data)
-        {
-            SqlConnection conn = DataLib.Method.StartConnection();
-            SqlCommand _cmd = new SqlCommand("sp_update_estimateInfo", conn);
-            SqlDataAdapter da = new SqlDataAdapter();
-            DataTable dt = new DataTable();
-            try
-            {
-                _cmd.CommandType = CommandType.StoredProcedure;
-                _cmd.Parameters.AddWithValue("@Address", data.address);
-                _cmd.Parameters.AddWithValue("@amt_tot", data.amt_tot);
-                _cmd.Parameters.AddWithValue("@company_id", data.company_id);
-                _cmd.Parameters.AddWithValue("@CST", data.cst);
-                _cmd.Parameters.AddWithValue("@date", data.date);
-                _cmd.Parameters.AddWithValue("@dealer_id", data.cust_dlr_id);
-                _cmd.Parameters.AddWithValue("@discount", data.discount);
-                _cmd.Parameters.AddWithValue("@Name", data.name);
-                _cmd.Parameters.AddWithValue("@Phone", data.phone);
-                _cmd.Parameters.AddWithValue("@estimate_info_id", data.Estimate_info_id);
-                _cmd.Parameters.AddWithValue("@remark", data.remark);
-                _cmd.Parameters.AddWithValue("@roundoff", data.roundoff);
-                _cmd.Parameters.AddWithValue("@TIN", data.tin);
-                da.SelectCommand = _cmd;
-                da.Fill(dt);
-                return dt;
             }
             catch (Exception ex)
             {
