@@ -63,7 +63,7 @@ namespace Tests
         [Fact]
         public void Bill_printed_to_the_default_printer_ends_as_pdf()
         {
-            string item = "RICE " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string item = "RICE " + DateTime.Now.Ticks % 100000000;   // digits: no ligature can join them in the PDF text
             DateTime start = DateTime.UtcNow.AddSeconds(-2);
             ReportDocument rd = Bill(item);
             rd.PrintOptions.PaperSize = CrystalDecisions.Shared.PaperSize.PaperA4;

@@ -191,6 +191,24 @@ namespace Tests
         }
 
         [Fact]
+        public void Production_of_today_is_aged_as_new_stock_beside_a_purchase_of_today()
+        {
+            Company("MFA");
+            Sql("DELETE FROM purchase_info WHERE company_id='MFA'; DELETE FROM purchase_data WHERE company_id='MFA';" +
+                "INSERT INTO purchase_info (pur_info_id, company_id, pur_no, `date`, status) VALUES ('MFA-PI','MFA',1,NOW(),'Active');" +
+                "INSERT INTO purchase_data (pur_data_id, company_id, pur_info_id, item_id, qty, rate, status) VALUES ('MFA-PD','MFA','MFA-PI','MFA-P',5,50,'Active')");
+            Produce("MFA");
+            List<string> aged = null;
+            Play(new lib_reports.frm_StockAgedReport(), f =>
+            {
+                Field<DateTimePicker>(f, "dtp_date").Value = DateTime.Now;
+                Field<Button>(f, "button1").PerformClick();
+                aged = StockReportsTests.Rows(f, "datagrdview_stockregister", "item", "qty", "age30", "age90plus");
+            });
+            Assert.Contains("CAKE | 9.000 | 9.000 | 0.000", aged);   // 5 bought and 4 made today
+        }
+
+        [Fact]
         public void Production_search_without_a_production_cancels_and_prints_nothing()
         {
             Company("MF5");

@@ -32,6 +32,11 @@ namespace Tests
                 "INSERT INTO tax_group (tax_grp_id, company_id, taxname, tax_percentage, status, cess) VALUES ('SLT-T5','SLT','GST 5',5,'Active',0),('639328095233112200','SLT','GST 12',12,'Active',0);" +
                 "INSERT INTO items (item_id, company_id, item_name, tax_grp_id, tax_percentage, status, barCode, MRP, opening_stock) VALUES " +
                 "('SLT-I1','SLT','NOTEBOOK','SLT-T5',5,'Active','SLT1',60,100),('SLT-I2','SLT','PENCIL BOX','639328095233112200',12,'Active','SLT2',25,100);" +
+                "DELETE FROM purchase_info WHERE company_id='SLT'; DELETE FROM purchase_data WHERE company_id='SLT'; DELETE FROM batch_data WHERE company_id='SLT';" +
+                "INSERT INTO items (item_id, company_id, item_name, tax_grp_id, tax_percentage, status, barCode, opening_stock) VALUES ('SLT-I3','SLT','TAPE','SLT-T5',5,'Active','SLT3',0);" +
+                "INSERT INTO purchase_info (pur_info_id, company_id, pur_no, `date`, status) VALUES ('SLT-P','SLT',1,NOW(),'Active');" +
+                "INSERT INTO purchase_data (pur_data_id, company_id, pur_info_id, item_id, qty, rate, batch, status) VALUES ('SLT-PD1','SLT','SLT-P','SLT-I3',3,10,'T1','Active'),('SLT-PD2','SLT','SLT-P','SLT-I3',4,12,'T2','Active');" +
+                "INSERT INTO batch_data (data_id, company_id, item_id, batch, m_r1, m_r2) VALUES ('SLT-PD2','SLT','SLT-I3','T2',15,14);" +
                 "DELETE FROM customer_dealer WHERE company_id='SLT'; INSERT INTO customer_dealer (cust_dlr_id, company_id, cust_name, cust_type, status) VALUES ('SLT-C1','SLT','RAVI','Customer','Active');");
             Directory.CreateDirectory(Dir);
             File.WriteAllText(Path.Combine(Dir, "FontSize.dll"), "10");
@@ -308,6 +313,42 @@ namespace Tests
                 }));
             }
             finally { GenConfig.Config.TUCHONSCREEN = "0"; }
+        }
+
+        [Fact]
+        public void Batch_picker_lists_the_items_batches_and_the_one_picked_fills_the_line()
+        {
+            List<string> listed = new List<string>();
+            System.Windows.Forms.Timer picker = new System.Windows.Forms.Timer { Interval = 100 };
+            picker.Tick += (s, e) =>
+            {
+                foreach (Form x in Application.OpenForms)
+                    if (x is frm_BachLis4Sales)
+                    {
+                        picker.Stop();
+                        DataGridView p = Field<DataGridView>(x, "datagrdview_stockbal");
+                        foreach (DataGridViewRow r in p.Rows)
+                            listed.Add(r.Cells["batch_"].Value + " " + r.Cells["date_"].Value + " " + r.Cells["Rate_"].Value + " " + r.Cells["Rate1"].Value + " " + r.Cells["Rate2"].Value);
+                        p.CurrentCell = p["batch_", 1];
+                        Call(x, "datagrdview_stockbal_Click", p, EventArgs.Empty);
+                        break;
+                    }
+            };
+            List<string> boxes = Drive(f =>
+            {
+                Sell(f, "SLT3", "1", "20");
+                DataGridView g = Field<DataGridView>(f, "datagrdview_purchase");
+                Assert.Equal("T1", g["cell_batch", 0].Value);   // the oldest batch first
+                g.CurrentCell = g["cell_batch", 0];
+                picker.Start();
+                Call(f, "datagrdview_purchase_KeyDown", g, new KeyEventArgs(Keys.B));
+                Assert.Equal("T2", g["cell_batch", 0].Value);
+                Assert.Equal("SLT-PD2", g["cell_data_id", 0].Value);
+                Assert.Equal("4.000", g["cell_stock", 0].Value);
+                Assert.Equal("12.00", g["cell_landing", 0].Value);
+            });
+            Assert.Empty(boxes);
+            Assert.Equal(new List<string> { "T1 3.000 10.00  ", "T2 4.000 12.00 15.00 14.00" }, listed);
         }
 
         [Fact]

@@ -1,5 +1,7 @@
--- Shared by sp_get_batch_product(_xxx) and sp_get_batch_product_true(_xxx) (SalesDataMethod
--- SelectBatchDetails / SelectBatchDetailsInlist): the stock batches of an item, oldest first. A
+-- Shared by sp_get_batch_product(_xxx), sp_get_batch_product_true(_xxx) and sp_get_batch_productX(_xxx)
+-- (SalesDataMethod SelectBatchDetails / SelectBatchDetailsInlist / SelectBatchDetailsAll, the last
+-- one bound by frm_BachLis4Sales' grid under the column names Batch, Stock, Rate, Date_ (expiry),
+-- data_id, r1 and r2, the batch's rates 1 and 2): the stock batches of an item, oldest first. A
 -- batch is a purchase line (data_id = pur_data_id) or the item's opening stock (data_id = item_id,
 -- batch ''); its stock is its quantity less the active sales lines of the same item and batch.
 -- inlist = 1 keeps only the data_ids of the comma list @data_id (a batch picked in
@@ -8,7 +10,7 @@
 DELIMITER $$
 CREATE OR REPLACE PROCEDURE sales_batch_stock(IN company_id VARCHAR(64), IN item_id VARCHAR(64), IN data_id VARCHAR(4000), IN inlist INT, IN allstock INT)
 BEGIN
-  SELECT b.data_id, i.item_id, i.item_name, b.batch,
+  SELECT b.data_id, i.item_id, i.item_name, b.batch AS Batch,
            -- a production's consumed lines leave the batch like sales; its products are batches (below)
            CAST(b.qty - IFNULL((SELECT SUM(md.qty) FROM manufacture_purchase_data md
                                  JOIN manufacture_info mi ON mi.manufact_info_id = md.manufact_info_id
@@ -25,12 +27,12 @@ BEGIN
                                  JOIN sales_return_info ri ON ri.sales_ret_info_id = rd.sales_ret_info_id
                                 WHERE rd.company_id = i.company_id AND rd.item_id = i.item_id
                                   AND IFNULL(rd.batch, '') = b.batch AND rd.status = 'Active'
-                                  AND ri.status = 'Active'), 0) AS DECIMAL(18,3)) AS stock,
-           CAST(IFNULL(b.rate, 0) AS DECIMAL(18,2)) AS rate,
+                                  AND ri.status = 'Active'), 0) AS DECIMAL(18,3)) AS Stock,
+           CAST(IFNULL(b.rate, 0) AS DECIMAL(18,2)) AS Rate,
            CAST(IF(IFNULL(b.MRP, 0) = 0, IFNULL(i.MRP, 0), b.MRP) AS DECIMAL(18,2)) AS MRP,
            CAST(IFNULL(g.tax_percentage, IFNULL(i.tax_percentage, 0)) AS DECIMAL(9,2)) AS tax_percentage,
            i.tax_grp_id, CAST(IFNULL(i.minRate, 0) AS DECIMAL(18,2)) AS minRate,
-           (SELECT bd.exp_date FROM batch_data bd WHERE bd.data_id = b.data_id LIMIT 1) AS `date`,
+           bd.exp_date AS `date`, bd.exp_date AS Date_, bd.m_r1 AS r1, bd.m_r2 AS r2,
            b.sort_date
     FROM items i
     JOIN (SELECT i2.item_id AS data_id, i2.item_id, '' AS batch, IFNULL(i2.opening_stock, 0) AS qty,
@@ -47,6 +49,7 @@ BEGIN
            WHERE s.company_id = company_id AND s.item_id = item_id
              AND s.status = 'Active' AND m.manuf_status = 'Active') b
       ON b.item_id = i.item_id
+    LEFT JOIN batch_data bd ON bd.data_id = b.data_id
     LEFT JOIN tax_group g ON g.tax_grp_id = i.tax_grp_id
     WHERE i.company_id = company_id AND i.item_id = item_id
       AND (FIND_IN_SET(b.data_id, TRIM(BOTH ',' FROM IFNULL(data_id, ''))) > 0) = (inlist = 1)
