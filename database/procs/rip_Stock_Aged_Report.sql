@@ -1,10 +1,10 @@
 -- PrintMethod.GetStockAgedReport (frm_StockAgedReport, Reports > Stock > Aged Report): each active
 -- item's stock as on @date (as rip_Stock_Summery counts it, with its columns) split by age: the
 -- stock is taken to be what came in last (first in, first out), each purchase line and each
--- production's made line up to its quantity, newest first, aged by the days from its purchase or
--- production date to @date (age30 0-30 days, age60 31-60, age90 61-90, age90plus older); stock
--- beyond them (the opening stock) is the oldest. Rows numbered by item name; @from/@to is the
--- page window (rows from+1 .. to).
+-- production's made line (stock_movement's in-lines of both kinds) up to its quantity, newest
+-- first, aged by the days from its purchase or production date to @date (age30 0-30 days, age60
+-- 31-60, age90 61-90, age90plus older); stock beyond them (the opening stock) is the oldest. Rows
+-- numbered by item name; @from/@to is the page window (rows from+1 .. to).
 DELIMITER $$
 CREATE OR REPLACE PROCEDURE rip_Stock_Aged_Report(IN `date` DATETIME, IN company_id VARCHAR(64), IN `from` INT, IN `to` INT)
 BEGIN
@@ -33,22 +33,14 @@ BEGIN
                     SUM(IF(f.days BETWEEN 61 AND 90, f.part, 0)) AS age90
                FROM (SELECT l.item_id, l.days,
                             LEAST(l.qty, GREATEST(0, l.stock - (l.cum - l.qty))) AS part
-                       FROM (SELECT d.item_id, DATEDIFF(`date`, d.dt) AS days, d.qty,
-                                    SUM(d.qty) OVER (PARTITION BY d.item_id ORDER BY d.dt DESC, d.id) AS cum,
+                       FROM (SELECT d.item_id, DATEDIFF(`date`, d.dt) AS days, d.qin AS qty,
+                                    SUM(d.qin) OVER (PARTITION BY d.item_id ORDER BY d.dt DESC, d.ref_id) AS cum,
                                     IFNULL(i3.opening_stock, 0)
                                     + IFNULL((SELECT SUM(m.qin - m.qout) FROM stock_movement m WHERE m.company_id = company_id AND m.item_id = d.item_id AND DATE(m.dt) <= DATE(`date`)), 0) AS stock
-                               FROM (SELECT pd.item_id, p.`date` AS dt, IFNULL(pd.qty, 0) AS qty, pd.pur_data_id AS id
-                                       FROM purchase_data pd
-                                       JOIN purchase_info p ON p.pur_info_id = pd.pur_info_id
-                                      WHERE p.company_id = company_id AND IFNULL(p.status, 'Active') = 'Active'
-                                        AND IFNULL(pd.status, 'Active') = 'Active' AND DATE(p.`date`) <= DATE(`date`)
-                                     UNION ALL
-                                     SELECT md.item_id, mi.`date`, IFNULL(md.qty, 0), md.sales_data_id
-                                       FROM manufacture_sales_data md
-                                       JOIN manufacture_info mi ON mi.manufact_info_id = md.manufact_info_id
-                                      WHERE mi.company_id = company_id AND IFNULL(mi.manuf_status, 'Active') = 'Active'
-                                        AND IFNULL(md.status, 'Active') = 'Active' AND DATE(mi.`date`) <= DATE(`date`)) d
-                               JOIN items i3 ON i3.item_id = d.item_id) l) f
+                               FROM stock_movement d
+                               JOIN items i3 ON i3.item_id = d.item_id
+                              WHERE d.company_id = company_id AND d.kind IN ('Purchase', 'Production') AND d.qout = 0
+                                AND DATE(d.dt) <= DATE(`date`)) l) f
               GROUP BY f.item_id) a ON a.item_id = t.item_id
   WHERE t.rn > `from` AND t.rn <= `to`
   ORDER BY t.rn;
