@@ -112,6 +112,28 @@ namespace Tests
             return boxes;
         }
 
+        // The batch picker (frm_BachLis4Sales) that a bill's Batch cell opens, played once it is up:
+        // its rows listed as "batch stock rate rate1 rate2", then its second row clicked.
+        internal static System.Windows.Forms.Timer BatchPicker(List<string> listed)
+        {
+            System.Windows.Forms.Timer picker = new System.Windows.Forms.Timer { Interval = 100 };
+            picker.Tick += (s, e) =>
+            {
+                foreach (Form x in Application.OpenForms)
+                    if (x is lib_sales.frm_BachLis4Sales)
+                    {
+                        picker.Stop();
+                        DataGridView p = Field<DataGridView>(x, "datagrdview_stockbal");
+                        foreach (DataGridViewRow r in p.Rows)
+                            listed.Add(r.Cells["batch_"].Value + " " + r.Cells["date_"].Value + " " + r.Cells["Rate_"].Value + " " + r.Cells["Rate1"].Value + " " + r.Cells["Rate2"].Value);
+                        p.CurrentCell = p["batch_", 1];
+                        Call(x, "datagrdview_stockbal_Click", p, EventArgs.Empty);
+                        break;
+                    }
+            };
+            return picker;
+        }
+
         // A barcode scanned into the last (blank) row of a bill grid, then quantity and rate typed into it.
         internal static void Sell(Form f, string barcode, string qty, string rate)
         {

@@ -13,8 +13,12 @@ namespace Tests
 {
     // Production menu: New Production (lib_sales.frm_Manufacturing, its picker frm_Search),
     // Production Search (frm_ProductionCancel) and the production reports, driven as a user does.
-    public class ProductionTests
+    public class ProductionTests : IDisposable
     {
+        // Company sets INVALIDSTOCK to "0"; each test puts it back for the other classes' bill forms.
+        readonly string invalidStock = GenConfig.Config.INVALIDSTOCK;
+        public void Dispose() { GenConfig.Config.INVALIDSTOCK = invalidStock; }
+
         // A company of its own with a book, two raw items (100 and 50 in stock) and a product.
         static void Company(string c)
         {

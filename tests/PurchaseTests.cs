@@ -214,6 +214,39 @@ namespace Tests
         }
 
         [Fact]
+        public void Batch_keyed_on_the_keypad_is_set_with_no_error_box()
+        {
+            // The numeric keypad that a click in the Batch cell opens: cleared, 701 keyed, OK.
+            System.Windows.Forms.Timer keypad = new System.Windows.Forms.Timer { Interval = 100 };
+            keypad.Tick += (s, e) =>
+            {
+                foreach (Form x in Application.OpenForms)
+                    if (x is GenConfig.frmKeyboardNewmeric)
+                    {
+                        keypad.Stop();
+                        TableLayoutPanel keys = Field<TableLayoutPanel>(x, "tbl_keys");
+                        foreach (string k in new[] { "Clear", "7", "0", "1" })
+                            ((Button)keys.Controls.Cast<Control>().First(b => b.Text == k)).PerformClick();
+                        Field<Button>(x, "btn_ok").PerformClick();
+                        break;
+                    }
+            };
+            string batch = null;
+            List<string> boxes = Drive<frm_Purchase>(f =>
+            {
+                PickDealer(f, 'Z');
+                Line(f, "PUT1", "2", "90");
+                DataGridView g = Field<DataGridView>(f, "datagrdview_purchase");
+                g.CurrentCell = g["cell_batch", 0];
+                keypad.Start();
+                Call(f, "datagrdview_purchase_Click", g, EventArgs.Empty);
+                batch = "" + g["cell_batch", 0].Value;
+            });
+            Assert.Empty(boxes);
+            Assert.Equal("701", batch);
+        }
+
+        [Fact]
         public void Purchase_without_dealer_or_lines_is_refused_and_previous_bill_loads()
         {
             List<string> boxes = new List<string>();

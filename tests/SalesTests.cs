@@ -319,21 +319,7 @@ namespace Tests
         public void Batch_picker_lists_the_items_batches_and_the_one_picked_fills_the_line()
         {
             List<string> listed = new List<string>();
-            System.Windows.Forms.Timer picker = new System.Windows.Forms.Timer { Interval = 100 };
-            picker.Tick += (s, e) =>
-            {
-                foreach (Form x in Application.OpenForms)
-                    if (x is frm_BachLis4Sales)
-                    {
-                        picker.Stop();
-                        DataGridView p = Field<DataGridView>(x, "datagrdview_stockbal");
-                        foreach (DataGridViewRow r in p.Rows)
-                            listed.Add(r.Cells["batch_"].Value + " " + r.Cells["date_"].Value + " " + r.Cells["Rate_"].Value + " " + r.Cells["Rate1"].Value + " " + r.Cells["Rate2"].Value);
-                        p.CurrentCell = p["batch_", 1];
-                        Call(x, "datagrdview_stockbal_Click", p, EventArgs.Empty);
-                        break;
-                    }
-            };
+            System.Windows.Forms.Timer picker = BatchPicker(listed);
             List<string> boxes = Drive(f =>
             {
                 Sell(f, "SLT3", "1", "20");

@@ -19,8 +19,12 @@ namespace Tests
     // SR PHONE (serial numbers, 3 bought at 100, 1 sold at 150) and SR CABLE (5 opening, 10 bought
     // at 20, 8 sold at 30, reorder level 10), both taxed 10 %. Each form is shown and used as the
     // menu opens it: dates picked, texts typed, Search and Print clicked.
-    public class StockReportsTests
+    public class StockReportsTests : IDisposable
     {
+        // Setup turns DATEONLYSEARCH off for these reports; each test puts it back for the other classes' forms.
+        readonly string dateOnlySearch = Config.DATEONLYSEARCH;
+        public void Dispose() { Config.DATEONLYSEARCH = dateOnlySearch; }
+
         const string Comp = "SRT";
         static readonly DateTime Bought = DateTime.Now.AddDays(-10), Sold = DateTime.Now.AddDays(-2);
 

@@ -2176,8 +2176,9 @@ namespace lib_pr
         {
             try
             {
-                int column = e.ColumnIndex;
-                int row = e.RowIndex;
+                // The keypad calls come with no event args and work on the current cell.
+                int column = e != null ? e.ColumnIndex : datagrdview_purchase.CurrentCell.ColumnIndex;
+                int row = e != null ? e.RowIndex : datagrdview_purchase.CurrentCell.RowIndex;
                 // j is the current cell's row, taken after editing ends. The lookups below write
                 // to j, while row + 1 is measured from the edited row.
                 int j = datagrdview_purchase.CurrentCell.RowIndex;
@@ -3855,8 +3856,8 @@ namespace lib_pr
                         GenConfig.frmKeyboard.show(
                             GenConfig.Math.RetrunStingString(datagrdview_purchase["cell_remark", x].Value));
 
-                    // CellEndEdit is called with null args, so e.ColumnIndex throws. The empty
-                    // catch hides the error, and the Enter sent next moves on.
+                    // CellEndEdit is called with null args, so it works on the current cell, and
+                    // the Enter sent next moves on.
                     datagrdview_purchase_CellEndEdit(sender, null);
                     SendKeys.Send("{ENTER}");
                 }

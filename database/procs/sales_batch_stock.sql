@@ -1,9 +1,10 @@
 -- Shared by sp_get_batch_product(_xxx), sp_get_batch_product_true(_xxx) and sp_get_batch_productX(_xxx)
 -- (SalesDataMethod SelectBatchDetails / SelectBatchDetailsInlist / SelectBatchDetailsAll, the last
 -- one bound by frm_BachLis4Sales' grid under the column names Batch, Stock, Rate, Date_ (expiry),
--- data_id, r1 and r2, the batch's rates 1 and 2): the stock batches of an item, oldest first. A
--- batch is a purchase line (data_id = pur_data_id) or the item's opening stock (data_id = item_id,
--- batch ''); its stock is its quantity less the active sales lines of the same item and batch.
+-- data_id, r1 and r2, the batch's rates 1 and 2; frm_EditSales also reads cess, the tax group's):
+-- the stock batches of an item, oldest first. A batch is a purchase line (data_id = pur_data_id) or
+-- the item's opening stock (data_id = item_id, batch ''); its stock is its quantity less the active
+-- sales lines of the same item and batch.
 -- inlist = 1 keeps only the data_ids of the comma list @data_id (a batch picked in
 -- frm_BachLis4Sales), inlist = 0 leaves them out (batches already used up on the bill).
 -- allstock = 0 keeps only batches with stock left (the _xxx variants, INVALIDSTOCK = "1", keep all).
@@ -31,6 +32,7 @@ BEGIN
            CAST(IFNULL(b.rate, 0) AS DECIMAL(18,2)) AS Rate,
            CAST(IF(IFNULL(b.MRP, 0) = 0, IFNULL(i.MRP, 0), b.MRP) AS DECIMAL(18,2)) AS MRP,
            CAST(IFNULL(g.tax_percentage, IFNULL(i.tax_percentage, 0)) AS DECIMAL(9,2)) AS tax_percentage,
+           CAST(IFNULL(g.cess, 0) AS DECIMAL(9,2)) AS cess,
            i.tax_grp_id, CAST(IFNULL(i.minRate, 0) AS DECIMAL(18,2)) AS minRate,
            bd.exp_date AS `date`, bd.exp_date AS Date_, bd.m_r1 AS r1, bd.m_r2 AS r2,
            b.sort_date
