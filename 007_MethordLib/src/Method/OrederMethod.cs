@@ -14,11 +14,40 @@ namespace MethordLib.Method
     {
         public static DataTable InsertOrderInfo(MethordLib.Data.SalesInfoData data,string roundoff)
         {
-            SqlConnection con = DataLib.Method.StartConnection();
             string sp = "sp_insert_Orderinfo";
             // The initial assignment above is overwritten on both branches; only this comparison
             // decides the procedure.
             if (roundoff == "0") { sp = "sp_insert_Orderinfo"; } else { sp = "sp_insert_OrderinfoX"; }
+            return Header(sp, data, true);
+        }
+
+        /// <summary>
+        /// Same procedure choice, parameter set and disposal rules as InsertOrderInfo.
+        /// </summary>
+        public static DataTable InsertOrderInfo2(MethordLib.Data.SalesInfoData data, string roundoff)
+        {
+            string sp = "sp_insert_Orderinfo";
+            if (roundoff == "0") { sp = "sp_insert_Orderinfo"; } else { sp = "sp_insert_OrderinfoX"; }
+            return Header(sp, data, true);
+        }
+
+        /// <summary>
+        /// Rewrites a saved order's header under its id, keeping its number, and removes its lines
+        /// (the caller inserts the grid's lines again). The due date is not changed.
+        /// </summary>
+        public static DataTable UpdateOrderInfo(MethordLib.Data.SalesInfoData data)
+        {
+            return Header("sp_update_Orderinfo", data, false);
+        }
+
+        /// <summary>
+        /// Hands an order header to procedure sp and returns what it selects. A new bill also
+        /// takes its book, sales group and due date; an update keeps the ones it has (its due
+        /// date is not set on update).
+        /// </summary>
+        private static DataTable Header(string sp, MethordLib.Data.SalesInfoData data, bool newBill)
+        {
+            SqlConnection con = DataLib.Method.StartConnection();
             SqlCommand cmd = new SqlCommand(sp, con);
             SqlDataAdapter adpt = new SqlDataAdapter();
 
@@ -28,7 +57,6 @@ namespace MethordLib.Method
                 cmd.CommandType = CommandType.StoredProcedure;
                 cmd.Parameters.AddWithValue("@Address", data.Address);
                 cmd.Parameters.AddWithValue("@amt_tot", data.amt_tot);
-                cmd.Parameters.AddWithValue("@book_no", data.book_no);
                 cmd.Parameters.AddWithValue("@company_id", data.company_id);
                 cmd.Parameters.AddWithValue("@CST", data.CST);
                 cmd.Parameters.AddWithValue("@date", data.date);
@@ -37,11 +65,15 @@ namespace MethordLib.Method
                 cmd.Parameters.AddWithValue("@Name", data.Name);
                 cmd.Parameters.AddWithValue("@Phone", data.Phone);
                 cmd.Parameters.AddWithValue("@sales_info_id", data.sales_info_id);
-                cmd.Parameters.AddWithValue("@SalesGroup", data.salesGroup);
                 cmd.Parameters.AddWithValue("@remark", data.remark);
                 cmd.Parameters.AddWithValue("@roundoff", data.roundoff);
                 cmd.Parameters.AddWithValue("@TIN", data.TIN);
-                cmd.Parameters.AddWithValue("@due", data.due);
+                if (newBill)
+                {
+                    cmd.Parameters.AddWithValue("@book_no", data.book_no);
+                    cmd.Parameters.AddWithValue("@SalesGroup", data.salesGroup);
+                    cmd.Parameters.AddWithValue("@due", data.due);
+                }
 
                 adpt.SelectCommand = cmd;
                 // Fill opens and closes the connection itself when it finds it closed, which is
@@ -59,100 +91,6 @@ namespace MethordLib.Method
             {
                 // The table is disposed after being handed to the caller. DataTable.Dispose does
                 // not clear rows or columns, so the returned data stays readable.
-                twb.Dispose();
-                adpt.Dispose();
-                cmd.Dispose();
-                con.Dispose();
-            }
-        }
-
-        /// <summary>
-        /// Same procedure choice, parameter set and disposal rules as InsertOrderInfo.
-        /// </summary>
-        public static DataTable InsertOrderInfo2(MethordLib.Data.SalesInfoData data, string roundoff)
-        {
-            SqlConnection con = DataLib.Method.StartConnection();
-            string sp = "sp_insert_Orderinfo";
-            if (roundoff == "0") { sp = "sp_insert_Orderinfo"; } else { sp = "sp_insert_OrderinfoX"; }
-            SqlCommand cmd = new SqlCommand(sp, con);
-            SqlDataAdapter adpt = new SqlDataAdapter();
-
-            DataTable twb = new DataTable();
-            try
-            {
-                cmd.CommandType = CommandType.StoredProcedure;
-                cmd.Parameters.AddWithValue("@Address", data.Address);
-                cmd.Parameters.AddWithValue("@amt_tot", data.amt_tot);
-                cmd.Parameters.AddWithValue("@book_no", data.book_no);
-                cmd.Parameters.AddWithValue("@company_id", data.company_id);
-                cmd.Parameters.AddWithValue("@CST", data.CST);
-                cmd.Parameters.AddWithValue("@date", data.date);
-                cmd.Parameters.AddWithValue("@dealer_id", data.dealer_id);
-                cmd.Parameters.AddWithValue("@discount", data.discount);
-                cmd.Parameters.AddWithValue("@Name", data.Name);
-                cmd.Parameters.AddWithValue("@Phone", data.Phone);
-                cmd.Parameters.AddWithValue("@sales_info_id", data.sales_info_id);
-                cmd.Parameters.AddWithValue("@SalesGroup", data.salesGroup);
-                cmd.Parameters.AddWithValue("@remark", data.remark);
-                cmd.Parameters.AddWithValue("@roundoff", data.roundoff);
-                cmd.Parameters.AddWithValue("@TIN", data.TIN);
-                cmd.Parameters.AddWithValue("@due", data.due);
-
-                adpt.SelectCommand = cmd;
-                adpt.Fill(twb);
-                return twb;
-            }
-            catch (Exception ex)
-            {
-                throw ex;
-            }
-            finally
-            {
-                twb.Dispose();
-                adpt.Dispose();
-                cmd.Dispose();
-                con.Dispose();
-            }
-        }
-
-        /// <summary>
-        /// Rewrites a saved order's header under its id, keeping its number, and removes its lines
-        /// (the caller inserts the grid's lines again). The due date is not changed.
-        /// </summary>
-        public static DataTable UpdateOrderInfo(MethordLib.Data.SalesInfoData data)
-        {
-            SqlConnection con = DataLib.Method.StartConnection();
-            SqlCommand cmd = new SqlCommand("sp_update_Orderinfo", con);
-            SqlDataAdapter adpt = new SqlDataAdapter();
-
-            DataTable twb = new DataTable();
-            try
-            {
-                cmd.CommandType = CommandType.StoredProcedure;
-                cmd.Parameters.AddWithValue("@Address", data.Address);
-                cmd.Parameters.AddWithValue("@amt_tot", data.amt_tot);
-                cmd.Parameters.AddWithValue("@company_id", data.company_id);
-                cmd.Parameters.AddWithValue("@CST", data.CST);
-                cmd.Parameters.AddWithValue("@date", data.date);
-                cmd.Parameters.AddWithValue("@dealer_id", data.dealer_id);
-                cmd.Parameters.AddWithValue("@discount", data.discount);
-                cmd.Parameters.AddWithValue("@Name", data.Name);
-                cmd.Parameters.AddWithValue("@Phone", data.Phone);
-                cmd.Parameters.AddWithValue("@sales_info_id", data.sales_info_id);
-                cmd.Parameters.AddWithValue("@remark", data.remark);
-                cmd.Parameters.AddWithValue("@roundoff", data.roundoff);
-                cmd.Parameters.AddWithValue("@TIN", data.TIN);
-
-                adpt.SelectCommand = cmd;
-                adpt.Fill(twb);
-                return twb;
-            }
-            catch (Exception ex)
-            {
-                throw ex;
-            }
-            finally
-            {
                 twb.Dispose();
                 adpt.Dispose();
                 cmd.Dispose();
