@@ -247,6 +247,24 @@ namespace Tests
         }
 
         [Fact]
+        public void Batch_picker_counts_the_part_of_a_batch_returned_to_the_dealer()
+        {
+            List<string> boxes = new List<string>();
+            string id = Buy("10", "80", boxes);
+            string batch = Scalar("SELECT batch FROM purchase_data WHERE pur_info_id='" + id + "'").ToString();
+            boxes.AddRange(Drive<frm_PurchaseReturn>(f =>
+            {
+                PickDealer(f, 'Z');
+                Line(f, "PUT1", "4", "80");
+                Field<DataGridView>(f, "datagrdview_purchase")["cell_batch", 0].Value = batch;
+                Field<Button>(f, "btn_save").PerformClick();
+            }));
+            Assert.Equal(new List<string> { "Information Saved Successfully", "Information Saved Successfully" }, boxes);
+            DataRow row = MethordLib.Method.SalesDataMethod.SelectBatchDetailsAll("PUT-I1", Comp, "1").Select("Batch='" + batch + "'")[0];
+            Assert.Equal(6m, row["Stock"]);
+        }
+
+        [Fact]
         public void Purchase_without_dealer_or_lines_is_refused_and_previous_bill_loads()
         {
             List<string> boxes = new List<string>();

@@ -4,7 +4,7 @@
 -- data_id, r1 and r2, the batch's rates 1 and 2; frm_EditSales also reads cess, the tax group's):
 -- the stock batches of an item, oldest first. A batch is a purchase line (data_id = pur_data_id) or
 -- the item's opening stock (data_id = item_id, batch ''); its stock is its quantity less the active
--- sales lines of the same item and batch.
+-- sales and purchase return lines of the same item and batch.
 -- inlist = 1 keeps only the data_ids of the comma list @data_id (a batch picked in
 -- frm_BachLis4Sales), inlist = 0 leaves them out (batches already used up on the bill).
 -- allstock = 0 keeps only batches with stock left (the _xxx variants, INVALIDSTOCK = "1", keep all).
@@ -23,6 +23,12 @@ BEGIN
                                 WHERE sd.company_id = i.company_id AND sd.item_id = i.item_id
                                   AND IFNULL(sd.batch, '') = b.batch AND sd.status = 'Active'
                                   AND si.status = 'Active'), 0)
+                  -- what went back to the dealer (purchase returns) leaves the batch too
+                  - IFNULL((SELECT SUM(pd.qty) FROM purchase_return_data pd
+                                 JOIN purchase_return_info pi ON pi.pur_ret_info_id = pd.pur_ret_info_id
+                                WHERE pd.company_id = i.company_id AND pd.item_id = i.item_id
+                                  AND IFNULL(pd.batch, '') = b.batch AND pd.status = 'Active'
+                                  AND pi.status = 'Active'), 0)
                   -- what the customers brought back (sales returns) comes back into the batch
                   + IFNULL((SELECT SUM(rd.qty) FROM sales_return_data rd
                                  JOIN sales_return_info ri ON ri.sales_ret_info_id = rd.sales_ret_info_id
