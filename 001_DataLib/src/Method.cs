@@ -17,13 +17,13 @@ namespace DataLib
             {
                 try
                 {
-                    String IPThatIsHere = (System.IO.File.ReadAllText("pi.exe"));
-                    String PortThatIsConnected = (System.IO.File.ReadAllText("trop.exe"));
-                    String DatabaseThatIsConfigured = (System.IO.File.ReadAllText("emanbd.exe"));
-                    String UsernameThatIsRegistered = (System.IO.File.ReadAllText("resu.exe"));
-                    String PasswordThatIsSetted = (System.IO.File.ReadAllText("dowssap.exe"));
-                    // File contents are joined exactly as read, so a trailing newline in any file
-                    // becomes part of that value.
+                    String IPThatIsHere = (System.IO.File.ReadAllText("pi.exe")).TrimEnd('\r', '\n');
+                    String PortThatIsConnected = (System.IO.File.ReadAllText("trop.exe")).TrimEnd('\r', '\n');
+                    String DatabaseThatIsConfigured = (System.IO.File.ReadAllText("emanbd.exe")).TrimEnd('\r', '\n');
+                    String UsernameThatIsRegistered = (System.IO.File.ReadAllText("resu.exe")).TrimEnd('\r', '\n');
+                    String PasswordThatIsSetted = (System.IO.File.ReadAllText("dowssap.exe")).TrimEnd('\r', '\n');
+                    // File contents are joined after trailing line breaks are removed from each
+                    // value.
                     constring = "Server=" + IPThatIsHere + "," + PortThatIsConnected + ";Database=" + DatabaseThatIsConfigured + ";User ID=" + UsernameThatIsRegistered + ";Password=" + PasswordThatIsSetted + "";
                 }
                 catch
