@@ -38,15 +38,17 @@ namespace lib_ERP
                     dt = EmployeeMethod.select_employee_by_companyId_EmpId(Config.comp_id, EmpId);
                     if (dt.Rows.Count != 0)
                     {
+                        // DateTime.Parse uses the current culture. Both dates are parsed before any
+                        // field is set, so if a stored date fails to parse, the catch below stops
+                        // the load and the form keeps the previous row's values and key together.
+                        DateTime dob = DateTime.Parse(dt.Rows[0]["dob"].ToString());
+                        DateTime doj = DateTime.Parse(dt.Rows[0]["doj"].ToString());
                         txt_name.Text = dt.Rows[0]["emp_name"].ToString();
-                        // DateTime.Parse uses the current culture. If a stored date fails to
-                        // parse, the catch below stops the load, so the fields above keep the new
-                        // row's values and the fields below keep the old ones.
-                        dtp_dob.Value = DateTime.Parse(dt.Rows[0]["dob"].ToString());
+                        dtp_dob.Value = dob;
                         txt_address.Text = dt.Rows[0]["adrs"].ToString();
                         txt_phone.Text = dt.Rows[0]["phone"].ToString();
                         txt_qualification.Text = dt.Rows[0]["qualification"].ToString();
-                        dtp_doj.Value = DateTime.Parse(dt.Rows[0]["doj"].ToString());
+                        dtp_doj.Value = doj;
                         txt_designation.Text = dt.Rows[0]["designation"].ToString();
                         txt_salamt.Text = dt.Rows[0]["salary_amt"].ToString();
                         // lbl_empid holds the key of the row being edited. An empty value makes
