@@ -173,8 +173,13 @@ namespace lib_pr
                 {
 
                     // After a delete, one row is always kept so that Enter still has a current row
-                    // to read. The serial text is not rebuilt until the next Enter.
+                    // to read. If serials were already committed, the text is rebuilt from the
+                    // remaining rows.
                     this.datagrdview_stockbal.Rows.RemoveAt(this.datagrdview_stockbal.CurrentRow.Index);
+                    if (serial != "")
+                    {
+                        serial = string.Join(",", datagrdview_stockbal.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).Where(v => v != null && v.ToString() != "").Select(v => v.ToString()));
+                    }
                     if (this.datagrdview_stockbal.Rows.Count == 0)
                     {
                         this.datagrdview_stockbal.Rows.Add();
