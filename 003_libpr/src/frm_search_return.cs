@@ -161,7 +161,7 @@ namespace lib_pr
         {
             try
             {
-                this.billno_ = datagrdview_billsearch["bill_no", datagrdview_billsearch.CurrentRow.Index].Value.ToString();
+                this.billno_ = datagrdview_billsearch["bill_no", e.RowIndex].Value.ToString();
                 this.Close();
             }
             catch
