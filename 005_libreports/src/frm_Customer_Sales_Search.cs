@@ -164,8 +164,8 @@ namespace lib_reports
             DateTime todate;
             string customerid;
 
-            // DATEONLYSEARCH "0" keeps the time chosen in the pickers; any other value cuts both
-            // ends to midnight.
+            // DATEONLYSEARCH "0" keeps the time chosen in the pickers; any other value starts at
+            // midnight of the first day and ends at the last moment of the end day.
             if (GenConfig.Config.DATEONLYSEARCH == "0")
             {
                 fromdate = dtp_fromdate.Value;
@@ -181,7 +181,7 @@ namespace lib_reports
             }
             else
             {
-                todate = dtp_todate.Value.Date;
+                todate = dtp_todate.Value.Date.AddMilliseconds(86400000 - 1);
             }
 
             customerid = txt_name.Text;
@@ -242,8 +242,7 @@ namespace lib_reports
                     {
                         // In date-only mode the end date is pushed to 23:59:59.999 of the chosen
                         // day (86400000 ms is one day, minus 1), so the printed report covers the
-                        // whole last day; the on-screen search in load_data uses midnight instead,
-                        // so the two lists can differ for sales on the end date.
+                        // whole last day, as the on-screen search in load_data does.
                         todate = dtp_todate.Value.Date.AddMilliseconds(86400000 - 1);
                     }
 
