@@ -609,7 +609,10 @@ namespace lib_reports
             try
             {
                 Cursor = Cursors.WaitCursor;
-                folderBrowserDialog1.ShowDialog();
+                if (folderBrowserDialog1.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
 
                 string ex_fname = folderBrowserDialog1.SelectedPath;
                 StockDaily(ex_fname + @"\" + "StockDailyReport " + dtp_date.Text.Replace(":", ".") + " To " + dtp_date_.Text.Replace(":", ".") + ".csv");
