@@ -125,9 +125,9 @@ namespace lib_reports
             // A "0" setting keeps the picker's time of day. Any other value truncates to midnight,
             // so the from-bound starts at the beginning of the chosen day.
             DateTime fromdt  =(GenConfig.Config.DATEONLYSEARCH == "0")?this.dtp_fromdate.Value:this.dtp_fromdate.Value.Date;
-            // When truncated, the search upper bound is midnight at the start of the to-day, not
-            // its end as the print path uses.
-            DateTime todate = (GenConfig.Config.DATEONLYSEARCH == "0") ? this.dtp_todate.Value : this.dtp_todate.Value.Date;
+            // When truncated, the search upper bound is the end of the to-day, as the print path
+            // uses.
+            DateTime todate = (GenConfig.Config.DATEONLYSEARCH == "0") ? this.dtp_todate.Value : this.dtp_todate.Value.Date.AddMilliseconds(86399999);
             string name = txt_name.Text;
 
             datagrdview_purchase.DataSource = MethordLib.Method.PrintMethod.GetDealerPurchaseProductSearch(name, fromdt, todate,GenConfig.Config.comp_id);
