@@ -155,10 +155,10 @@ namespace lib_reports
             }
             else
             {
-                // Unlike printing, the on-screen search truncates the end to midnight, so in
-                // date-only mode the grid and the printed report can cover different ranges for
-                // the same pickers.
-                d2 = dtp_todate.Value.Date;
+                // As in printing, the end is pushed to the last millisecond of the chosen day, so
+                // in date-only mode the grid and the printed report cover the same range for the
+                // same pickers.
+                d2 = dtp_todate.Value.Date.AddMilliseconds(86400000 - 1);
             }
             string dealer_name = txt_name.Text;
             datagrdview_purchase.DataSource = PrintMethod.GetDealerPurchaseSearch(dealer_name, d1, d2, Config.comp_id);
