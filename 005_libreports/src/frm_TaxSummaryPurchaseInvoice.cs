@@ -411,6 +411,7 @@ namespace lib_reports
             }
             catch
             {
+                throw;
             }
         }
 
