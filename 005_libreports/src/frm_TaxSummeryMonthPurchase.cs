@@ -717,14 +717,14 @@ namespace lib_reports
                 this.dataGridView_taxmonth.ClipboardCopyMode = DataGridViewClipboardCopyMode.EnableAlwaysIncludeHeaderText;
                 this.dataGridView_taxmonth.SelectAll();
                 DataObject clipboardContent = this.dataGridView_taxmonth.GetClipboardContent();
-                // Any write failure is swallowed by the catch below, so no success message appears
-                // and no error is shown.
+                // Any write failure is reported by the catch below, and no success message appears.
                 File.WriteAllText(filename, clipboardContent.GetText(TextDataFormat.CommaSeparatedValue));
                 GenConfig.MyMessageBox.ShowMessage("Successfully Exported", "Information");
                 this.dataGridView_taxmonth.ClearSelection();
             }
-            catch
+            catch (Exception exception)
             {
+                GenConfig.Config.Error(this.Text, exception.Message);
             }
         }
     }
