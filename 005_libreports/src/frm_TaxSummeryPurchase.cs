@@ -346,9 +346,9 @@ namespace lib_reports
             DateTime todate = (Config.DATEONLYSEARCH == "0") ? todate = dtp_todate.Value : (dtp_todate.Value.Date).AddMilliseconds(86399999);
           DataTable dt1 = TaxData(comp, fromdate, todate);
 
-          // These are running sums for the TOTAL row. They are floats, so large totals can lose
-          // cents.
-          float t=0, i=0, c=0, s =0,cess=0,total=0,net=0,tax=0;
+          // These are running sums for the TOTAL row. They are decimals, so large totals keep
+          // their cents.
+          decimal t=0, i=0, c=0, s =0,cess=0,total=0,net=0,tax=0;
           for (int k = 0; k < dt1.Rows.Count; k++)
           {
               dataGridView_taxs.Rows.Add();
@@ -357,34 +357,34 @@ namespace lib_reports
 
               float textable = Math.RetrunFloat(dt1.Rows[k]["Taxable"]);
               dataGridView_taxs["col_tamount", k].Value = textable.ToString();
-              t += Math.RetrunFloat(dt1.Rows[k]["Taxable"]);
+              t += (decimal)Math.RetrunFloat(dt1.Rows[k]["Taxable"]);
 
               float ig = Math.RetrunFloat(dt1.Rows[k]["igst"].ToString());
               dataGridView_taxs["col_isgtper", k].Value = ig.ToString();
               float isg = Math.RetrunFloat(dt1.Rows[k]["igst_"]);
               dataGridView_taxs["col_igst", k].Value = isg.ToString();
-              i += Math.RetrunFloat(dt1.Rows[k]["igst_"]);
+              i += (decimal)Math.RetrunFloat(dt1.Rows[k]["igst_"]);
               dataGridView_taxs["col_cgstper", k].Value = dt1.Rows[k]["cgst"].ToString();
               float cg = Math.RetrunFloat(dt1.Rows[k]["cgst_"]);
               dataGridView_taxs["col_cgst", k].Value = cg.ToString();
-              c += Math.RetrunFloat(dt1.Rows[k]["cgst_"]);
+              c += (decimal)Math.RetrunFloat(dt1.Rows[k]["cgst_"]);
               dataGridView_taxs["col_sgstper", k].Value = dt1.Rows[k]["sgst"].ToString();
               float sg = Math.RetrunFloat(dt1.Rows[k]["sgst_"].ToString());
               dataGridView_taxs["col_sgst", k].Value = sg.ToString();
-              s += Math.RetrunFloat(dt1.Rows[k]["sgst_"]);
+              s += (decimal)Math.RetrunFloat(dt1.Rows[k]["sgst_"]);
               float tot = Math.RetrunFloat(dt1.Rows[k]["total"].ToString());
               dataGridView_taxs["col_total", k].Value = tot.ToString();
-              total += Math.RetrunFloat(dt1.Rows[k]["total"]);
+              total += (decimal)Math.RetrunFloat(dt1.Rows[k]["total"]);
 
               dataGridView_taxs["cell_cess", k].Value = dt1.Rows[k]["Cess_Amount"].ToString();
-              cess += Math.RetrunFloat(dt1.Rows[k]["Cess_Amount"].ToString());
+              cess += (decimal)Math.RetrunFloat(dt1.Rows[k]["Cess_Amount"].ToString());
               dataGridView_taxs["cell_cessnet", k].Value = dt1.Rows[k]["netamount_"].ToString();
-              net += Math.RetrunFloat(dt1.Rows[k]["netamount_"].ToString());
+              net += (decimal)Math.RetrunFloat(dt1.Rows[k]["netamount_"].ToString());
 
               // The VAT columns are filled every time and are hidden unless TAXSUMMERY is set.
               dataGridView_taxs["cell_Taxper", k].Value = dt1.Rows[k]["TAX"].ToString();
               dataGridView_taxs["cell_taxamnt", k].Value = dt1.Rows[k]["TAX_"].ToString();
-              tax += Math.RetrunFloat(dt1.Rows[k]["TAX_"].ToString());
+              tax += (decimal)Math.RetrunFloat(dt1.Rows[k]["TAX_"].ToString());
           }
 
           // One TOTAL row is always added, even when the query returns no rows; then every sum is
@@ -398,7 +398,7 @@ namespace lib_reports
           dataGridView_taxs["col_total", dataGridView_taxs.Rows.Count - 1].Value = total.ToString();
             dataGridView_taxs["cell_cess", dataGridView_taxs.Rows.Count - 1].Value = cess.ToString();
             dataGridView_taxs["cell_cessnet", dataGridView_taxs.Rows.Count - 1].Value = net.ToString();
-            // Only the VAT total goes through Math.Ruppes. The other totals use the plain float
+            // Only the VAT total goes through Math.Ruppes. The other totals use the plain decimal
             // string.
             dataGridView_taxs["cell_taxamnt", dataGridView_taxs.Rows.Count - 1].Value =Math.Ruppes(tax);
 
