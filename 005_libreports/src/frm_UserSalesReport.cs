@@ -323,13 +323,17 @@ namespace lib_reports
             {
                 to1 = dtp_to.Value;
             }
-            // SelectedValue is null when no active user is loaded, and ToString then throws; the
-            // same holds for the print path, where the exception is caught and reported.
+            // SelectedValue is null when no active user is loaded, and the search then stops here;
+            // in the print path ToString throws, and the exception is caught and reported.
+            if (cmb_select.SelectedValue == null)
+            {
+                return;
+            }
             DataTable dt = MethordLib.ReportMethod.SalesMethod.select_SalesReportByUSER(comp_id, from1, to1, cmb_select.SelectedValue.ToString());
 
-            // Sums are kept as float, so large totals or many bills can show rounding drift in the
-            // last digits compared with the per-row values.
-            float col_a = 0, col_b = 0, col_c = 0, col_d = 0, col_e = 0, col_f = 0;
+            // Sums are kept as decimal, so large totals or many bills do not drift in the last
+            // digits compared with the per-row values.
+            decimal col_a = 0, col_b = 0, col_c = 0, col_d = 0, col_e = 0, col_f = 0;
             for (int a = 0; a < dt.Rows.Count; a++)
             {
                 dataGridView_usersales.Rows.Add();
@@ -340,22 +344,22 @@ namespace lib_reports
                 dataGridView_usersales["col_bill", a].Value = dt.Rows[a]["bill_no"].ToString();
                 dataGridView_usersales["col_emp", a].Value = dt.Rows[a]["emp_name"].ToString();
                 dataGridView_usersales["col_amt", a].Value = dt.Rows[a]["amt_tot"].ToString();
-                col_a += GenConfig.Math.RetrunFloat(dt.Rows[a]["amt_tot"]);
+                col_a += (decimal)GenConfig.Math.RetrunFloat(dt.Rows[a]["amt_tot"]);
 
                 dataGridView_usersales["col_dis", a].Value = dt.Rows[a]["discount"].ToString();
-                col_b += GenConfig.Math.RetrunFloat(dt.Rows[a]["discount"]);
+                col_b += (decimal)GenConfig.Math.RetrunFloat(dt.Rows[a]["discount"]);
 
                 dataGridView_usersales["col_round", a].Value = dt.Rows[a]["roundoff"].ToString();
-                col_c += GenConfig.Math.RetrunFloat(dt.Rows[a]["roundoff"]);
+                col_c += (decimal)GenConfig.Math.RetrunFloat(dt.Rows[a]["roundoff"]);
 
                 dataGridView_usersales["col_totamt", a].Value = dt.Rows[a]["total_amount"].ToString();
-                col_d += GenConfig.Math.RetrunFloat(dt.Rows[a]["total_amount"]);
+                col_d += (decimal)GenConfig.Math.RetrunFloat(dt.Rows[a]["total_amount"]);
 
                 dataGridView_usersales["col_paidamt", a].Value = dt.Rows[a]["paid_amount"].ToString();
-                col_e += GenConfig.Math.RetrunFloat(dt.Rows[a]["paid_amount"]);
+                col_e += (decimal)GenConfig.Math.RetrunFloat(dt.Rows[a]["paid_amount"]);
 
                 dataGridView_usersales["col_balance", a].Value = dt.Rows[a]["balance_amount"].ToString();
-                col_f += GenConfig.Math.RetrunFloat(dt.Rows[a]["balance_amount"]);
+                col_f += (decimal)GenConfig.Math.RetrunFloat(dt.Rows[a]["balance_amount"]);
             }
             // The totals row is added after the loop, so it is always the last row and is present
             // even when the query returns no rows, then showing zeros.
