@@ -185,11 +185,11 @@ namespace lib_reports
             {
                 string comid = Config.comp_id;
 
-                // The print path truncates both dates to midnight but does not extend the end date
-                // the way the search does. The printed range can therefore differ from the grid
-                // for returns dated on the closing day.
+                // The print path truncates both dates to midnight and extends the end date to the
+                // last millisecond of the closing day, the way the search does, so the printed
+                // range matches the grid.
                 DateTime date1 = Config.DATEONLYSEARCH == "0" ? dtp_fromdate.Value : dtp_fromdate.Value.Date;
-                DateTime date2 = Config.DATEONLYSEARCH == "0" ? dtp_todate.Value : dtp_todate.Value.Date;
+                DateTime date2 = Config.DATEONLYSEARCH == "0" ? dtp_todate.Value : dtp_todate.Value.Date.AddMilliseconds(86399999);
                 string[] types = { "type", "date1", "date2" };
                 // The header row gives the report template its title and the range text as
                 // day-month-year hour:minute with no zero padding. For example, 5 March 2024 09:07
