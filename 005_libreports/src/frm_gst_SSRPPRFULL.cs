@@ -418,6 +418,7 @@ namespace lib_reports
             }
             catch
             {
+                throw;
             }
 
         }
