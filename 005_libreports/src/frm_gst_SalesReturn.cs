@@ -274,9 +274,9 @@ namespace lib_reports
             DateTime date2 = Config.DATEONLYSEARCH != "0" ? this.dtp_todate.Value.Date.AddMilliseconds(86399999) : this.dtp_todate.Value;
 
             DataTable dt = SalesMethod.SalesReturnRegister(compid, date1, date2);
-            // Totals are summed as float from each source value, not from the displayed text.
+            // Totals are summed as double from each source value, not from the displayed text.
             // Math.Ruppes formats them only for the totals row.
-            float total = 0; float taxable = 0; float igst = 0; float cgst = 0; float sgst = 0; float cess = 0; float cessnet = 0; float fsttaxamount = 0;
+            double total = 0; double taxable = 0; double igst = 0; double cgst = 0; double sgst = 0; double cess = 0; double cessnet = 0; double fsttaxamount = 0;
 
             for (int i = 0; i < dt.Rows.Count; i++)
             {
