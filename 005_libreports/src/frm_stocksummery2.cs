@@ -386,7 +386,7 @@ namespace lib_reports
 			{
 				// Exports go through the clipboard text format so the CSV keeps the grid's column
 				// order and translated headers. Only rows already loaded in the grid are written,
-				// and any failure is dropped silently.
+				// and any failure is passed on to the caller.
 				datagrdview_stockregister.ClipboardCopyMode = DataGridViewClipboardCopyMode.EnableAlwaysIncludeHeaderText;
 				datagrdview_stockregister.SelectAll();
 				DataObject clipboardContent = datagrdview_stockregister.GetClipboardContent();
@@ -394,6 +394,7 @@ namespace lib_reports
 			}
 			catch
 			{
+				throw;
 			}
 		}
 
