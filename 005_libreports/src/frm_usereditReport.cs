@@ -428,8 +428,12 @@ namespace lib_reports
             if (rdb_selectbyuser.Checked)
             {
                 flag1 = "0";
-                // No try block here, so a null SelectedValue (empty user list) throws straight out
-                // of the click handler.
+                // No try block here, so a null SelectedValue (empty user list) ends the search
+                // with an empty grid.
+                if (cmb_select.SelectedValue == null)
+                {
+                    return;
+                }
                 empid = cmb_select.SelectedValue.ToString();
 
             }
