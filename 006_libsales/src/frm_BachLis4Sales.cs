@@ -80,16 +80,18 @@ namespace lib_sales
 
         private void datagrdview_stockbal_KeyDown(object sender, KeyEventArgs e)
         {
-            // CurrentCell is read before the try, so an exception here is not routed to the error
-            // message.
+            // CurrentCell is read before the try; with no current cell the key is ignored.
+            if (this.datagrdview_stockbal.CurrentCell == null)
+            {
+                return;
+            }
             int rowIndex = this.datagrdview_stockbal.CurrentCell.RowIndex;
             try
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Row 0 is never accepted by Enter, so the first batch can only be picked by
-                    // clicking.
-                    if (rowIndex != 0)
+                    // Any row, the first included, is accepted by Enter.
+                    if (rowIndex >= 0)
                     {
                         // Reads the hidden-free batch_ column by its Name, so renaming that column
                         // breaks this lookup.
