@@ -1005,8 +1005,8 @@ namespace lib_sales
                 }
                 if (datagrdview_billsearch.Rows.Count != 0)
                 {
-                    // loaad reads the bill-number inputs, not the selected grid row.
-                    this.loaad();
+                    // Daataload reads the selected grid row, not the bill-number inputs.
+                    this.Daataload();
                 }
                 else
                 {
