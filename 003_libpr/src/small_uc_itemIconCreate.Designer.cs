@@ -17,6 +17,11 @@ namespace lib_pr
             {
                 components.Dispose();
             }
+            // The tile's picture is its own, loaded for it alone.
+            if (disposing && button1.BackgroundImage != null)
+            {
+                button1.BackgroundImage.Dispose();
+            }
             base.Dispose(disposing);
         }
 

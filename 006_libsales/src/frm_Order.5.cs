@@ -429,6 +429,8 @@ namespace lib_sales
                         string g_id = e.GID;
                         // The old icons are cleared first, so only the chosen group's items are
                         // shown.
+                        for (int c = flowLayoutPanel1.Controls.Count - 1; c >= 0; c--)
+                            flowLayoutPanel1.Controls[c].Dispose();
                         flowLayoutPanel1.Controls.Clear();
                         DataTable tb_Item = MethordLib.Method.ItemsMethod.ItemsAllFromList(Config.comp_id,"Active",g_id);
                         for (int i = 0; i < tb_Item.Rows.Count; i++)
