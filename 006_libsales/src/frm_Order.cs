@@ -648,9 +648,9 @@ namespace lib_sales
         private void load_groups()
         {
 
-            // Group buttons are built only when the touch panel is visible. load_groups therefore
-            // runs after that visibility is set from TUCHONSCREEN in the load handler.
-            if (panel_search.Visible)
+            // Group buttons are built only when the touch panel is enabled. The TUCHONSCREEN
+            // setting is read directly, as the panel reports itself hidden until the form is shown.
+            if (GenConfig.Config.TUCHONSCREEN == "1")
             {
                 try
                 {
