@@ -46,6 +46,7 @@ namespace lib_sales
                     // Both panels are moved to the same point, so whichever one is visible takes
                     // the same slot.
                     gb_byBillNo.Location = new Point(12, 107);
+                    lbl_sales_info_id.Text = "";
                     txt_name.Text = "";
                     txt_phone.Text = "";
                     txt_address.Text = "";
@@ -64,6 +65,7 @@ namespace lib_sales
                     gb_byBillNo.Visible = false;
                     gb_byDate.Visible = true;
                     gb_byDate.Location = new Point(12, 107);
+                    lbl_sales_info_id.Text = "";
                     txt_name.Text = "";
                     txt_phone.Text = "";
                     txt_address.Text = "";
@@ -567,6 +569,7 @@ namespace lib_sales
 
         private void cleartextbox()
         {
+            lbl_sales_info_id.Text = "";
             txt_billno2.Text = "";
             dtp_date.Value = DateTime.Now;
             txt_bookno2.Text = "";
