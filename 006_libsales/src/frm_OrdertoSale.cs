@@ -375,11 +375,16 @@ namespace lib_sales
                         {
                             reset_ = 1;
                             // The invoice is printed before the form closes. A printing exception
-                            // reaches the outer catch and skips Close, but reset_ is already 1 by
-                            // then.
-                            Printsales(lbl_id.Text);
-
-                            this.Close();
+                            // still closes the form and then reaches the outer catch, and reset_ is
+                            // already 1 by then.
+                            try
+                            {
+                                Printsales(lbl_id.Text);
+                            }
+                            finally
+                            {
+                                this.Close();
+                            }
                         }
                         else
                         {
