@@ -170,19 +170,14 @@ namespace lib_sales
             }
         }
         /// <summary>
-        /// Loads the whole of print_.txt into stringToPrint. ReadToEnd reads everything on the
-        /// first pass, so later passes of the loop only set an empty string if the file has more
-        /// than one line.
+        /// Loads the whole of print_.txt into stringToPrint with one ReadToEnd.
         /// </summary>
         private void ReadFile()
         {
             using (StreamReader reader = new StreamReader(Application.StartupPath + "\\print_.txt"))
             {
                 cntng = File.ReadAllLines(Application.StartupPath + "\\print_.txt").Length;
-                for (int x = 0; x < cntng; x++)
-                {
-                    stringToPrint = reader.ReadToEnd();
-                }
+                stringToPrint = reader.ReadToEnd();
             }
         }
         private void PrintLineByLine()
