@@ -91,11 +91,11 @@ namespace lib_sales
         {
             try
             {
-                // With DATEONLYSEARCH off the pickers' times are sent as set; otherwise both ends
-                // drop to midnight, so a range of 05-01 to 05-01 spans an instant, not a whole
-                // day.
+                // With DATEONLYSEARCH off the pickers' times are sent as set; otherwise the start
+                // drops to midnight and the end runs to the last moment of its day, so a range of
+                // 05-01 to 05-01 spans the whole day.
                 DateTime from_date = Config.DATEONLYSEARCH == "0" ? dtp_fromdate.Value : dtp_fromdate.Value.Date;
-                DateTime to_date = Config.DATEONLYSEARCH == "0" ? dtp_todate.Value : dtp_todate.Value.Date;
+                DateTime to_date = Config.DATEONLYSEARCH == "0" ? dtp_todate.Value : dtp_todate.Value.Date.AddMilliseconds(86399999);
                 datagrdview_ManufactSearch.DataSource = MethordLib.Method.ManufactureMethod.Manufactureinfo_billsearch_bydate(Config.comp_id, from_date, to_date);
             }
             catch(Exception ex) { Config.Error(this.Text, ex.Message); }
