@@ -85,7 +85,10 @@ namespace MethordLib.AdvancedReport
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null)
+                {
+                    trans.Rollback();
+                }
                 //Re-throw exception
                 throw ex;
             }
@@ -138,9 +141,12 @@ namespace MethordLib.AdvancedReport
             }
             catch (Exception ex)
             {
-                // Same issue as in the other writers: if the failure happens before
-                // BeginTransaction, trans is null and Rollback throws instead.
-                trans.Rollback();
+                // If the failure happens before BeginTransaction, trans is null
+                // and there is nothing to roll back.
+                if (trans != null)
+                {
+                    trans.Rollback();
+                }
                 //Re-throw exception
                 throw ex;
             }
