@@ -60,9 +60,12 @@ namespace MethordLib.Method
             }
             catch (Exception err)
             {
-                // This is null if Open or BeginTransaction failed, and the line then masks the
-                // real exception.
-                transaction.Rollback();
+                // This is null if Open or BeginTransaction failed, and there is then nothing to
+                // roll back.
+                if (transaction != null)
+                {
+                    transaction.Rollback();
+                }
                 throw err;
             }
             finally
@@ -113,7 +116,10 @@ namespace MethordLib.Method
             }
             catch (Exception err)
             {
-                transaction.Rollback();
+                if (transaction != null)
+                {
+                    transaction.Rollback();
+                }
                 throw err;
             }
             finally
@@ -297,7 +303,10 @@ namespace MethordLib.Method
             }
             catch (Exception err)
             {
-                transaction.Rollback();
+                if (transaction != null)
+                {
+                    transaction.Rollback();
+                }
                 throw err;
             }
             finally
@@ -343,7 +352,10 @@ namespace MethordLib.Method
             }
             catch (Exception err)
             {
-                transaction.Rollback();
+                if (transaction != null)
+                {
+                    transaction.Rollback();
+                }
                 throw err;
             }
             finally
