@@ -114,9 +114,12 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                // If Open or BeginTransaction throws, trans is still null and this rollback throws
-                // a NullReferenceException in place of the first error.
-                trans.Rollback();
+                // If Open or BeginTransaction throws, trans is still null and there is nothing
+                // to roll back.
+                if (trans != null)
+                {
+                    trans.Rollback();
+                }
                 throw ex;
             }
             finally
@@ -173,7 +176,10 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null)
+                {
+                    trans.Rollback();
+                }
                 throw ex;
             }
             finally
@@ -228,7 +234,10 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null)
+                {
+                    trans.Rollback();
+                }
                 throw ex;
             }
             finally
