@@ -87,7 +87,7 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null) trans.Rollback();
                 throw ex;
             }
             finally
@@ -154,7 +154,7 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null) trans.Rollback();
                 throw ex;
             }
             finally
