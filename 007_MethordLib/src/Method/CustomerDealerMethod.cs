@@ -61,9 +61,12 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                // objtransaction is still null here if Open or BeginTransaction failed, so this
-                // call would throw NullReferenceException in place of the original error.
-                objtransaction.Rollback();
+                // objtransaction is still null here if Open or BeginTransaction failed, so it is
+                // only rolled back when it was begun.
+                if (objtransaction != null)
+                {
+                    objtransaction.Rollback();
+                }
                 // Rethrowing with "throw ex" resets the stack trace to this line.
                 throw ex;
             }
@@ -120,7 +123,10 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                objtransaction.Rollback();
+                if (objtransaction != null)
+                {
+                    objtransaction.Rollback();
+                }
                 throw ex;
             }
             finally
@@ -169,7 +175,10 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                objtransaction.Rollback();
+                if (objtransaction != null)
+                {
+                    objtransaction.Rollback();
+                }
                 throw ex;
             }
             finally
