@@ -31,10 +31,10 @@ namespace MethordLib.Method
                 Command.Parameters.AddWithValue("@changesmade ", data.changesmade);
                 // The timestamp comes from the caller rather than the server.
                 Command.Parameters.AddWithValue("@date_time", data.date_time);
-                // Old and new values are passed as given. A null property is not converted to
-                // DBNull here.
-                Command.Parameters.AddWithValue("@oldvalue", data.oldvalue);
-                Command.Parameters.AddWithValue("@newvalue", data.newvalue);
+                // Old and new values are passed as given. A null property is sent as
+                // DBNull.
+                Command.Parameters.AddWithValue("@oldvalue", (object)data.oldvalue ?? DBNull.Value);
+                Command.Parameters.AddWithValue("@newvalue", (object)data.newvalue ?? DBNull.Value);
                 Command.Parameters.AddWithValue("@status ", data.status);
                 sourceConnection.Open();
                 sqlTrans = sourceConnection.BeginTransaction();
