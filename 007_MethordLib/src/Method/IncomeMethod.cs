@@ -47,9 +47,11 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                // trans is still null if Open failed, so this line throws and hides the original
-                // exception.
-                trans.Rollback();
+                // trans is still null if Open failed, so it is only rolled back when it exists.
+                if (trans != null)
+                {
+                    trans.Rollback();
+                }
                 throw ex;
             }
             finally
@@ -203,7 +205,10 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null)
+                {
+                    trans.Rollback();
+                }
                 throw ex;
             }
             finally
@@ -248,7 +253,10 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null)
+                {
+                    trans.Rollback();
+                }
                 throw ex;
             }
             finally
