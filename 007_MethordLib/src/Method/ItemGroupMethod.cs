@@ -57,7 +57,8 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                sqltran.Rollback();
+                if (sqltran != null)
+                    sqltran.Rollback();
                 throw ex;
             }
             finally
@@ -109,7 +110,8 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                sqltran.Rollback();
+                if (sqltran != null)
+                    sqltran.Rollback();
                 throw ex;
             }
             finally
@@ -194,7 +196,8 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                sqltran.Rollback();
+                if (sqltran != null)
+                    sqltran.Rollback();
                 throw ex;
             }
             finally
