@@ -62,7 +62,10 @@ namespace MethordLib.Method
           }
           catch (Exception ex)
           {
-              dbTransaction.Rollback();
+              if (dbTransaction != null)
+              {
+                  dbTransaction.Rollback();
+              }
               throw ex;
           }
           finally {
@@ -174,7 +177,7 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                dbTransaction.Rollback();
+                if (dbTransaction != null) dbTransaction.Rollback();
                 throw ex;
             }
             finally
@@ -236,7 +239,7 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                dbTransaction.Rollback();
+                if (dbTransaction != null) dbTransaction.Rollback();
                 throw ex;
             }
             finally
