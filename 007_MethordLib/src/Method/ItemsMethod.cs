@@ -70,7 +70,7 @@ namespace MethordLib.Method
           }
           catch (Exception ex)
           {
-              dbTransaction.Rollback();
+              if (dbTransaction != null) dbTransaction.Rollback();
               throw ex;
           }
           finally {
@@ -198,7 +198,7 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                dbTransaction.Rollback();
+                if (dbTransaction != null) dbTransaction.Rollback();
                 throw ex;
             }
             finally
@@ -478,7 +478,7 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                dbTransaction.Rollback();
+                if (dbTransaction != null) dbTransaction.Rollback();
                 throw ex;
             }
             finally
@@ -596,7 +596,7 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                dbTransaction.Rollback();
+                if (dbTransaction != null) dbTransaction.Rollback();
                 throw ex;
             }
             finally
@@ -647,7 +647,7 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                dbTransaction.Rollback();
+                if (dbTransaction != null) dbTransaction.Rollback();
                 throw ex;
             }
             finally
