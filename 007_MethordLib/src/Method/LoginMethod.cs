@@ -44,7 +44,10 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                sqlTrans.Rollback();
+                if (sqlTrans != null)
+                {
+                    sqlTrans.Rollback();
+                }
                 throw ex;
             }
             finally
