@@ -252,8 +252,11 @@ namespace MethordLib.Method
             catch (Exception ex)
             {
                 // If StartConnection, Open or BeginTransaction throws, trans is still null here
-                // and this line raises a NullReferenceException that hides the first error.
-                trans.Rollback();
+                // and there is nothing to roll back, so the first error is re-thrown as is.
+                if (trans != null)
+                {
+                    trans.Rollback();
+                }
                 //Re-throw exception
                 throw ex;
             }
@@ -310,7 +313,10 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null)
+                {
+                    trans.Rollback();
+                }
                 //Re-throw exception
                 throw ex;
             }
