@@ -54,9 +54,11 @@ namespace MethordLib.Method
            catch (Exception ex)
            {
                // If the failure comes from StartConnection being fine but Open or BeginTransaction
-               // throwing, trans is still null here and this line throws a NullReferenceException
-               // that hides the first error.
-               trans.Rollback();
+               // throwing, trans is still null here and there is nothing to roll back.
+               if (trans != null)
+               {
+                   trans.Rollback();
+               }
                throw ex;
            }
            finally
@@ -237,7 +239,10 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null)
+                {
+                    trans.Rollback();
+                }
                 throw ex;
             }
             finally
@@ -289,7 +294,10 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null)
+                {
+                    trans.Rollback();
+                }
                 throw ex;
             }
             finally
