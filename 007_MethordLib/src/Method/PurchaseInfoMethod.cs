@@ -139,7 +139,10 @@ namespace MethordLib.Method
             {
                 // Rolls back the cancel, then rethrows so the caller sees the failure instead of a
                 // false result.
-                tran.Rollback();
+                if (tran != null)
+                {
+                    tran.Rollback();
+                }
                 throw (ex);
             }
             finally
