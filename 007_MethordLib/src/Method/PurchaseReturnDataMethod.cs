@@ -182,9 +182,10 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                // trans is null if Open failed, and this call then throws NullReferenceException
-                // in place of the original error.
-                trans.Rollback();
+                // trans is null if Open failed, and the rollback is then skipped so the original
+                // error is rethrown.
+                if (trans != null)
+                    trans.Rollback();
                 throw ex;
             }
             finally
@@ -235,9 +236,10 @@ namespace MethordLib.Method
            }
            catch (Exception ex)
            {
-               // When the failure came before BeginTransaction, this Rollback on a null trans
-               // throws NullReferenceException.
-               trans.Rollback();
+               // When the failure came before BeginTransaction, trans is null and there is
+               // nothing to roll back.
+               if (trans != null)
+                   trans.Rollback();
                throw ex;
            }
            finally
