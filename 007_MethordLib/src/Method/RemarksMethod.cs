@@ -111,9 +111,9 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                // objtransaction is null here if the connection failed to open, so this line
-                // throws instead of rolling back.
-                objtransaction.Rollback();
+                // objtransaction is null here if the connection failed to open, so rollback is
+                // skipped.
+                if (objtransaction != null) { objtransaction.Rollback(); }
                 throw ex;
             }
             finally
@@ -172,7 +172,7 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                objtransaction.Rollback();
+                if (objtransaction != null) { objtransaction.Rollback(); }
                 throw ex;
             }
             finally
@@ -230,9 +230,9 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                // Fails with NullReferenceException when the error happened before the transaction
+                // Skipped when the error happened before the transaction
                 // began.
-                objtransaction.Rollback();
+                if (objtransaction != null) { objtransaction.Rollback(); }
                 throw ex;
             }
             finally
