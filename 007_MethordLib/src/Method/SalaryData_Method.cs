@@ -62,9 +62,12 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                // Reached with objtransaction null when opening the connection fails, which turns
-                // the error into a NullReferenceException.
-                objtransaction.Rollback();
+                // Reached with objtransaction null when opening the connection fails; rollback is
+                // then skipped.
+                if (objtransaction != null)
+                {
+                    objtransaction.Rollback();
+                }
                 // "throw ex" discards the original stack trace.
                 throw ex;
             }
@@ -228,7 +231,10 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                objtransaction.Rollback();
+                if (objtransaction != null)
+                {
+                    objtransaction.Rollback();
+                }
                 throw ex;
             }
             finally
@@ -281,9 +287,11 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                // Null if Open or BeginTransaction failed, which would mask the original
-                // exception.
-                objtransaction.Rollback();
+                // Null if Open or BeginTransaction failed; rollback is then skipped.
+                if (objtransaction != null)
+                {
+                    objtransaction.Rollback();
+                }
                 throw ex;
             }
             finally
