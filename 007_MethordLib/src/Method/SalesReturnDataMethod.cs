@@ -80,9 +80,12 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                // Reached only when an exception was thrown after the transaction began, or while
-                // it was starting.
-                tran.Rollback();
+                // Reached when an exception was thrown at any point, including while opening the
+                // connection or starting the transaction, when tran is still null.
+                if (tran != null)
+                {
+                    tran.Rollback();
+                }
                 throw(ex);
             }
             finally
@@ -151,7 +154,10 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                tran.Rollback();
+                if (tran != null)
+                {
+                    tran.Rollback();
+                }
                 throw (ex);
             }
             finally
