@@ -35,9 +35,9 @@ namespace MethordLib.Method
                 sqlcmd.Parameters.AddWithValue("@cust_phone1", data.cust_phone1);
                 sqlcmd.Parameters.AddWithValue("@cust_phone2", data.cust_phone2);
                 sqlcmd.Parameters.AddWithValue("@cust_regno", data.cust_regno);
-                // @cust_location is filled from cust_address, not from cust_location, so the two
-                // columns get the same value.
-                sqlcmd.Parameters.AddWithValue("@cust_location", data.cust_address);
+                // @cust_location is filled from cust_location, so each column keeps its own
+                // value.
+                sqlcmd.Parameters.AddWithValue("@cust_location", data.cust_location);
                 sqlcmd.Parameters.AddWithValue("@cust_gstno", data.cust_gstno);
                 sqlcmd.Parameters.AddWithValue("@cust_status", data.cust_status);
                 sqlcmd.Parameters.AddWithValue("@cust_remark1", data.cust_remark1);
