@@ -56,7 +56,8 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                sqltran.Rollback();
+                if (sqltran != null)
+                    sqltran.Rollback();
                 throw ex;
             }
             finally
@@ -107,7 +108,8 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                sqltran.Rollback();
+                if (sqltran != null)
+                    sqltran.Rollback();
                 throw ex;
             }
             finally
@@ -157,7 +159,8 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                sqltran.Rollback();
+                if (sqltran != null)
+                    sqltran.Rollback();
                 throw ex;
             }
             finally
