@@ -98,14 +98,17 @@ namespace MethordLib.Method
 				{
 					st = false;
 				}
-				// Commit runs whether or not ExecuteQuery succeeded; a Rollback with trans still
-				// null throws instead of rethrowing.
+				// Commit runs whether or not ExecuteQuery succeeded; a Rollback is only attempted
+				// once trans exists.
 				trans.Commit();
 				return st;
 			}
 			catch (Exception ex)
 			{
-				trans.Rollback();
+				if (trans != null)
+				{
+					trans.Rollback();
+				}
 				throw ex;
 			}
 			finally
@@ -157,7 +160,10 @@ namespace MethordLib.Method
 			}
 			catch(Exception ex)
 			{
-				trans.Rollback();
+				if(trans != null)
+				{
+					trans.Rollback();
+				}
 				throw ex;
 			}
 			finally
@@ -211,7 +217,10 @@ namespace MethordLib.Method
 			}
 			catch(Exception ex)
 			{
-				trans.Rollback();
+				if(trans !=null)
+				{
+					trans.Rollback();
+				}
 				throw ex;
 			}
 			finally
