@@ -422,6 +422,9 @@ namespace MethordLib
                  cmd.Parameters.AddWithValue("@free", data.free);
                  cmd.Parameters.AddWithValue("@token", IStoken);
                  cmd.Parameters.AddWithValue("@cess", data.cess);
+                 foreach (SqlParameter p in cmd.Parameters)
+                     if (p.Value == null)
+                         p.Value = DBNull.Value;
 
                  conn.Open();
                  trans = conn.BeginTransaction();
