@@ -215,7 +215,7 @@ namespace Welvetro
                         advancedToolStripMenuItem.Enabled = false;
                         taxReportToolStripMenuItem.Enabled = false;
                         billReprintToolStripMenuItem.Enabled = false;
-                        cancelBillToolStripMenuItem.Enabled = true;
+                        cancelBillToolStripMenuItem.Enabled = false;
                         importDataToolStripMenuItem.Enabled = false;
                         menuStrip1.Visible = true;
                         toolStripButton5.Visible = true;
