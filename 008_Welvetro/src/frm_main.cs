@@ -318,9 +318,10 @@ namespace Welvetro
         /// </summary>
         private   void Load_Dues()
         {
-            // The query runs on its own thread so the form is not held up while it runs.
+            // The query runs on its own thread, and the labels are filled once it has finished.
             System.Threading.Thread t = new System.Threading.Thread(Oldvalues);
             t.Start();
+            t.Join();
             try
             {
                 // If there is exactly one row, or a column name is missing, the exception is
