@@ -363,8 +363,8 @@ namespace Service
         }
 
         /// <summary>
-        /// The Enter key uses dataGridViewTextBoxColumn1, which is not among the grid's columns, so
-        /// the lookup throws and lands in the catch.
+        /// The Enter key reads the id from column srv_service_id of the current row and closes the
+        /// dialog.
         /// </summary>
         private void textBox1_KeyDown(object sender, KeyEventArgs e)
         {try
@@ -373,7 +373,7 @@ namespace Service
                 if (e.KeyCode == Keys.Return)
                 {
                     int row_no = dgv_service_info.CurrentCell.RowIndex;
-                    string itemCode = dgv_service_info["dataGridViewTextBoxColumn1", row_no].Value.ToString();
+                    string itemCode = dgv_service_info["srv_service_id", row_no].Value.ToString();
                     this.itemId = itemCode;
                     this.Close();
                 }
@@ -428,7 +428,7 @@ namespace Service
                 if (dgv_service_info.CurrentCell.RowIndex >= 0)
                 {
                     int row_no = dgv_service_info.CurrentCell.RowIndex;
-                    string itemCode = dgv_service_info["dataGridViewTextBoxColumn1", row_no].Value.ToString();
+                    string itemCode = dgv_service_info["srv_service_id", row_no].Value.ToString();
                     this.itemId = itemCode;
                     this.Close();
                 }
