@@ -80,7 +80,7 @@ namespace MethordLib.AdvancedReport
             }
             catch (Exception err)
             {
-                transaction.Rollback();
+                if (transaction != null) transaction.Rollback();
                 throw err;
             }
             finally

@@ -56,7 +56,7 @@ namespace MethordLib.Method
                 }
                 catch (Exception ex)
                 {
-                    sqltran.Rollback();
+                    if (sqltran != null) sqltran.Rollback();
                     throw ex;
                 }
                 finally
@@ -107,7 +107,7 @@ namespace MethordLib.Method
                 }
                 catch (Exception ex)
                 {
-                    sqltran.Rollback();
+                    if (sqltran != null) sqltran.Rollback();
                     throw ex;
                 }
                 finally
@@ -150,7 +150,7 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                sqltran.Rollback();
+                if (sqltran != null) sqltran.Rollback();
                 throw ex;
             }
             finally

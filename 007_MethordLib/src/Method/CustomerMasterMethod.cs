@@ -127,7 +127,7 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null) trans.Rollback();
                 throw ex;
             }
             finally
@@ -198,7 +198,7 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null) trans.Rollback();
                 throw ex;
             }
             finally
@@ -265,7 +265,7 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null) trans.Rollback();
                 throw ex;
             }
             finally

@@ -54,7 +54,7 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                sqlTrans.Rollback();
+                if (sqlTrans != null) sqlTrans.Rollback();
                 throw ex;
             }
             finally

@@ -62,7 +62,7 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                sqltran.Rollback();
+                if (sqltran != null) sqltran.Rollback();
                 throw ex;
             }
             finally
@@ -187,7 +187,7 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                sqltran.Rollback();
+                if (sqltran != null) sqltran.Rollback();
                 throw ex;
             }
             finally
@@ -232,7 +232,7 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                sqltran.Rollback();
+                if (sqltran != null) sqltran.Rollback();
                 throw ex;
             }
             finally

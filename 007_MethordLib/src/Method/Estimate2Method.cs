@@ -71,7 +71,7 @@ namespace MethordLib.Method
             }
             catch (Exception err)
             {
-                transaction.Rollback();
+                if (transaction != null) transaction.Rollback();
                 throw err;
             }
             finally
@@ -119,7 +119,7 @@ namespace MethordLib.Method
             }
             catch (Exception err)
             {
-                transaction.Rollback();
+                if (transaction != null) transaction.Rollback();
                 throw err;
             }
             finally
@@ -197,7 +197,7 @@ namespace MethordLib.Method
             }
             catch (Exception err)
             {
-                transaction.Rollback();
+                if (transaction != null) transaction.Rollback();
                 throw err;
             }
             finally

@@ -283,7 +283,7 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                sqlTrans.Rollback();
+                if (sqlTrans != null) sqlTrans.Rollback();
                 throw ex;
             }
             finally
@@ -339,7 +339,7 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                sqlTrans.Rollback();
+                if (sqlTrans != null) sqlTrans.Rollback();
                 throw ex;
             }
             finally
@@ -405,7 +405,7 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                sqlTrans.Rollback();
+                if (sqlTrans != null) sqlTrans.Rollback();
                 throw ex;
             }
             finally
@@ -818,7 +818,7 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                sqlTrans.Rollback();
+                if (sqlTrans != null) sqlTrans.Rollback();
                 throw ex;
             }
             finally

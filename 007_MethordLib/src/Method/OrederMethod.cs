@@ -195,9 +195,8 @@ namespace MethordLib.Method
             catch (Exception ex)
             {
                 // If the failure happens before BeginTransaction, for example in Open, trans is
-                // still null and this call throws NullReferenceException, which replaces the
-                // original exception.
-                trans.Rollback();
+                // still null and there is nothing to roll back.
+                if (trans != null) trans.Rollback();
                 throw ex;
             }
             finally
@@ -249,9 +248,9 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                // trans is null when Open or BeginTransaction fails, and the resulting
-                // NullReferenceException hides the original error.
-                trans.Rollback();
+                // trans is null when Open or BeginTransaction fails, and there is then nothing
+                // to roll back.
+                if (trans != null) trans.Rollback();
                 throw ex;
             }
             finally
@@ -412,7 +411,7 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null) trans.Rollback();
                 throw ex;
             }
             finally

@@ -85,9 +85,9 @@ namespace MethordLib.Method
             }
             catch (Exception err)
             {
-                // If Open or BeginTransaction throws, transaction is still null here and this line
-                // raises a NullReferenceException that hides the original error.
-                transaction.Rollback();
+                // If Open or BeginTransaction throws, transaction is still null here and there is
+                // nothing to roll back, so the original error is rethrown.
+                if (transaction != null) transaction.Rollback();
                 throw err;
             }
             finally
@@ -141,7 +141,7 @@ namespace MethordLib.Method
             }
             catch (Exception err)
             {
-                transaction.Rollback();
+                if (transaction != null) transaction.Rollback();
                 throw err;
             }
             finally
@@ -215,7 +215,7 @@ namespace MethordLib.Method
             }
             catch (Exception err)
             {
-                transaction.Rollback();
+                if (transaction != null) transaction.Rollback();
                 throw err;
             }
             finally

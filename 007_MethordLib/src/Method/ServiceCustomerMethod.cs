@@ -64,9 +64,9 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                // If Open or BeginTransaction threw, objtransaction is null and this line raises
-                // NullReferenceException, hiding the first error.
-                objtransaction.Rollback();
+                // If Open or BeginTransaction threw, objtransaction is null and there is nothing
+                // to roll back.
+                if (objtransaction != null) objtransaction.Rollback();
                 throw ex;
             }
             finally

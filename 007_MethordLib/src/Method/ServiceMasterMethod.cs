@@ -128,7 +128,7 @@ namespace MethordLib.Method
             }
             catch (System.Exception ex)
             {
-                tran.Rollback();
+                if (tran != null) tran.Rollback();
                 throw ex;
             }
             finally
@@ -192,7 +192,7 @@ namespace MethordLib.Method
             catch (System.Exception ex)
             {
                 // Rolls back and rethrows on any exception after the transaction started.
-                tran.Rollback();
+                if (tran != null) tran.Rollback();
                 throw ex;
             }
             finally
@@ -253,7 +253,7 @@ namespace MethordLib.Method
             }
             catch (System.Exception ex)
             {
-                tran.Rollback();
+                if (tran != null) tran.Rollback();
                 throw ex;
             }
             finally

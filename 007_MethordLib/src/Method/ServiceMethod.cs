@@ -104,7 +104,7 @@ namespace MethordLib.Method
 			}
 			catch (Exception ex)
 			{
-				trans.Rollback();
+				if (trans != null) trans.Rollback();
 				throw ex;
 			}
 			finally
@@ -158,7 +158,7 @@ namespace MethordLib.Method
 			}
 			catch(Exception ex)
 			{
-				trans.Rollback();
+				if (trans != null) trans.Rollback();
 				throw ex;
 			}
 			finally
@@ -214,7 +214,7 @@ namespace MethordLib.Method
 			}
 			catch(Exception ex)
 			{
-				trans.Rollback();
+				if (trans != null) trans.Rollback();
 				throw ex;
 			}
 			finally

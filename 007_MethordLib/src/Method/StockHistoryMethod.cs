@@ -155,9 +155,9 @@ namespace MethordLib.Method
 			}
 			catch (Exception ex)
 			{
-				// If Open or BeginTransaction throws, trans is still null and this Rollback throws
-				// a NullReferenceException that replaces the original error.
-				trans.Rollback();
+				// If Open or BeginTransaction throws, trans is still null and there is nothing to
+				// roll back.
+				if (trans != null) trans.Rollback();
 				throw ex;
 			}
 			finally
@@ -222,7 +222,7 @@ namespace MethordLib.Method
 			}
 			catch (Exception ex)
 			{
-				trans.Rollback();
+				if (trans != null) trans.Rollback();
 				throw ex;
 			}
 			finally
@@ -363,7 +363,7 @@ namespace MethordLib.Method
 			}
 			catch (Exception ex)
 			{
-				trans.Rollback();
+				if (trans != null) trans.Rollback();
 				throw ex;
 			}
 			finally
@@ -507,7 +507,7 @@ namespace MethordLib.Method
 			}
 			catch (Exception ex)
 			{
-				trans.Rollback();
+				if (trans != null) trans.Rollback();
 				throw ex;
 			}
 			finally

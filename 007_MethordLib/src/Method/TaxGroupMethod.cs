@@ -52,7 +52,7 @@ namespace MethordLib.Method
             catch (System.Exception ex)
             {
                 // Any exception rolls back the work and is then rethrown to the caller.
-                tran.Rollback();
+                if (tran != null) tran.Rollback();
                 throw ex;
             }
             finally
@@ -222,7 +222,7 @@ namespace MethordLib.Method
             }
             catch (System.Exception ex)
             {
-                tran.Rollback();
+                if (tran != null) tran.Rollback();
                 throw ex;
             }
             finally
@@ -268,7 +268,7 @@ namespace MethordLib.Method
             }
             catch (System.Exception ex)
             {
-                tran.Rollback();
+                if (tran != null) tran.Rollback();
                 throw ex;
             }
             finally

@@ -53,9 +53,8 @@ namespace MethordLib.Method
             catch (Exception ex)
             {
                 // If the failure happened before BeginTransaction, for example while opening the
-                // connection, trans is still null and this call throws a NullReferenceException
-                // that replaces the original exception.
-                trans.Rollback();
+                // connection, trans is still null and there is nothing to roll back.
+                if (trans != null) trans.Rollback();
                 throw ex;
             }
             finally
@@ -267,7 +266,7 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null) trans.Rollback();
                 throw ex;
             }
             finally
@@ -315,7 +314,7 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null) trans.Rollback();
                 throw ex;
             }
             finally
@@ -359,7 +358,7 @@ namespace MethordLib.Method
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null) trans.Rollback();
                 throw ex;
             }
             finally

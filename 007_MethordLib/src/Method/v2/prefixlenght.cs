@@ -52,7 +52,7 @@ namespace MethordLib.Method.v2
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null) trans.Rollback();
                 throw ex;
             }
             finally
