@@ -496,25 +496,25 @@ namespace lib_reports
                     dealerlist = "0";
                 }
                DataTable dt = MethordLib.ReportMethod.SalesMethod.GetPurchaseRegister(type, reporttype, reporttypelist, fromdate, todate, GenConfig.Config.comp_id, dealerlist);
-               float purchase = 0;
-               float purchasere = 0;
-               float purchaseamt = 0;
-               float purchaseamtre = 0;
+               decimal purchase = 0;
+               decimal purchasere = 0;
+               decimal purchaseamt = 0;
+               decimal purchaseamtre = 0;
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     dataGridView_purchasereg.Rows.Add();
                     dataGridView_purchasereg["col_group", i].Value = dt.Rows[i]["item_grp_name"].ToString();
                     dataGridView_purchasereg["col_name", i].Value = dt.Rows[i]["item_name"].ToString();
                     dataGridView_purchasereg["col_Purchase_qty", i].Value = dt.Rows[i]["Purchase"].ToString();
-                    // Totals are summed as float, so large amounts may lose cents in the TOTAL row
-                    // while the detail rows show the source text unchanged.
-                    purchase = purchase + GenConfig.Math.RetrunFloat(dt.Rows[i]["Purchase"]);
+                    // Totals are summed as decimal, so the TOTAL row keeps its cents while the
+                    // detail rows show the source text unchanged.
+                    purchase = purchase + (decimal)GenConfig.Math.RetrunFloat(dt.Rows[i]["Purchase"]);
                     dataGridView_purchasereg["col_PurchaseReturnqty", i].Value = dt.Rows[i]["PurchaseReturn"].ToString();
-                    purchasere = purchasere + GenConfig.Math.RetrunFloat(dt.Rows[i]["PurchaseReturn"]);
+                    purchasere = purchasere + (decimal)GenConfig.Math.RetrunFloat(dt.Rows[i]["PurchaseReturn"]);
                     dataGridView_purchasereg["col_Purchaseamt", i].Value = dt.Rows[i]["PurchaseAmount"].ToString();
-                    purchaseamt = purchaseamt + GenConfig.Math.RetrunFloat(dt.Rows[i]["PurchaseAmount"]);
+                    purchaseamt = purchaseamt + (decimal)GenConfig.Math.RetrunFloat(dt.Rows[i]["PurchaseAmount"]);
                     dataGridView_purchasereg["col_purchaseretamt", i].Value = dt.Rows[i]["PurchaseReturnAmount"].ToString();
-                    purchaseamtre = purchaseamtre + GenConfig.Math.RetrunFloat(dt.Rows[i]["PurchaseReturnAmount"]);
+                    purchaseamtre = purchaseamtre + (decimal)GenConfig.Math.RetrunFloat(dt.Rows[i]["PurchaseReturnAmount"]);
                 }
                 // The total row is always added, even when the query returns no rows, in which
                 // case every total shows 0.

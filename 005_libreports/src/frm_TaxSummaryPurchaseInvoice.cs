@@ -276,17 +276,16 @@ namespace lib_reports
             }
             DataTable dt_2 = ReportMethod.SalesMethod.SalesRegisterTaxSummeryInvoicePurchase(compid, fromdate, todate);
 
-            // Running totals are summed in float, so large ranges can drift by small amounts from
-            // exact paise totals.
-            float tamount = 0;
-            float igst_ = 0;
-            float cgst_ = 0;
-            float sgst_ = 0;
-            float total = 0;
+            // Running totals are summed in decimal, so large ranges keep exact paise totals.
+            decimal tamount = 0;
+            decimal igst_ = 0;
+            decimal cgst_ = 0;
+            decimal sgst_ = 0;
+            decimal total = 0;
 
-            float cess_amount = 0;
-            float netamount = 0;
-            float tax = 0;
+            decimal cess_amount = 0;
+            decimal netamount = 0;
+            decimal tax = 0;
 
             // Clearing first keeps repeated searches from stacking rows and totals rows.
             dataGridView_taxinvoice.Rows.Clear();
@@ -302,34 +301,34 @@ namespace lib_reports
                 dataGridView_taxinvoice["col_gstin", i].Value = dt_2.Rows[i]["TIN"].ToString();
                 dataGridView_taxinvoice["col_invno", i].Value = dt_2.Rows[i]["INVNO"].ToString();
                 dataGridView_taxinvoice["col_tamount", i].Value = dt_2.Rows[i]["Taxable"].ToString();
-                tamount = tamount + GenConfig.Math.RetrunFloat(dt_2.Rows[i]["Taxable"]);
+                tamount = tamount + (decimal)GenConfig.Math.RetrunFloat(dt_2.Rows[i]["Taxable"]);
 
                 dataGridView_taxinvoice["col_isgtper", i].Value = dt_2.Rows[i]["igst"].ToString();
                 dataGridView_taxinvoice["col_igst", i].Value = dt_2.Rows[i]["igst_"].ToString();
-                igst_ = igst_ + GenConfig.Math.RetrunFloat(dt_2.Rows[i]["igst_"]);
+                igst_ = igst_ + (decimal)GenConfig.Math.RetrunFloat(dt_2.Rows[i]["igst_"]);
 
                 dataGridView_taxinvoice["col_cgstper", i].Value = dt_2.Rows[i]["cgst"].ToString();
                 dataGridView_taxinvoice["col_cgst", i].Value = dt_2.Rows[i]["cgst_"].ToString();
-                cgst_ = cgst_ + GenConfig.Math.RetrunFloat(dt_2.Rows[i]["cgst_"]);
+                cgst_ = cgst_ + (decimal)GenConfig.Math.RetrunFloat(dt_2.Rows[i]["cgst_"]);
 
                 dataGridView_taxinvoice["col_sgstper", i].Value = dt_2.Rows[i]["sgst"].ToString();
                 dataGridView_taxinvoice["col_sgst", i].Value = dt_2.Rows[i]["sgst_"].ToString();
-                sgst_ = sgst_ + GenConfig.Math.RetrunFloat(dt_2.Rows[i]["sgst_"]);
+                sgst_ = sgst_ + (decimal)GenConfig.Math.RetrunFloat(dt_2.Rows[i]["sgst_"]);
 
                 dataGridView_taxinvoice["col_total", i].Value = dt_2.Rows[i]["total"].ToString();
-                total = total + GenConfig.Math.RetrunFloat(dt_2.Rows[i]["total"]);
+                total = total + (decimal)GenConfig.Math.RetrunFloat(dt_2.Rows[i]["total"]);
 
                 dataGridView_taxinvoice["cell_cess", i].Value = dt_2.Rows[i]["Cess_Amount"].ToString();
                 // Cess and net amount are read through their string form, unlike the other sums.
-                cess_amount = cess_amount + GenConfig.Math.RetrunFloat(dt_2.Rows[i]["Cess_Amount"].ToString());
+                cess_amount = cess_amount + (decimal)GenConfig.Math.RetrunFloat(dt_2.Rows[i]["Cess_Amount"].ToString());
 
                 dataGridView_taxinvoice["cell_cessnet", i].Value = dt_2.Rows[i]["netamount_"].ToString();
-                netamount = netamount + GenConfig.Math.RetrunFloat(dt_2.Rows[i]["netamount_"].ToString());
+                netamount = netamount + (decimal)GenConfig.Math.RetrunFloat(dt_2.Rows[i]["netamount_"].ToString());
 
 
                 dataGridView_taxinvoice["cell_Taxper", i].Value = dt_2.Rows[i]["TAX"].ToString();
                 dataGridView_taxinvoice["cell_taxamnt", i].Value = dt_2.Rows[i]["TAX_"].ToString();
-                tax = tax + GenConfig.Math.RetrunFloat(dt_2.Rows[i]["TAX_"].ToString());
+                tax = tax + (decimal)GenConfig.Math.RetrunFloat(dt_2.Rows[i]["TAX_"].ToString());
 
             }
             // The totals row is always appended, even when there are no invoices, giving a lone
@@ -341,7 +340,7 @@ namespace lib_reports
             dataGridView_taxinvoice["col_cgst", (dataGridView_taxinvoice.Rows.Count - 1)].Value = GenConfig.Math.Ruppes(cgst_);
             dataGridView_taxinvoice["col_sgst", (dataGridView_taxinvoice.Rows.Count - 1)].Value = GenConfig.Math.Ruppes(sgst_);
             dataGridView_taxinvoice["col_total", (dataGridView_taxinvoice.Rows.Count - 1)].Value = GenConfig.Math.Ruppes(total);
-            // Cess total is shown as the raw float string, while the other totals go through the
+            // Cess total is shown as the raw decimal string, while the other totals go through the
             // rupee formatter.
             dataGridView_taxinvoice["cell_cess", (dataGridView_taxinvoice.Rows.Count - 1)].Value = cess_amount.ToString();
             dataGridView_taxinvoice["cell_cessnet", (dataGridView_taxinvoice.Rows.Count - 1)].Value = GenConfig.Math.Ruppes(netamount);

@@ -524,15 +524,15 @@ namespace lib_reports
             DataTable dt = MethordLib.ReportMethod.SalesMethod.SalesRegisterTaxSummeryInvoice(com_id, fdate, tdate);
 
             #region GST Return
-            float grand_total = 0;
-            float grand_igst = 0;
-            float grand_sgst = 0;
-            float grand_cgst = 0;
-            float grand_taxamnt = 0;
-            float grand_totalamnt = 0;
+            double grand_total = 0;
+            double grand_igst = 0;
+            double grand_sgst = 0;
+            double grand_cgst = 0;
+            double grand_taxamnt = 0;
+            double grand_totalamnt = 0;
 
-            float grand_cessamount = 0;
-            float grand_netamount = 0;
+            double grand_cessamount = 0;
+            double grand_netamount = 0;
 
             // Each data row i in the grid matches row i of the table; this holds only because the
             // grid was just cleared and nothing else adds rows in between.

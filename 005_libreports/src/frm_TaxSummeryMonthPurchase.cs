@@ -200,14 +200,14 @@ namespace lib_reports
             DateTime time = (GenConfig.Config.DATEONLYSEARCH == "0") ? this.dtp_fromdate.Value : this.dtp_fromdate.Value.Date;
             DateTime time2 = (GenConfig.Config.DATEONLYSEARCH == "0") ? this.dtp_todate.Value : this.dtp_todate.Value.Date.AddMilliseconds(86399999.0);
             DataTable table = TaxData(comp_id, time, time2);
-            float num = 0f;
-            float num2 = 0f;
-            float num3 = 0f;
-            float num4 = 0f;
-            float num5 = 0f;
-            float num6 = 0f;
-            float num7 = 0f;
-            float num8 = 0f;
+            double num = 0.0;
+            double num2 = 0.0;
+            double num3 = 0.0;
+            double num4 = 0.0;
+            double num5 = 0.0;
+            double num6 = 0.0;
+            double num7 = 0.0;
+            double num8 = 0.0;
             for (int i = 0; i < table.Rows.Count; i++)
             {
                 this.dataGridView_taxmonth.Rows.Add();
@@ -215,9 +215,8 @@ namespace lib_reports
                 // handles it, and the grid is left half filled.
                 this.dataGridView_taxmonth["col_date", i].Value = DateTime.Parse(table.Rows[i]["date_"].ToString()).ToString("dd/MM/yyyy");
                 this.dataGridView_taxmonth["col_tamount", i].Value = table.Rows[i]["Taxable"].ToString();
-                // Totals are summed as float, separate from the displayed strings. Large or
-                // many-digit sums can therefore differ slightly from an exact sum of the shown
-                // values.
+                // Totals are summed as double, separate from the displayed strings, and are
+                // rounded to two decimals when shown.
                 num += GenConfig.Math.RetrunFloat(table.Rows[i]["Taxable"]);
                 this.dataGridView_taxmonth["col_isgtper", i].Value = table.Rows[i]["igst"].ToString();
                 this.dataGridView_taxmonth["col_igst", i].Value = table.Rows[i]["igst_"].ToString();

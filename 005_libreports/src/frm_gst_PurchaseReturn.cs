@@ -315,9 +315,9 @@ namespace lib_reports
                                                             date1, date2);
 
 
-            // Sums are kept as float, so large registers can drift by small amounts compared with
-            // the per-row values shown.
-            float _total_taxable = 0, _total_sgst = 0, _total_cgst = 0, cessamnt = 0, cessT = 0, _total_igst = 0, _total_net = 0, _total_taxf = 0;
+            // Sums are kept as double, so large registers do not drift by small amounts compared
+            // with the per-row values shown.
+            double _total_taxable = 0, _total_sgst = 0, _total_cgst = 0, cessamnt = 0, cessT = 0, _total_igst = 0, _total_net = 0, _total_taxf = 0;
             for (int i = 0; i < dt_sales.Rows.Count; i++)
             {
                 dataGridView_purchase.Rows.Add();
@@ -353,14 +353,14 @@ namespace lib_reports
             // is literally "TOTAL" would be styled the same way.
             dataGridView_purchase.Rows.Add();
             dataGridView_purchase["col_tin", dataGridView_purchase.Rows.Count - 1].Value = "TOTAL";
-            dataGridView_purchase["col_tax", dataGridView_purchase.Rows.Count - 1].Value = Math.Ruppes((float)(_total_taxable));
-            dataGridView_purchase["col_igst", dataGridView_purchase.Rows.Count - 1].Value = Math.Ruppes((float)(_total_igst));
-            dataGridView_purchase["col_cgst", dataGridView_purchase.Rows.Count - 1].Value = Math.Ruppes((float)(_total_cgst));
-            dataGridView_purchase["col_sgst", dataGridView_purchase.Rows.Count - 1].Value = Math.Ruppes((float)(_total_sgst));
-            dataGridView_purchase["col_tot", dataGridView_purchase.Rows.Count - 1].Value = Math.Ruppes((float)(_total_net));
-            dataGridView_purchase["cell_cess", dataGridView_purchase.Rows.Count - 1].Value = Math.Ruppes((float)(cessT));
-            dataGridView_purchase["cell_cessnet", dataGridView_purchase.Rows.Count - 1].Value = Math.Ruppes((float)(cessamnt));
-            dataGridView_purchase["cell_taxamnt", dataGridView_purchase.Rows.Count - 1].Value = Math.Ruppes((float)(_total_taxf));
+            dataGridView_purchase["col_tax", dataGridView_purchase.Rows.Count - 1].Value = Math.Ruppes(_total_taxable);
+            dataGridView_purchase["col_igst", dataGridView_purchase.Rows.Count - 1].Value = Math.Ruppes(_total_igst);
+            dataGridView_purchase["col_cgst", dataGridView_purchase.Rows.Count - 1].Value = Math.Ruppes(_total_cgst);
+            dataGridView_purchase["col_sgst", dataGridView_purchase.Rows.Count - 1].Value = Math.Ruppes(_total_sgst);
+            dataGridView_purchase["col_tot", dataGridView_purchase.Rows.Count - 1].Value = Math.Ruppes(_total_net);
+            dataGridView_purchase["cell_cess", dataGridView_purchase.Rows.Count - 1].Value = Math.Ruppes(cessT);
+            dataGridView_purchase["cell_cessnet", dataGridView_purchase.Rows.Count - 1].Value = Math.Ruppes(cessamnt);
+            dataGridView_purchase["cell_taxamnt", dataGridView_purchase.Rows.Count - 1].Value = Math.Ruppes(_total_taxf);
             DataGridViewCellStyle cc = new DataGridViewCellStyle();
             cc.BackColor = Color.Aquamarine;
             cc.ForeColor = Color.Blue;

@@ -607,14 +607,14 @@ namespace lib_reports
             }
             DateTime enddate = now;
             DataTable table = TaxData(companyid, startdate, enddate);
-            float taxableSum = 0f;
-            float igstSum = 0f;
-            float cgstSum = 0f;
-            float sgstSum = 0f;
-            float totalSum = 0f;
-            float cessSum = 0f;
-            float netSum = 0f;
-            float vatSum = 0f;
+            double taxableSum = 0.0;
+            double igstSum = 0.0;
+            double cgstSum = 0.0;
+            double sgstSum = 0.0;
+            double totalSum = 0.0;
+            double cessSum = 0.0;
+            double netSum = 0.0;
+            double vatSum = 0.0;
             for (int i = 0; i < table.Rows.Count; i++)
             {
                 this.dataGridView_usersales.Rows.Add();

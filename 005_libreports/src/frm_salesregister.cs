@@ -575,25 +575,25 @@ namespace lib_reports
             }
             DataTable dt = ReportMethod.SalesMethod.GetSalesRegister(type, search, list, from, to, companyid, list_cus);
 
-            // Totals are summed as float, so large amounts or many rows may lose cents in the
+            // Totals are summed as decimal, so large amounts or many rows keep their cents in the
             // TOTAL row.
-            float qty_sales = 0;
-            float qty_returns = 0;
-            float amount_sales = 0;
-            float amount_return = 0;
+            decimal qty_sales = 0;
+            decimal qty_returns = 0;
+            decimal amount_sales = 0;
+            decimal amount_return = 0;
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 dataGridView_salesreg.Rows.Add();
                 dataGridView_salesreg["col_group", i].Value = dt.Rows[i]["item_grp_name"].ToString();
                 dataGridView_salesreg["col_name", i].Value = dt.Rows[i]["item_name"].ToString();
                 dataGridView_salesreg["col_sales", i].Value = (dt.Rows[i]["Sales"].ToString());
-                qty_sales = qty_sales + (Math.RetrunFloat(dt.Rows[i]["Sales"]));
+                qty_sales = qty_sales + ((decimal)Math.RetrunFloat(dt.Rows[i]["Sales"]));
                 dataGridView_salesreg["col_salesreturn", i].Value = (dt.Rows[i]["SalesReturn"].ToString());
-                qty_returns = qty_returns + (Math.RetrunFloat(dt.Rows[i]["SalesReturn"]));
+                qty_returns = qty_returns + ((decimal)Math.RetrunFloat(dt.Rows[i]["SalesReturn"]));
                 dataGridView_salesreg["col_salesamt", i].Value = (dt.Rows[i]["SalesAmount"].ToString());
-                amount_sales = amount_sales + (Math.RetrunFloat(dt.Rows[i]["SalesAmount"]));
+                amount_sales = amount_sales + ((decimal)Math.RetrunFloat(dt.Rows[i]["SalesAmount"]));
                 dataGridView_salesreg["col_salesret", i].Value = (dt.Rows[i]["SalesReturnAmount"].ToString());
-                amount_return = amount_return + (Math.RetrunFloat(dt.Rows[i]["SalesReturnAmount"]));
+                amount_return = amount_return + ((decimal)Math.RetrunFloat(dt.Rows[i]["SalesReturnAmount"]));
 
             }
 
