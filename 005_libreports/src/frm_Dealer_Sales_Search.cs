@@ -344,11 +344,13 @@ namespace lib_reports
             try
             {
                 this.Cursor = Cursors.WaitCursor;
-                folderBrowserDialog1.ShowDialog();
+                if (folderBrowserDialog1.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
                 string path = folderBrowserDialog1.SelectedPath; ;
 
-                // If the folder dialog is cancelled the selected path may be empty and the file is
-                // written relative to the working directory.
+                // If the folder dialog is cancelled nothing is written; finally restores the cursor.
                 CustomerSalesSearch(path + "\\DealerPurchaseSearch.csv");
             }
             catch (Exception e1)

@@ -419,7 +419,10 @@ namespace lib_reports
             try
             {
                 this.Cursor = Cursors.WaitCursor;
-                folderBrowserDialog1.ShowDialog();
+                if (folderBrowserDialog1.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
                 string path = folderBrowserDialog1.SelectedPath;
                 // The file name embeds the pickers' displayed text, so it follows whatever format
                 // the pickers currently use.

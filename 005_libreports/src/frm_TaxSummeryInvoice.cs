@@ -875,9 +875,11 @@ namespace lib_reports
             {
                 this.Cursor = Cursors.WaitCursor;
 
-                // If the dialog is cancelled, SelectedPath keeps its last value, which may be
-                // empty; the file name is then built on that.
-                folderBrowserDialog1.ShowDialog();
+                // If the dialog is cancelled, nothing is exported; the finally resets the cursor.
+                if (folderBrowserDialog1.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
                 string folder = folderBrowserDialog1.SelectedPath;
 
                 // The picker text goes into the file name, so the dd-MM-yyyy format gives a valid

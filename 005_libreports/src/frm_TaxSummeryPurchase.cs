@@ -487,9 +487,11 @@ namespace lib_reports
             this.Cursor = Cursors.WaitCursor;
             try
             {
-                // The dialog result is not checked. Cancelling leaves SelectedPath as it was,
-                // possibly empty, and the export then targets that path.
-                folderBrowserDialog1.ShowDialog();
+                // Cancelling the dialog exports nothing; the finally still resets the cursor.
+                if (folderBrowserDialog1.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
                 string path = folderBrowserDialog1.SelectedPath;
                // The file name contains the pickers' displayed text, so the picker format decides
                // the name. In the default format the time's colons make an invalid Windows file

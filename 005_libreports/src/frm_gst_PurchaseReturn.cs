@@ -428,11 +428,13 @@ namespace lib_reports
             try
             {
                 this.Cursor = Cursors.WaitCursor;
-                folderBrowserDialog1.ShowDialog();
                 // The file name is built from the pickers' display text with colons swapped for
                 // dots, because colons are not allowed in Windows file names. If the dialog is
-                // cancelled, SelectedPath may be empty and the path becomes relative.
-                PurchaseReturnTaxRegister(folderBrowserDialog1.SelectedPath + "\\PurchaseReturnTaxRegisterReport " + dtp_fromdate.Text.Replace(":", ".") + " To " + dtp_todate.Text.Replace(":", ".") + ".csv");
+                // cancelled, nothing is written.
+                if (folderBrowserDialog1.ShowDialog() == DialogResult.OK)
+                {
+                    PurchaseReturnTaxRegister(folderBrowserDialog1.SelectedPath + "\\PurchaseReturnTaxRegisterReport " + dtp_fromdate.Text.Replace(":", ".") + " To " + dtp_todate.Text.Replace(":", ".") + ".csv");
+                }
 
             }
             catch (Exception error)

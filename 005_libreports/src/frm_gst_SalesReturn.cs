@@ -377,7 +377,10 @@ namespace lib_reports
             try
             {
                 Cursor = Cursors.WaitCursor;
-                folderBrowserDialog1.ShowDialog();
+                if (folderBrowserDialog1.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
                 string foldername = folderBrowserDialog1.SelectedPath;
                 // The file name carries the picker texts, so it changes with the date format in
                 // use.
