@@ -396,16 +396,16 @@ namespace lib_reports
 
 
                 // Any existing file with the same name is overwritten. Errors in this method are
-                // swallowed, so a failed export shows no message.
+                // reported, so a failed export shows a message.
                 File.WriteAllText(filename, dataObj.GetText(TextDataFormat.CommaSeparatedValue));
                 GenConfig.MyMessageBox.ShowMessage("Successfully Exported", "Information");
                 // The selection is cleared so the grid does not stay highlighted after export.
                 this.dataGridView_statmtrept.ClearSelection();
 
             }
-            catch
+            catch (Exception exception)
             {
-
+                GenConfig.Config.Error(this.Text, exception.Message);
             }
         }
 

@@ -299,12 +299,15 @@ namespace lib_reports
                 DataObject dataObj = this.datagrdview_purchase.GetClipboardContent();
 
                 // An existing file of the same name is overwritten. With an empty grid the
-                // clipboard content is null, the catch swallows the error and no message is shown.
+                // clipboard content is null and the catch reports the error.
                 System.IO.File.WriteAllText(p, dataObj.GetText(TextDataFormat.CommaSeparatedValue));
                 GenConfig.MyMessageBox.ShowMessage("Successfully Exported", "Information");
                 datagrdview_purchase.ClearSelection();
             }
-            catch { }
+            catch (Exception exception)
+            {
+                GenConfig.Config.Error(this.Text, exception.Message);
+            }
         }
 
         private void txt_name_Click(object sender, EventArgs e)

@@ -415,7 +415,7 @@ namespace lib_reports
                 DataObject dataObj = datagrdview_purchase.GetClipboardContent();
                 // WriteAllText overwrites any existing CustomerSalesSearch.csv in the chosen
                 // folder; with an empty grid there is no clipboard content and the failure is
-                // silently swallowed.
+                // reported.
                 System.IO.File.WriteAllText(filePath, dataObj.GetText(TextDataFormat.CommaSeparatedValue));
 
                 GenConfig.MyMessageBox.ShowMessage("Successfully Exported", "Information");
@@ -425,8 +425,9 @@ namespace lib_reports
                 datagrdview_purchase.ClearSelection();
 
             }
-            catch
+            catch (Exception exception)
             {
+                GenConfig.Config.Error(this.Text, exception.Message);
             }
         }
         #endregion

@@ -300,8 +300,9 @@ namespace lib_reports
                 // after an export.
                 datagrdview_purchase.ClearSelection();
             }
-            catch
+            catch (Exception exception)
             {
+                GenConfig.Config.Error(this.Text, exception.Message);
             }
         }
 

@@ -269,15 +269,15 @@ namespace lib_reports
                 datagrdview_purchase.SelectAll();
                 DataObject dataObj = datagrdview_purchase.GetClipboardContent();
                 // Any existing CustomerDetails.csv in the chosen folder is overwritten. Failures
-                // are swallowed here, so the outer handler in btn_export_Click never sees them and
-                // the user gets no message.
+                // are reported here, so the outer handler in btn_export_Click never sees them.
                 System.IO.File.WriteAllText(p, dataObj.GetText(TextDataFormat.CommaSeparatedValue));
                 MyMessageBox.ShowMessage("Successfully Exported", "Information");
                 datagrdview_purchase.ClearSelection();
 
             }
-            catch
+            catch (Exception exception)
             {
+                GenConfig.Config.Error(this.Text, exception.Message);
             }
 
         }

@@ -599,7 +599,10 @@ namespace lib_reports
                 MyMessageBox.ShowMessage("Successfully Exported", "Information");
                 dataGridView_DailyReport.ClearSelection();
             }
-            catch { }
+            catch (Exception exception)
+            {
+                GenConfig.Config.Error(this.Text, exception.Message);
+            }
 
 
         }

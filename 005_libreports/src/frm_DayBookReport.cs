@@ -316,13 +316,15 @@ namespace lib_reports
                 dataGridView_Daybook.SelectAll();
                 DataObject dataObj = dataGridView_Daybook.GetClipboardContent();
                 // The CSV is taken from the grid's clipboard content, so it holds the displayed
-                // cell text, not the raw table values. Any failure here is swallowed and no
-                // message is shown.
+                // cell text, not the raw table values. Any failure here is reported.
                 System.IO.File.WriteAllText(filename, dataObj.GetText(TextDataFormat.CommaSeparatedValue));
                 GenConfig.MyMessageBox.ShowMessage("Successfully Exported", "Information");
                 dataGridView_Daybook.ClearSelection();
             }
-            catch { }
+            catch (Exception exception)
+            {
+                GenConfig.Config.Error(this.Text, exception.Message);
+            }
         }
 
         private void button5_Click(object sender, EventArgs e)

@@ -270,13 +270,14 @@ namespace lib_reports
                 DataObject dts = datagrdview_purchase.GetClipboardContent();
                 System.IO.File.WriteAllText(p, dts.GetText(TextDataFormat.CommaSeparatedValue));
                 GenConfig.MyMessageBox.ShowMessage("Successfully Exported", "Information");
-                // Any failure here is swallowed silently, with no error message shown.
+                // Any failure here is reported by the catch below.
                 datagrdview_purchase.ClearSelection();
 
 
             }
-            catch
+            catch (Exception exception)
             {
+                GenConfig.Config.Error(this.Text, exception.Message);
             }
         }
 

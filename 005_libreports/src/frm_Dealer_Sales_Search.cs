@@ -376,8 +376,10 @@ namespace lib_reports
                 MyMessageBox.ShowMessage("Successfully Exported", "Information");
                 datagrdview_purchase.ClearSelection();
             }
-            catch
-            { }
+            catch (Exception exception)
+            {
+                GenConfig.Config.Error(this.Text, exception.Message);
+            }
         }
 
         private void txt_name_Click(object sender, EventArgs e)

@@ -308,9 +308,9 @@ namespace lib_reports
                 GenConfig.MyMessageBox.ShowMessage("Successfully Exported", "Information");
                 datagrdview_purchase.ClearSelection();
             }
-            catch
+            catch (Exception exception)
             {
-
+                GenConfig.Config.Error(this.Text, exception.Message);
             }
         }
 

@@ -313,16 +313,16 @@ namespace lib_reports
                 // Every cell has to be selected, because GetClipboardContent returns only selected
                 // cells.
                 datagrdview_purchase.SelectAll();
-                // With no rows and nothing selected, this can return null; the empty catch then
-                // skips the write and the success message without telling the user.
+                // With no rows and nothing selected, this can return null; the catch then
+                // skips the write and the success message and reports the error.
                 DataObject dataObj = datagrdview_purchase.GetClipboardContent();
                 File.WriteAllText(p, dataObj.GetText(TextDataFormat.CommaSeparatedValue));
                 GenConfig.MyMessageBox.ShowMessage("Successfully Exported", "Information");
                 datagrdview_purchase.ClearSelection();
             }
-            catch
+            catch (Exception exception)
             {
-
+                GenConfig.Config.Error(this.Text, exception.Message);
             }
         }
 

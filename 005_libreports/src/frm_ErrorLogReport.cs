@@ -326,12 +326,15 @@ namespace lib_reports
                 dataGridView_error.SelectAll();
 
                 DataObject dataObject = dataGridView_error.GetClipboardContent();
-                // Any failure here, including the write, is swallowed without a message.
+                // Any failure here, including the write, is reported with a message.
                 System.IO.File.WriteAllText(filename, dataObject.GetText(TextDataFormat.CommaSeparatedValue));
                 GenConfig.MyMessageBox.ShowMessage("Successfully Exported", "Information");
                 dataGridView_error.ClearSelection();
             }
-            catch { }
+            catch (Exception exception)
+            {
+                GenConfig.Config.Error(this.Text, exception.Message);
+            }
         }
 
         private void button5_Click(object sender, EventArgs e)

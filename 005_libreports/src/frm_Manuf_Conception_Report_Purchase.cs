@@ -289,12 +289,14 @@ namespace lib_reports
                 datagrdview_Purchase.SelectAll();
                 DataObject dataObj = datagrdview_Purchase.GetClipboardContent();
                 // Any existing ManufacturePurchase.csv in the folder is overwritten, and write
-                // errors are silently ignored.
+                // errors are reported.
                 File.WriteAllText(p, dataObj.GetText(TextDataFormat.CommaSeparatedValue));
                
             }
-            catch
-            { }
+            catch (Exception exception)
+            {
+                GenConfig.Config.Error(this.Text, exception.Message);
+            }
         }
 
         private void btn_print_Click(object sender, EventArgs e)

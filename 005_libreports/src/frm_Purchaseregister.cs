@@ -674,7 +674,10 @@ namespace lib_reports
                 // GetClipboardContent.
                 dataGridView_purchasereg.ClearSelection();
             }
-            catch { }
+            catch (Exception exception)
+            {
+                GenConfig.Config.Error(this.Text, exception.Message);
+            }
         }
     }
 }

@@ -849,7 +849,7 @@ namespace lib_reports
         /// <summary>
         /// Exports the grid, including the totals row and header text, as CSV by selecting every
         /// cell and reading the clipboard content in CSV form. Hidden columns are left out. A
-        /// failure is ignored and shows no message.
+        /// failure is reported.
         /// </summary>
         private void PurchaseTaxSummeryInvoice(String filename)
         {
@@ -866,7 +866,10 @@ namespace lib_reports
                 dataGridView_taxinvoice.ClearSelection();
             }
             #endregion excel
-            catch { }
+            catch (Exception exception)
+            {
+                GenConfig.Config.Error(this.Text, exception.Message);
+            }
         }
 
         private void button5_Click(object sender, EventArgs e)

@@ -472,14 +472,17 @@ namespace lib_reports
                dataGridView_taxs.SelectAll();
                DataObject dataObj = dataGridView_taxs.GetClipboardContent();
                // The file is overwritten if it exists. Any failure, including a bad path, is
-               // silently ignored and no success message appears.
+               // reported and no success message appears.
                File.WriteAllText(filename, dataObj.GetText(TextDataFormat.CommaSeparatedValue));
                MyMessageBox.ShowMessage("Successfully Exported", "Information");
                // The selection is cleared only on success. After a failure the whole grid stays
                // selected.
                dataGridView_taxs.ClearSelection();
            }
-           catch { }
+           catch (Exception exception)
+           {
+               GenConfig.Config.Error(this.Text, exception.Message);
+           }
        }
 
         private void button5_Click(object sender, EventArgs e)

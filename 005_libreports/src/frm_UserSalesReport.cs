@@ -421,14 +421,15 @@ namespace lib_reports
                 dataGridView_usersales.ClipboardCopyMode = DataGridViewClipboardCopyMode.EnableAlwaysIncludeHeaderText;
                 dataGridView_usersales.SelectAll();
                 DataObject d = dataGridView_usersales.GetClipboardContent();
-                // Any failure while building or writing the file is swallowed, so no success
-                // message is shown and the user gets no error.
+                // Any failure while building or writing the file is reported, and no success
+                // message is shown.
                 File.WriteAllText(filename, d.GetText(TextDataFormat.CommaSeparatedValue));
                 GenConfig.MyMessageBox.ShowMessage("Successfully Exported", "Information");
                 dataGridView_usersales.ClearSelection();
             }
-            catch
+            catch (Exception exception)
             {
+                GenConfig.Config.Error(this.Text, exception.Message);
             }
         }
 

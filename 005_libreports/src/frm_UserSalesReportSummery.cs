@@ -431,14 +431,17 @@ namespace lib_reports
                 dataGridView_usersales.ClipboardCopyMode = DataGridViewClipboardCopyMode.EnableAlwaysIncludeHeaderText;
                 // The grid is selected in full because GetClipboardContent copies only selected
                 // cells; the selection is cleared afterwards. On failure the catch skips that step
-                // and no message is shown.
+                // and reports the error.
                 dataGridView_usersales.SelectAll();
                 DataObject dataObj = dataGridView_usersales.GetClipboardContent();
                 System.IO.File.WriteAllText(filename, dataObj.GetText(TextDataFormat.CommaSeparatedValue));
                 MyMessageBox.ShowMessage("Successfully Exported", "Information");
                 dataGridView_usersales.ClearSelection();
             }
-            catch { }
+            catch (Exception exception)
+            {
+                GenConfig.Config.Error(this.Text, exception.Message);
+            }
         }
 
 

@@ -402,8 +402,7 @@ namespace lib_reports
 
         /// <summary>
         /// Selecting every cell with header text included and taking the clipboard's CSV form
-        /// writes exactly what the grid shows, including the totals row. Any failure is silently
-        /// ignored, so no message appears when nothing is written.
+        /// writes exactly what the grid shows, including the totals row. Any failure is reported.
         /// </summary>
         private void PurchaseReturnTaxRegister(string filename)
         {
@@ -419,8 +418,9 @@ namespace lib_reports
                 dataGridView_purchase.ClearSelection();
 
             }
-            catch
+            catch (Exception exception)
             {
+                GenConfig.Config.Error(this.Text, exception.Message);
             }
         }
         private void button5_Click(object sender, EventArgs e)

@@ -699,8 +699,9 @@ namespace lib_reports
                 MyMessageBox.ShowMessage("Successfully Exported", "Information");
                 this.dataGridView_usersales.ClearSelection();
             }
-            catch
+            catch (Exception exception)
             {
+                GenConfig.Config.Error(this.Text, exception.Message);
             }
         }
 

@@ -368,8 +368,9 @@ namespace lib_reports
                 // the export.
                 this.dataGridView_salesreturn.ClearSelection();
             }
-            catch
+            catch (Exception exception)
             {
+                GenConfig.Config.Error(this.Text, exception.Message);
             }
         }
         private void button5_Click(object sender, EventArgs e)

@@ -762,7 +762,10 @@ namespace lib_reports
                 if (dataObj != null)
                     File.WriteAllText(filename, dataObj.GetText(System.Windows.Forms.TextDataFormat.CommaSeparatedValue));
             }
-            catch { }
+            catch (Exception exception)
+            {
+                GenConfig.Config.Error(this.Text, exception.Message);
+            }
 
 
         }

@@ -497,7 +497,7 @@ namespace lib_reports
             {
                 // The CSV is taken from the grid's clipboard text, so it exports exactly what the
                 // last search showed, headers included; an empty grid gives a null clipboard
-                // object and the silent catch below hides the failure.
+                // object and the catch below reports the failure.
                 dataGridView_edit.ClipboardCopyMode = DataGridViewClipboardCopyMode.EnableAlwaysIncludeHeaderText;
                 dataGridView_edit.SelectAll();
                 DataObject dataObj = dataGridView_edit.GetClipboardContent();
@@ -505,9 +505,9 @@ namespace lib_reports
                 GenConfig.MyMessageBox.ShowMessage("Successfully Exported", "Information");
                 dataGridView_edit.ClearSelection();
             }
-            catch
+            catch (Exception exception)
             {
-
+                GenConfig.Config.Error(this.Text, exception.Message);
             }
         }
 

@@ -451,7 +451,7 @@ namespace lib_reports
                 DataObject dataObj = dataGridView_userlogin.GetClipboardContent();
 
                 // GetClipboardContent returns null on an empty grid, and the catch below then
-                // hides the error without any message.
+                // reports the error.
                 File.WriteAllText(filename, dataObj.GetText(TextDataFormat.CommaSeparatedValue));//CommaSeparatedValue
                 MyMessageBox.ShowMessage("Successfully Exported", "Information");
 
@@ -460,9 +460,9 @@ namespace lib_reports
 
 
             }
-            catch
+            catch (Exception exception)
             {
-
+                GenConfig.Config.Error(this.Text, exception.Message);
             }
 
         }
