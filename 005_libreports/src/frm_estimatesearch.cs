@@ -162,6 +162,8 @@ namespace lib_reports
                     // Both group boxes are moved to the same spot, so whichever one is visible
                     // fills the area under the radio buttons.
                     gb_byestimateNo.Location = new Point(12, 107);
+                    sales_info_id = "";
+                    lbl_info_id.Text = "";
                     txt_name.Text = "";
                     txt_phone.Text = "";
                     txt_address.Text = "";
@@ -179,6 +181,8 @@ namespace lib_reports
                     gb_byestimateNo.Visible = false;
                     gb_byDate.Visible = true;
                     gb_byDate.Location = new Point(12, 107);
+                    sales_info_id = "";
+                    lbl_info_id.Text = "";
                     txt_name.Text = "";
                     txt_phone.Text = "";
                     txt_address.Text = "";

@@ -42,6 +42,7 @@ namespace lib_sales
                     // Each search panel is moved to the same spot so the two can take turns in one
                     // place.
                     gb_byBillNo.Location = new Point(12, 107);
+                    lbl_sales_info_id.Text = "";
                     txt_name.Text = "";
                     txt_phone.Text = "";
                     txt_address.Text = "";
@@ -59,6 +60,7 @@ namespace lib_sales
                     gb_byBillNo.Visible = false;
                     gb_byDate.Visible = true;
                     gb_byDate.Location = new Point(12, 107);
+                    lbl_sales_info_id.Text = "";
                     txt_name.Text = "";
                     txt_phone.Text = "";
                     txt_address.Text = "";
@@ -327,6 +329,7 @@ namespace lib_sales
         }
         private void cleartextbox()
         {
+            lbl_sales_info_id.Text = "";
             txt_billno2.Text = "";
             dtp_date.Value = DateTime.Now;
             txt_bookno2.Text = "";

@@ -43,6 +43,7 @@ namespace lib_sales
                     gb_byBillNo.Visible = true;
                     gb_byDate.Visible = false;
                     gb_byBillNo.Location = new Point(12, 107);
+                    lbl_sales_info_id.Text = "";
                     txt_name.Text = "";
                     txt_phone.Text = "";
                     txt_address.Text = "";
@@ -60,6 +61,7 @@ namespace lib_sales
                     gb_byBillNo.Visible = false;
                     gb_byDate.Visible = true;
                     gb_byDate.Location = new Point(12, 107);
+                    lbl_sales_info_id.Text = "";
                     txt_name.Text = "";
                     txt_phone.Text = "";
                     txt_address.Text = "";
@@ -724,6 +726,7 @@ namespace lib_sales
 
         private void cleartextbox()
         {
+            lbl_sales_info_id.Text = "";
             txt_billno2.Text = "";
             dtp_date.Value = DateTime.Now;
             txt_bookno2.Text = "";

@@ -44,6 +44,7 @@ namespace lib_sales
                     gb_byBillNo.Visible = true;
                     gb_byDate.Visible = false;
                     gb_byBillNo.Location = new System.Drawing.Point(12, 107);
+                    lbl_sales_info_id.Text = "";
                     txt_name.Text = ""; txt_phone.Text = ""; txt_address.Text = "";
                     txt_tin.Text = ""; txt_paid.Text = ""; txt_total_amount.Text = "";
                     txt_discount.Text = ""; txt_cst.Text = ""; dtp_date.Value = DateTime.Now;
@@ -54,6 +55,7 @@ namespace lib_sales
                     gb_byBillNo.Visible = false;
                     gb_byDate.Visible = true;
                     gb_byDate.Location = new System.Drawing.Point(12, 107);
+                    lbl_sales_info_id.Text = "";
                     txt_name.Text = ""; txt_phone.Text = ""; txt_address.Text = "";
                     txt_tin.Text = ""; txt_paid.Text = ""; txt_total_amount.Text = "";
                     txt_discount.Text = ""; txt_cst.Text = ""; dtp_date.Value = DateTime.Now;
@@ -319,6 +321,7 @@ namespace lib_sales
 
         private void cleartextbox()
         {
+            lbl_sales_info_id.Text = "";
             txt_billno2.Text = ""; dtp_date.Value = DateTime.Now; txt_bookno2.Text = ""; txt_total_amount.Text = ""; txt_discount.Text = "";
             txt_paid.Text = ""; txt_name.Text = ""; txt_phone.Text = ""; txt_address.Text = ""; txt_tin.Text = ""; txt_cst.Text = "";
         }

@@ -39,6 +39,7 @@ namespace lib_sales
                     // Both groups are moved to the same spot, so the visible one always fills that
                     // slot.
                     gb_byBillNo.Location = new Point(12, 107);
+                    this.lbl_sales_info_id.Text = "";
                     this.txt_name.Text = "";
                     this.txt_phone.Text = "";
                     this.txt_address.Text = "";
@@ -57,6 +58,7 @@ namespace lib_sales
                     gb_byDate.Visible = true;
                     gb_byDate.Location = new Point(12, 107);
 
+                    this.lbl_sales_info_id.Text = "";
                     this.txt_name.Text = "";
                     this.txt_phone.Text = "";
                     this.txt_address.Text = "";
@@ -411,6 +413,7 @@ namespace lib_sales
         }
         private void cleartextbox()
         {
+            this.lbl_sales_info_id.Text = "";
             this.txt_billno2.Text = "";
             this.dtp_date.Value = DateTime.Now;
             this.txt_bookno2.Text = "";
