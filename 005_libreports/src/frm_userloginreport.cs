@@ -386,8 +386,11 @@ namespace lib_reports
             if (this.rdb_selectbyuser.Checked)
             {
                 all = "0";
-                // SelectedValue throws if no user is selected, and this handler has no try, so the
-                // error is not caught here.
+                // With no user selected (an empty user list) the search stops here.
+                if (this.cmb_select.SelectedValue == null)
+                {
+                    return;
+                }
                 selectuser = this.cmb_select.SelectedValue.ToString();
             }
             if (this.rdb_selectall.Checked)
