@@ -118,6 +118,8 @@ namespace lib_pr
         {
             try
             {
+                for (int c = flowLayoutPanel1.Controls.Count - 1; c >= 0; c--)
+                    flowLayoutPanel1.Controls[c].Dispose();
                 flowLayoutPanel1.Controls.Clear();
                 DataTable dt = MethordLib.Method.ItemsMethod.ItemsAllFromList(Config.comp_id, "Active", e.GID);
                 for (int k = 0; k < dt.Rows.Count; k++)

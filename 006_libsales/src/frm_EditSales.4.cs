@@ -841,6 +841,8 @@ namespace lib_sales
                     {
                         string id = e.GID;
 
+                        for (int c = flowLayoutPanel1.Controls.Count - 1; c >= 0; c--)
+                            flowLayoutPanel1.Controls[c].Dispose();
                         flowLayoutPanel1.Controls.Clear();
 
                         DataTable dt = ItemsMethod.ItemsAllFromList(Config.comp_id, "Active", id);

@@ -375,6 +375,8 @@ namespace lib_sales
                     try
                     {
                         string gid = e.GID;
+                        for (int c = this.flowLayoutPanel1.Controls.Count - 1; c >= 0; c--)
+                            this.flowLayoutPanel1.Controls[c].Dispose();
                         this.flowLayoutPanel1.Controls.Clear();
                         System.Data.DataTable dt = MethordLib.Method.ItemsMethod.ItemsAllFromList(GenConfig.Config.comp_id, "Active", gid);
                         for (int k = 0; k < dt.Rows.Count; k++)
