@@ -345,7 +345,7 @@ namespace lib_sales
 
 
 
-            if (panel_search.Visible)
+            if (GenConfig.Config.TUCHONSCREEN == "1")
             {
                 try
                 {

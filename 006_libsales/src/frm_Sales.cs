@@ -125,8 +125,9 @@ namespace lib_sales
 
         private void load_groups()
         {
-            // Groups are added only while the touch search panel is visible.
-            if (panel_search.Visible)
+            // Groups are added only when the touch search panel is enabled; the panel reports itself
+            // hidden until the form is shown.
+            if (GenConfig.Config.TUCHONSCREEN == "1")
             {
             try
             {
