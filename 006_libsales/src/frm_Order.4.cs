@@ -524,10 +524,7 @@ namespace lib_sales
             {
                 cntng = System.IO.File.ReadAllLines(System.Windows.Forms.Application.StartupPath + "\\print_.txt").Length;
 
-                for (int i = 0; i < cntng; i++)
-                {
-                    stringToPrint = streamToPrint.ReadToEnd();
-                }
+                stringToPrint = streamToPrint.ReadToEnd();
             }
 
         }
