@@ -289,6 +289,30 @@ namespace Tests
         }
 
         [Fact]
+        public void Order_Search_deletes_no_hidden_order_after_the_search_mode_changes()
+        {
+            Shop("C13");
+            Order("C13");
+            Assert.Equal(new[] { "Delete", "No Bill Selected." }, StartTests.Play(new frm_OrderSearch(), f =>
+            {
+                Field<ComboBox>(f, "cmb_bookno").SelectedValue = "C13-B";
+                Field<ComboBox>(f, "cmb_salesGroup").SelectedValue = "C13-G";
+                Field<TextBox>(f, "txt_billno1").Text = "1";
+                Field<Button>(f, "btn_view").PerformClick();
+                // The bill-number mode is chosen again: its fields are cleared, so no order is shown.
+                Field<RadioButton>(f, "rdbtn_searchbillno").Checked = false;
+                Field<RadioButton>(f, "rdbtn_searchbillno").Checked = true;
+                Field<Button>(f, "btn_Delete").PerformClick();
+            }, f =>
+            {
+                if (f.Text != "Delete") return false;
+                f.DialogResult = DialogResult.Yes;   // "Conform Delete ?"
+                return true;
+            }));
+            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM order_info WHERE sales_info_id='C13-O1'")));
+        }
+
+        [Fact]
         public void Order_to_Sales_with_no_order_picked_is_refused()
         {
             Shop("O12N");

@@ -141,7 +141,7 @@ namespace Tests
         public void Bill_search_finds_by_number_and_phone_reprints_and_opens_the_bill_in_edit_sales()
         {
             Setup();
-            int no = Bill(4);
+            int earlier = Bill(1), no = Bill(4);
             List<string> printed = new List<string>();
             string edited = null;
             System.Windows.Forms.Timer other = new System.Windows.Forms.Timer { Interval = 100 };
@@ -161,8 +161,10 @@ namespace Tests
                 Field<Button>(f, "btn_print").PerformClick();
                 Field<Button>(f, "button1").PerformClick();   // Edit, "Are You Sure ...?" answered Yes
                 Field<RadioButton>(f, "rdbtn_searchdate").Checked = true;
+                Field<TextBox>(f, "txt_billno1").Text = earlier.ToString();   // the bill-number box holds another bill
                 Field<Button>(f, "button2").PerformClick();   // search by phone
                 Assert.Equal(new List<string> { no.ToString() }, ColumnValues(Field<DataGridView>(f, "datagrdview_billsearch"), "bill_no"));
+                Assert.Equal("210.00", Field<TextBox>(f, "txt_paid").Text);
             }));
             other.Stop();
             Assert.Single(printed);

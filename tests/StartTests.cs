@@ -101,10 +101,10 @@ namespace Tests
         public void Main_window_menu_follows_the_user_type()
         {
             Config.comp_id = "1";
-            foreach (string[] row in new[] { new[] { Language.useradmin, "True", "True", "True" },
-                                             new[] { Language.useradministrator, "False", "True", "True" },
-                                             new[] { "Sales", "False", "False", "True" },
-                                             new[] { Language.userguest, null, null, "False" } })
+            foreach (string[] row in new[] { new[] { Language.useradmin, "True", "True", "True", "True" },
+                                             new[] { Language.useradministrator, "False", "True", "True", "True" },
+                                             new[] { "Sales", "False", "False", "True", "False" },
+                                             new[] { Language.userguest, null, null, "False", null } })
             {
                 Config.user_type = row[0];
                 frm_main m = new frm_main();
@@ -113,6 +113,7 @@ namespace Tests
                 {
                     Assert.Equal(row[1], Field<ToolStripMenuItem>(m, "taxGroupToolStripMenuItem").Enabled.ToString());
                     Assert.Equal(row[2], Field<ToolStripMenuItem>(m, "customerGroupToolStripMenuItem").Enabled.ToString());
+                    Assert.Equal(row[4], Field<ToolStripMenuItem>(m, "cancelBillToolStripMenuItem").Enabled.ToString());
                 }
                 Assert.Equal(row[3], Field<ToolStripButton>(m, "toolStripButton5").Available.ToString());
             }

@@ -125,8 +125,9 @@ namespace Tests
             Assert.Empty(Use(new frm_Customer_Sales_Search(), f =>
             {
                 Field<TextBox>(f, "txt_name").Text = "98000111";
+                Config.DATEONLYSEARCH = "1";   // whole days: the search ends with the whole day of the bill
                 Pick(f, "dtp_fromdate", DateTime.Now.AddDays(-30));
-                Pick(f, "dtp_todate", DateTime.Now);
+                Pick(f, "dtp_todate", Sold);
                 Click(f, "btn_Search");
                 bills = Rows(f, "datagrdview_purchase", "bill_no", "name", "TotalAmt");
             }));
@@ -166,8 +167,9 @@ namespace Tests
             Assert.Empty(Use(new frm_Dealer_Sales_Search(), f =>
             {
                 Field<TextBox>(f, "txt_name").Text = "SR DEAL";
+                Config.DATEONLYSEARCH = "1";   // whole days: the search ends with the whole day of the purchase
                 Pick(f, "dtp_fromdate", DateTime.Now.AddDays(-30));
-                Pick(f, "dtp_todate", DateTime.Now);
+                Pick(f, "dtp_todate", Bought);
                 Click(f, "btn_Search");
                 bills = Rows(f, "datagrdview_purchase", "pur_no", "name", "Phone", "TotalAmt");
             }));
@@ -175,8 +177,9 @@ namespace Tests
             Assert.Empty(Use(new frm_Dealer_Purchase_ProductSearch(), f =>
             {
                 Field<TextBox>(f, "txt_name").Text = "SR PHONE";
+                Config.DATEONLYSEARCH = "1";
                 Pick(f, "dtp_fromdate", DateTime.Now.AddDays(-30));
-                Pick(f, "dtp_todate", DateTime.Now);
+                Pick(f, "dtp_todate", Bought);
                 Click(f, "btn_Search");
                 products = Rows(f, "datagrdview_purchase", "item_name", "Name", "Qty", "Amount", "NetAmt");
             }));
