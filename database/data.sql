@@ -4,7 +4,7 @@
 -- activation check stays in force.
 --
 -- First user: user name "admin", password "admin". Both are stored as the login compares them,
--- encoded by GenConfig.RPY.Codo(text, "1+1=1") (010_GenConfig/src/RPY.cs): Codo("admin") = 9A7E543119.
+-- encoded by GenConfig.RPY.Codo(text, "1+1=1") (GenConfig/src/RPY.cs): Codo("admin") = 9A7E543119.
 -- user_type "admin" = GenConfig.Language.useradmin (the super-admin role).
 
 SET NAMES utf8mb4;

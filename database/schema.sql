@@ -1,5 +1,5 @@
 -- Tables of the whole program, in MariaDB SQL (database `welvetro`, utf8mb4, case-blind collation).
--- Designed from 007_MethordLib/src/Data/*Data.cs, the parameters the procedures receive and the
+-- Designed from MethordLib/src/Data/*Data.cs, the parameters the procedures receive and the
 -- columns the callers read. Later work adds procedures only (database/procs/<name>.sql).
 --
 -- Type conventions (the stand-in maps column types to .NET types):
