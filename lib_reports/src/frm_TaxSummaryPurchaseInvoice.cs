@@ -408,9 +408,9 @@ namespace lib_reports
                 MyMessageBox.ShowMessage("Successfully Exported", "Information");
                 dataGridView_taxinvoice.ClearSelection();
             }
-            catch
+            catch (Exception exception)
             {
-                throw;
+                GenConfig.Config.Error(this.Text, exception.Message);
             }
         }
 

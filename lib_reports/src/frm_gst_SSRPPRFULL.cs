@@ -416,9 +416,9 @@ namespace lib_reports
                 // Selection is cleared after export so the grid does not stay fully highlighted.
                 dataGridView_stocksumy.ClearSelection();
             }
-            catch
+            catch (Exception exception)
             {
-                throw;
+                GenConfig.Config.Error(this.Text, exception.Message);
             }
 
         }

@@ -386,15 +386,15 @@ namespace lib_reports
 			{
 				// Exports go through the clipboard text format so the CSV keeps the grid's column
 				// order and translated headers. Only rows already loaded in the grid are written,
-				// and any failure is passed on to the caller.
+				// and any failure is reported.
 				datagrdview_stockregister.ClipboardCopyMode = DataGridViewClipboardCopyMode.EnableAlwaysIncludeHeaderText;
 				datagrdview_stockregister.SelectAll();
 				DataObject clipboardContent = datagrdview_stockregister.GetClipboardContent();
 				File.WriteAllText(p, clipboardContent.GetText(TextDataFormat.CommaSeparatedValue));
 			}
-			catch
+			catch (Exception exception)
 			{
-				throw;
+				GenConfig.Config.Error(this.Text, exception.Message);
 			}
 		}
 
