@@ -17,7 +17,7 @@ namespace Tests
     // Reports > Sales, Purchase, Tax Report, Advanced Report and User > Sales over the bills of one
     // company: two sales bills saved through New Sales (5 % and 12 % with 1 % cess, one to a customer
     // with a GSTIN and a remark, in January and February 2026), a purchase, a sales return and a
-    // purchase return put in with SQL (their entry forms belong to other issues).
+    // purchase return put in with SQL (their entry forms are tried in other test classes).
     //   sales:    Jan  NOTEBOOK 2 x 100 (5 %), PENCIL BOX 2 x 50 (12 % + 1 %)  = 300 + 22 tax + 1 cess
     //             Feb  PENCIL BOX 3 x 100 (12 % + 1 %)                         = 300 + 36 tax + 3 cess
     //   purchase: Jan  NOTEBOOK 10 x 80 (5 %), PENCIL BOX 5 x 40 (12 % + 1 %)  = 1000 + 64 tax + 2 cess
