@@ -359,7 +359,7 @@ namespace lib_pr
                 // itself. This call loads them for the current row as well.
                 if (datagrdview_billsearch.Rows.Count != 0)
                 {
-                    Daataload();
+                    load_selected_row();
                 }
                 else
                 {
@@ -384,7 +384,7 @@ namespace lib_pr
                 billsearchlistdata();
                 if (datagrdview_billsearch.Rows.Count != 0)
                 {
-                    Daataload();
+                    load_selected_row();
                 }
                 else
                 {
@@ -448,7 +448,7 @@ namespace lib_pr
 
                 if (datagrdview_billsearch.Rows.Count != 0)
                 {
-                    Daataload();
+                    load_selected_row();
                 }
                 else
                 {
@@ -465,7 +465,7 @@ namespace lib_pr
         }
 
 
-        private void Daataload()
+        private void load_selected_row()
         {
             try
             {
@@ -609,7 +609,7 @@ namespace lib_pr
                 {
                     if (datagrdview_billsearch.CurrentRow != null)
                     {
-                        Daataload();
+                        load_selected_row();
                     }
                 }
                 else

@@ -253,7 +253,7 @@ namespace lib_sales
                 billsearchlistdata();
                 if (datagrdview_billsearch.Rows.Count != 0)
                 {
-                    loaad();
+                    load_by_billno();
                 }
                 else
                 {
@@ -275,7 +275,7 @@ namespace lib_sales
                 billsearchlistdata();
                 if (datagrdview_billsearch.Rows.Count != 0)
                 {
-                    loaad();
+                    load_by_billno();
                 }
                 else
                 {
@@ -358,7 +358,7 @@ namespace lib_sales
             {
                 if (datagrdview_billsearch.Rows.Count != 0)
                 {
-                    loaad();
+                    load_by_billno();
                 }
                 else
                 {
@@ -372,7 +372,7 @@ namespace lib_sales
                 GenConfig.Config.Error(Text, exc.Message);
             }
         }
-        private void loaad()
+        private void load_by_billno()
         {
             try
             {
@@ -773,7 +773,7 @@ namespace lib_sales
                 // row; the bill is loaded once it has one.
                 if (datagrdview_billsearch.CurrentRow != null)
                 {
-                    loaad();
+                    load_by_billno();
                 }
                 else if (datagrdview_billsearch.Rows.Count == 0)
                 {
@@ -848,7 +848,7 @@ namespace lib_sales
                 }
                 if (datagrdview_billsearch.Rows.Count != 0)
                 {
-                    loaad();
+                    load_by_billno();
                 }
                 else
                 {

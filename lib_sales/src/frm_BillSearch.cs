@@ -628,7 +628,7 @@ namespace lib_sales
                 this.billsearchlistdata();
                 if (datagrdview_billsearch.Rows.Count != 0)
                 {
-                    Daataload();
+                    load_selected_row();
                 }
                 else
                 {
@@ -650,7 +650,7 @@ namespace lib_sales
                 this.billsearchlistdata();
                 if (datagrdview_billsearch.Rows.Count != 0)
                 {
-                    Daataload();
+                    load_selected_row();
                 }
                 else
                 {
@@ -670,11 +670,11 @@ namespace lib_sales
             try
             {
                 DataTable placewisebilllist = MethordLib.Method.SalesInfoMethod.SelectSalesInfoByBillNo(GenConfig.Config.comp_id, cmb_bookno.SelectedValue.ToString(), cmb_salesGroup.SelectedValue.ToString(), txt_billno1.Text);
-                // The lookup is repeated inside loaad; this first query only decides between
+                // The lookup is repeated inside load_by_billno; this first query only decides between
                 // loading the bill and showing the not-found message.
                 if (placewisebilllist.Rows.Count != 0)
                 {
-                    this.loaad();
+                    this.load_by_billno();
                 }
                 else
                 {
@@ -694,7 +694,7 @@ namespace lib_sales
         /// sales_info_id in the hidden label for Cancel, Edit and Print. When no row is found, the
         /// fields are left as they were.
         /// </summary>
-        private void loaad()
+        private void load_by_billno()
         {
 
             try
@@ -756,7 +756,7 @@ namespace lib_sales
             {
                 if (datagrdview_billsearch.Rows.Count != 0)
                 {
-                    this.Daataload();
+                    this.load_selected_row();
                 }
                 else
                 {
@@ -775,7 +775,7 @@ namespace lib_sales
         /// has no current row, the lookup throws, and the error is reported here. The book box
         /// shows the book combo's current text, not a value read from the bill.
         /// </summary>
-        private void Daataload()
+        private void load_selected_row()
         {
             try
             {
@@ -810,8 +810,8 @@ namespace lib_sales
         }
 
         /// <summary>
-        /// Cancel uses the id in the hidden label, which Daataload and loaad fill; an empty label
-        /// means no bill is loaded.
+        /// Cancel uses the id in the hidden label, which load_selected_row and load_by_billno fill;
+        /// an empty label means no bill is loaded.
         /// </summary>
         private void btn_cancel_Click_1(object sender, EventArgs e)
         {
@@ -905,7 +905,7 @@ namespace lib_sales
                 // row; the bill is loaded once it has one.
                 if (datagrdview_billsearch.CurrentRow != null)
                 {
-                    this.Daataload();
+                    this.load_selected_row();
                 }
                 else if (datagrdview_billsearch.Rows.Count == 0)
                 {
@@ -1008,8 +1008,8 @@ namespace lib_sales
                 }
                 if (datagrdview_billsearch.Rows.Count != 0)
                 {
-                    // Daataload reads the selected grid row, not the bill-number inputs.
-                    this.Daataload();
+                    // load_selected_row reads the selected grid row, not the bill-number inputs.
+                    this.load_selected_row();
                 }
                 else
                 {

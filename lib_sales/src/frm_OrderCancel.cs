@@ -247,7 +247,7 @@ namespace lib_sales
                 // are not left showing.
                 if (datagrdview_billsearch.Rows.Count != 0)
                 {
-                    loaad();
+                    load_by_billno();
                 }
                 else
                 {
@@ -269,7 +269,7 @@ namespace lib_sales
                 billsearchlistdata();
                 if (datagrdview_billsearch.Rows.Count != 0)
                 {
-                    loaad();
+                    load_by_billno();
                 }
                 else
                 {
@@ -299,8 +299,8 @@ namespace lib_sales
                     dtp_date.Value = DateTime.Parse(dt.Rows[0]["date"].ToString());
                     txt_total_amount.Text = dt.Rows[0]["amt_tot"].ToString(); txt_discount.Text = dt.Rows[0]["discount"].ToString();
                     txt_paid.Text = dt.Rows[0]["GrandTotal"].ToString();
-                    // In this path the book comes from the combo box, while loaad takes book_title
-                    // from the order row.
+                    // In this path the book comes from the combo box, while load_by_billno takes
+                    // book_title from the order row.
                     txt_bookno2.Text = cmb_bookno.Text;
                     string info_id = dt.Rows[0]["sales_info_id"].ToString();
                     lbl_sales_info_id.Text = info_id;
@@ -342,7 +342,7 @@ namespace lib_sales
             {
                 if (datagrdview_billsearch.Rows.Count != 0)
                 {
-                    loaad();
+                    load_by_billno();
                 }
                 else
                 {
@@ -357,7 +357,7 @@ namespace lib_sales
             }
         }
 
-        private void loaad()
+        private void load_by_billno()
         {
             try
             {
@@ -397,7 +397,7 @@ namespace lib_sales
         {
             try
             {
-                // lbl_sales_info_id holds the selected order's id. It is set by loaad or
+                // lbl_sales_info_id holds the selected order's id. It is set by load_by_billno or
                 // btn_view_Click and is empty when nothing is selected.
                 if (lbl_sales_info_id.Text != "")
                 {
@@ -748,7 +748,7 @@ namespace lib_sales
             {
                 if (datagrdview_billsearch.Rows.Count != 0)
                 {
-                    loaad();
+                    load_by_billno();
                 }
                 else
                 {

@@ -473,7 +473,7 @@ namespace lib_sales
                 // user.
                 if (datagrdview_billsearch.Rows.Count != 0)
                 {
-                    Daataload();
+                    load_selected_row();
                 }
                 else
                 {
@@ -495,7 +495,7 @@ namespace lib_sales
                 billsearchlistdata();
                 if (datagrdview_billsearch.Rows.Count != 0)
                 {
-                    Daataload();
+                    load_selected_row();
                 }
                 else
                 {
@@ -516,11 +516,11 @@ namespace lib_sales
             try
             {
                 // SelectedValue is null when a combo has no items, so ToString throws and
-                // Config.Error reports it. A hit runs the same query again inside loaad.
+                // Config.Error reports it. A hit runs the same query again inside load_by_billno.
                 System.Data.DataTable dt = MethordLib.Method.OrederMethod.SelectSalesInfoByBillNo(GenConfig.Config.comp_id, cmb_bookno.SelectedValue.ToString(), cmb_salesGroup.SelectedValue.ToString(), txt_billno1.Text);
                 if (dt.Rows.Count != 0)
                 {
-                    loaad();
+                    load_by_billno();
                 }
                 else
                 {
@@ -535,7 +535,7 @@ namespace lib_sales
             }
         }
 
-        private void loaad()
+        private void load_by_billno()
         {
             try
             {
@@ -601,7 +601,7 @@ namespace lib_sales
             {
                 if (datagrdview_billsearch.Rows.Count != 0)
                 {
-                    Daataload();
+                    load_selected_row();
                 }
                 else
                 {
@@ -617,7 +617,7 @@ namespace lib_sales
             }
         }
 
-        private void Daataload()
+        private void load_selected_row()
         {
             try
             {
@@ -739,7 +739,7 @@ namespace lib_sales
             {
                 if (datagrdview_billsearch.Rows.Count != 0)
                 {
-                    Daataload();
+                    load_selected_row();
                 }
                 else
                 {

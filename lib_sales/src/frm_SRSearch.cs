@@ -359,7 +359,7 @@ namespace lib_sales
                 // itself. This call loads them for the current row as well.
                 if (datagrdview_billsearch.Rows.Count != 0)
                 {
-                    Daataload();
+                    load_selected_row();
                 }
                 else
                 {
@@ -384,7 +384,7 @@ namespace lib_sales
                 billsearchlistdata();
                 if (datagrdview_billsearch.Rows.Count != 0)
                 {
-                    Daataload();
+                    load_selected_row();
                 }
                 else
                 {
@@ -436,7 +436,7 @@ namespace lib_sales
 
                 if (datagrdview_billsearch.Rows.Count != 0)
                 {
-                    Daataload();
+                    load_selected_row();
                 }
                 else
                 {
@@ -453,7 +453,7 @@ namespace lib_sales
         }
 
 
-        private void Daataload()
+        private void load_selected_row()
         {
             try
             {
@@ -536,7 +536,7 @@ namespace lib_sales
                 // row; the bill is loaded once it has one.
                 if (datagrdview_billsearch.CurrentRow != null)
                 {
-                    Daataload();
+                    load_selected_row();
                 }
                 else if (datagrdview_billsearch.Rows.Count == 0)
                 {
