@@ -45,6 +45,20 @@ namespace GenConfig
             return TryNumber(value, out d) ? (int)d : 0;
         }
 
+        private static bool TryDecimal(object value, out decimal m)
+        {
+            string s = Convert.ToString(value, CultureInfo.CurrentCulture).Trim();
+            return decimal.TryParse(s, NumberStyles.Any, CultureInfo.CurrentCulture, out m) || decimal.TryParse(s, NumberStyles.Any, CultureInfo.InvariantCulture, out m);
+        }
+
+        /// <summary>The value as a decimal, exact for money of any size; 0 when it is empty or not a number.</summary>
+        public static decimal RetrunDecimal(object value)
+        {
+            decimal m;
+            double d;
+            return TryNumber(value, out d) && TryDecimal(value, out m) ? m : 0m;
+        }
+
         /// <summary>The value as number text for the database; "0" when empty or not a number.</summary>
         public static string RetrunStingInt(object value)
         {
@@ -53,8 +67,7 @@ namespace GenConfig
                 return "0";
             // Through decimal where it can hold the number, so a long id (a tax group's) stays exact.
             decimal m;
-            string s = Convert.ToString(value, CultureInfo.CurrentCulture).Trim();
-            if (decimal.TryParse(s, NumberStyles.Any, CultureInfo.CurrentCulture, out m) || decimal.TryParse(s, NumberStyles.Any, CultureInfo.InvariantCulture, out m))
+            if (TryDecimal(value, out m))
                 return m.ToString("0.############################", CultureInfo.InvariantCulture);
             return d.ToString(CultureInfo.InvariantCulture);
         }

@@ -508,13 +508,13 @@ namespace lib_reports
                     dataGridView_purchasereg["col_Purchase_qty", i].Value = dt.Rows[i]["Purchase"].ToString();
                     // Totals are summed as decimal, so the TOTAL row keeps its cents while the
                     // detail rows show the source text unchanged.
-                    purchase = purchase + (decimal)GenConfig.Math.RetrunFloat(dt.Rows[i]["Purchase"]);
+                    purchase = purchase + GenConfig.Math.RetrunDecimal(dt.Rows[i]["Purchase"]);
                     dataGridView_purchasereg["col_PurchaseReturnqty", i].Value = dt.Rows[i]["PurchaseReturn"].ToString();
-                    purchasere = purchasere + (decimal)GenConfig.Math.RetrunFloat(dt.Rows[i]["PurchaseReturn"]);
+                    purchasere = purchasere + GenConfig.Math.RetrunDecimal(dt.Rows[i]["PurchaseReturn"]);
                     dataGridView_purchasereg["col_Purchaseamt", i].Value = dt.Rows[i]["PurchaseAmount"].ToString();
-                    purchaseamt = purchaseamt + (decimal)GenConfig.Math.RetrunFloat(dt.Rows[i]["PurchaseAmount"]);
+                    purchaseamt = purchaseamt + GenConfig.Math.RetrunDecimal(dt.Rows[i]["PurchaseAmount"]);
                     dataGridView_purchasereg["col_purchaseretamt", i].Value = dt.Rows[i]["PurchaseReturnAmount"].ToString();
-                    purchaseamtre = purchaseamtre + (decimal)GenConfig.Math.RetrunFloat(dt.Rows[i]["PurchaseReturnAmount"]);
+                    purchaseamtre = purchaseamtre + GenConfig.Math.RetrunDecimal(dt.Rows[i]["PurchaseReturnAmount"]);
                 }
                 // The total row is always added, even when the query returns no rows, in which
                 // case every total shows 0.

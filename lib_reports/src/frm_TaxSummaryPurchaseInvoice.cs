@@ -301,34 +301,34 @@ namespace lib_reports
                 dataGridView_taxinvoice["col_gstin", i].Value = dt_2.Rows[i]["TIN"].ToString();
                 dataGridView_taxinvoice["col_invno", i].Value = dt_2.Rows[i]["INVNO"].ToString();
                 dataGridView_taxinvoice["col_tamount", i].Value = dt_2.Rows[i]["Taxable"].ToString();
-                tamount = tamount + (decimal)GenConfig.Math.RetrunFloat(dt_2.Rows[i]["Taxable"]);
+                tamount = tamount + GenConfig.Math.RetrunDecimal(dt_2.Rows[i]["Taxable"]);
 
                 dataGridView_taxinvoice["col_isgtper", i].Value = dt_2.Rows[i]["igst"].ToString();
                 dataGridView_taxinvoice["col_igst", i].Value = dt_2.Rows[i]["igst_"].ToString();
-                igst_ = igst_ + (decimal)GenConfig.Math.RetrunFloat(dt_2.Rows[i]["igst_"]);
+                igst_ = igst_ + GenConfig.Math.RetrunDecimal(dt_2.Rows[i]["igst_"]);
 
                 dataGridView_taxinvoice["col_cgstper", i].Value = dt_2.Rows[i]["cgst"].ToString();
                 dataGridView_taxinvoice["col_cgst", i].Value = dt_2.Rows[i]["cgst_"].ToString();
-                cgst_ = cgst_ + (decimal)GenConfig.Math.RetrunFloat(dt_2.Rows[i]["cgst_"]);
+                cgst_ = cgst_ + GenConfig.Math.RetrunDecimal(dt_2.Rows[i]["cgst_"]);
 
                 dataGridView_taxinvoice["col_sgstper", i].Value = dt_2.Rows[i]["sgst"].ToString();
                 dataGridView_taxinvoice["col_sgst", i].Value = dt_2.Rows[i]["sgst_"].ToString();
-                sgst_ = sgst_ + (decimal)GenConfig.Math.RetrunFloat(dt_2.Rows[i]["sgst_"]);
+                sgst_ = sgst_ + GenConfig.Math.RetrunDecimal(dt_2.Rows[i]["sgst_"]);
 
                 dataGridView_taxinvoice["col_total", i].Value = dt_2.Rows[i]["total"].ToString();
-                total = total + (decimal)GenConfig.Math.RetrunFloat(dt_2.Rows[i]["total"]);
+                total = total + GenConfig.Math.RetrunDecimal(dt_2.Rows[i]["total"]);
 
                 dataGridView_taxinvoice["cell_cess", i].Value = dt_2.Rows[i]["Cess_Amount"].ToString();
                 // Cess and net amount are read through their string form, unlike the other sums.
-                cess_amount = cess_amount + (decimal)GenConfig.Math.RetrunFloat(dt_2.Rows[i]["Cess_Amount"].ToString());
+                cess_amount = cess_amount + GenConfig.Math.RetrunDecimal(dt_2.Rows[i]["Cess_Amount"].ToString());
 
                 dataGridView_taxinvoice["cell_cessnet", i].Value = dt_2.Rows[i]["netamount_"].ToString();
-                netamount = netamount + (decimal)GenConfig.Math.RetrunFloat(dt_2.Rows[i]["netamount_"].ToString());
+                netamount = netamount + GenConfig.Math.RetrunDecimal(dt_2.Rows[i]["netamount_"].ToString());
 
 
                 dataGridView_taxinvoice["cell_Taxper", i].Value = dt_2.Rows[i]["TAX"].ToString();
                 dataGridView_taxinvoice["cell_taxamnt", i].Value = dt_2.Rows[i]["TAX_"].ToString();
-                tax = tax + (decimal)GenConfig.Math.RetrunFloat(dt_2.Rows[i]["TAX_"].ToString());
+                tax = tax + GenConfig.Math.RetrunDecimal(dt_2.Rows[i]["TAX_"].ToString());
 
             }
             // The totals row is always appended, even when there are no invoices, giving a lone

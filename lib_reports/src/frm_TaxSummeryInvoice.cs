@@ -524,15 +524,15 @@ namespace lib_reports
             DataTable dt = MethordLib.ReportMethod.SalesMethod.SalesRegisterTaxSummeryInvoice(com_id, fdate, tdate);
 
             #region GST Return
-            double grand_total = 0;
-            double grand_igst = 0;
-            double grand_sgst = 0;
-            double grand_cgst = 0;
-            double grand_taxamnt = 0;
-            double grand_totalamnt = 0;
+            decimal grand_total = 0;
+            decimal grand_igst = 0;
+            decimal grand_sgst = 0;
+            decimal grand_cgst = 0;
+            decimal grand_taxamnt = 0;
+            decimal grand_totalamnt = 0;
 
-            double grand_cessamount = 0;
-            double grand_netamount = 0;
+            decimal grand_cessamount = 0;
+            decimal grand_netamount = 0;
 
             // Each data row i in the grid matches row i of the table; this holds only because the
             // grid was just cleared and nothing else adds rows in between.
@@ -549,37 +549,37 @@ namespace lib_reports
 
                 // Totals are summed from the source table, not from the grid, so they stay correct
                 // while VAT or GST columns are hidden.
-                grand_total += Math.RetrunFloat(dt.Rows[i]["Taxable"]);
+                grand_total += Math.RetrunDecimal(dt.Rows[i]["Taxable"]);
 
                 dataGridView_taxinvoice["col_isgtper", i].Value = dt.Rows[i]["igst"].ToString();
                 dataGridView_taxinvoice["col_igst", i].Value = dt.Rows[i]["igst_"].ToString();
-                grand_igst += Math.RetrunFloat(dt.Rows[i]["igst_"]);
+                grand_igst += Math.RetrunDecimal(dt.Rows[i]["igst_"]);
 
                 dataGridView_taxinvoice["col_cgstper", i].Value = dt.Rows[i]["cgst"].ToString();
                 dataGridView_taxinvoice["col_cgst", i].Value = dt.Rows[i]["cgst_"].ToString();
-                grand_cgst += Math.RetrunFloat(dt.Rows[i]["cgst_"]);
+                grand_cgst += Math.RetrunDecimal(dt.Rows[i]["cgst_"]);
 
                 dataGridView_taxinvoice["col_sgstper", i].Value = dt.Rows[i]["sgst"].ToString();
                 dataGridView_taxinvoice["col_sgst", i].Value = dt.Rows[i]["sgst_"].ToString();
-                grand_sgst += Math.RetrunFloat(dt.Rows[i]["sgst_"]);
+                grand_sgst += Math.RetrunDecimal(dt.Rows[i]["sgst_"]);
 
                 dataGridView_taxinvoice["col_total", i].Value = dt.Rows[i]["total"].ToString();
-                grand_totalamnt += Math.RetrunFloat(dt.Rows[i]["total"]);
+                grand_totalamnt += Math.RetrunDecimal(dt.Rows[i]["total"]);
 
 
 
 
                 dataGridView_taxinvoice["cell_cess", i].Value = dt.Rows[i]["Cess_Amount"].ToString();
-                grand_cessamount += Math.RetrunFloat(dt.Rows[i]["Cess_Amount"].ToString());
+                grand_cessamount += Math.RetrunDecimal(dt.Rows[i]["Cess_Amount"].ToString());
 
                 dataGridView_taxinvoice["cell_cessnet", i].Value = dt.Rows[i]["netamount_"].ToString();
-                grand_netamount += Math.RetrunFloat(dt.Rows[i]["netamount_"].ToString());
+                grand_netamount += Math.RetrunDecimal(dt.Rows[i]["netamount_"].ToString());
 
 
 
                 dataGridView_taxinvoice["cell_Taxper", i].Value = dt.Rows[i]["TAX"].ToString();
                 dataGridView_taxinvoice["cell_taxamnt", i].Value = dt.Rows[i]["TAX_"].ToString();
-                grand_taxamnt += Math.RetrunFloat(dt.Rows[i]["TAX_"].ToString());
+                grand_taxamnt += Math.RetrunDecimal(dt.Rows[i]["TAX_"].ToString());
 
 
 

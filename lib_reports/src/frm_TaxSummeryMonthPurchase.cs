@@ -200,14 +200,14 @@ namespace lib_reports
             DateTime time = (GenConfig.Config.DATEONLYSEARCH == "0") ? this.dtp_fromdate.Value : this.dtp_fromdate.Value.Date;
             DateTime time2 = (GenConfig.Config.DATEONLYSEARCH == "0") ? this.dtp_todate.Value : this.dtp_todate.Value.Date.AddMilliseconds(86399999.0);
             DataTable table = TaxData(comp_id, time, time2);
-            double num = 0.0;
-            double num2 = 0.0;
-            double num3 = 0.0;
-            double num4 = 0.0;
-            double num5 = 0.0;
-            double num6 = 0.0;
-            double num7 = 0.0;
-            double num8 = 0.0;
+            decimal num = 0;
+            decimal num2 = 0;
+            decimal num3 = 0;
+            decimal num4 = 0;
+            decimal num5 = 0;
+            decimal num6 = 0;
+            decimal num7 = 0;
+            decimal num8 = 0;
             for (int i = 0; i < table.Rows.Count; i++)
             {
                 this.dataGridView_taxmonth.Rows.Add();
@@ -215,29 +215,29 @@ namespace lib_reports
                 // handles it, and the grid is left half filled.
                 this.dataGridView_taxmonth["col_date", i].Value = DateTime.Parse(table.Rows[i]["date_"].ToString()).ToString("dd/MM/yyyy");
                 this.dataGridView_taxmonth["col_tamount", i].Value = table.Rows[i]["Taxable"].ToString();
-                // Totals are summed as double, separate from the displayed strings, and are
+                // Totals are summed as decimal, separate from the displayed strings, and are
                 // rounded to two decimals when shown.
-                num += GenConfig.Math.RetrunFloat(table.Rows[i]["Taxable"]);
+                num += GenConfig.Math.RetrunDecimal(table.Rows[i]["Taxable"]);
                 this.dataGridView_taxmonth["col_isgtper", i].Value = table.Rows[i]["igst"].ToString();
                 this.dataGridView_taxmonth["col_igst", i].Value = table.Rows[i]["igst_"].ToString();
-                num2 += GenConfig.Math.RetrunFloat(table.Rows[i]["igst_"]);
+                num2 += GenConfig.Math.RetrunDecimal(table.Rows[i]["igst_"]);
                 this.dataGridView_taxmonth["col_cgstper", i].Value = table.Rows[i]["cgst"].ToString();
                 this.dataGridView_taxmonth["col_cgst", i].Value = table.Rows[i]["cgst_"].ToString();
-                num3 += GenConfig.Math.RetrunFloat(table.Rows[i]["cgst_"]);
+                num3 += GenConfig.Math.RetrunDecimal(table.Rows[i]["cgst_"]);
                 this.dataGridView_taxmonth["col_sgstper", i].Value = table.Rows[i]["sgst"].ToString();
                 this.dataGridView_taxmonth["col_sgst", i].Value = table.Rows[i]["sgst_"].ToString();
-                num4 += GenConfig.Math.RetrunFloat(table.Rows[i]["sgst_"]);
+                num4 += GenConfig.Math.RetrunDecimal(table.Rows[i]["sgst_"]);
                 this.dataGridView_taxmonth["col_total", i].Value = table.Rows[i]["total"].ToString();
-                num5 += GenConfig.Math.RetrunFloat(table.Rows[i]["total"]);
+                num5 += GenConfig.Math.RetrunDecimal(table.Rows[i]["total"]);
                 // The CESS and NET. AMOUNT columns have no DataPropertyName, so they are filled
                 // only by these name-based assignments.
                 this.dataGridView_taxmonth["cell_cess", i].Value = table.Rows[i]["Cess_Amount"].ToString();
-                num6 += GenConfig.Math.RetrunFloat(table.Rows[i]["Cess_Amount"].ToString());
+                num6 += GenConfig.Math.RetrunDecimal(table.Rows[i]["Cess_Amount"].ToString());
                 this.dataGridView_taxmonth["cell_cessnet", i].Value = table.Rows[i]["netamount_"].ToString();
-                num7 += GenConfig.Math.RetrunFloat(table.Rows[i]["netamount_"].ToString());
+                num7 += GenConfig.Math.RetrunDecimal(table.Rows[i]["netamount_"].ToString());
                 this.dataGridView_taxmonth["cell_Taxper", i].Value = table.Rows[i]["TAX"].ToString();
                 this.dataGridView_taxmonth["cell_taxamnt", i].Value = table.Rows[i]["TAX_"].ToString();
-                num8 += GenConfig.Math.RetrunFloat(table.Rows[i]["TAX_"].ToString());
+                num8 += GenConfig.Math.RetrunDecimal(table.Rows[i]["TAX_"].ToString());
             }
             // A TOTAL row is always appended, even when the query returns no rows; every total
             // then shows zero. Percentage columns are left blank in this row because rates are not

@@ -357,34 +357,34 @@ namespace lib_reports
 
               float textable = Math.RetrunFloat(dt1.Rows[k]["Taxable"]);
               dataGridView_taxs["col_tamount", k].Value = textable.ToString();
-              t += (decimal)Math.RetrunFloat(dt1.Rows[k]["Taxable"]);
+              t += Math.RetrunDecimal(dt1.Rows[k]["Taxable"]);
 
               float ig = Math.RetrunFloat(dt1.Rows[k]["igst"].ToString());
               dataGridView_taxs["col_isgtper", k].Value = ig.ToString();
               float isg = Math.RetrunFloat(dt1.Rows[k]["igst_"]);
               dataGridView_taxs["col_igst", k].Value = isg.ToString();
-              i += (decimal)Math.RetrunFloat(dt1.Rows[k]["igst_"]);
+              i += Math.RetrunDecimal(dt1.Rows[k]["igst_"]);
               dataGridView_taxs["col_cgstper", k].Value = dt1.Rows[k]["cgst"].ToString();
               float cg = Math.RetrunFloat(dt1.Rows[k]["cgst_"]);
               dataGridView_taxs["col_cgst", k].Value = cg.ToString();
-              c += (decimal)Math.RetrunFloat(dt1.Rows[k]["cgst_"]);
+              c += Math.RetrunDecimal(dt1.Rows[k]["cgst_"]);
               dataGridView_taxs["col_sgstper", k].Value = dt1.Rows[k]["sgst"].ToString();
               float sg = Math.RetrunFloat(dt1.Rows[k]["sgst_"].ToString());
               dataGridView_taxs["col_sgst", k].Value = sg.ToString();
-              s += (decimal)Math.RetrunFloat(dt1.Rows[k]["sgst_"]);
+              s += Math.RetrunDecimal(dt1.Rows[k]["sgst_"]);
               float tot = Math.RetrunFloat(dt1.Rows[k]["total"].ToString());
               dataGridView_taxs["col_total", k].Value = tot.ToString();
-              total += (decimal)Math.RetrunFloat(dt1.Rows[k]["total"]);
+              total += Math.RetrunDecimal(dt1.Rows[k]["total"]);
 
               dataGridView_taxs["cell_cess", k].Value = dt1.Rows[k]["Cess_Amount"].ToString();
-              cess += (decimal)Math.RetrunFloat(dt1.Rows[k]["Cess_Amount"].ToString());
+              cess += Math.RetrunDecimal(dt1.Rows[k]["Cess_Amount"].ToString());
               dataGridView_taxs["cell_cessnet", k].Value = dt1.Rows[k]["netamount_"].ToString();
-              net += (decimal)Math.RetrunFloat(dt1.Rows[k]["netamount_"].ToString());
+              net += Math.RetrunDecimal(dt1.Rows[k]["netamount_"].ToString());
 
               // The VAT columns are filled every time and are hidden unless TAXSUMMERY is set.
               dataGridView_taxs["cell_Taxper", k].Value = dt1.Rows[k]["TAX"].ToString();
               dataGridView_taxs["cell_taxamnt", k].Value = dt1.Rows[k]["TAX_"].ToString();
-              tax += (decimal)Math.RetrunFloat(dt1.Rows[k]["TAX_"].ToString());
+              tax += Math.RetrunDecimal(dt1.Rows[k]["TAX_"].ToString());
           }
 
           // One TOTAL row is always added, even when the query returns no rows; then every sum is

@@ -344,22 +344,22 @@ namespace lib_reports
                 dataGridView_usersales["col_bill", a].Value = dt.Rows[a]["bill_no"].ToString();
                 dataGridView_usersales["col_emp", a].Value = dt.Rows[a]["emp_name"].ToString();
                 dataGridView_usersales["col_amt", a].Value = dt.Rows[a]["amt_tot"].ToString();
-                col_a += (decimal)GenConfig.Math.RetrunFloat(dt.Rows[a]["amt_tot"]);
+                col_a += GenConfig.Math.RetrunDecimal(dt.Rows[a]["amt_tot"]);
 
                 dataGridView_usersales["col_dis", a].Value = dt.Rows[a]["discount"].ToString();
-                col_b += (decimal)GenConfig.Math.RetrunFloat(dt.Rows[a]["discount"]);
+                col_b += GenConfig.Math.RetrunDecimal(dt.Rows[a]["discount"]);
 
                 dataGridView_usersales["col_round", a].Value = dt.Rows[a]["roundoff"].ToString();
-                col_c += (decimal)GenConfig.Math.RetrunFloat(dt.Rows[a]["roundoff"]);
+                col_c += GenConfig.Math.RetrunDecimal(dt.Rows[a]["roundoff"]);
 
                 dataGridView_usersales["col_totamt", a].Value = dt.Rows[a]["total_amount"].ToString();
-                col_d += (decimal)GenConfig.Math.RetrunFloat(dt.Rows[a]["total_amount"]);
+                col_d += GenConfig.Math.RetrunDecimal(dt.Rows[a]["total_amount"]);
 
                 dataGridView_usersales["col_paidamt", a].Value = dt.Rows[a]["paid_amount"].ToString();
-                col_e += (decimal)GenConfig.Math.RetrunFloat(dt.Rows[a]["paid_amount"]);
+                col_e += GenConfig.Math.RetrunDecimal(dt.Rows[a]["paid_amount"]);
 
                 dataGridView_usersales["col_balance", a].Value = dt.Rows[a]["balance_amount"].ToString();
-                col_f += (decimal)GenConfig.Math.RetrunFloat(dt.Rows[a]["balance_amount"]);
+                col_f += GenConfig.Math.RetrunDecimal(dt.Rows[a]["balance_amount"]);
             }
             // The totals row is added after the loop, so it is always the last row and is present
             // even when the query returns no rows, then showing zeros.

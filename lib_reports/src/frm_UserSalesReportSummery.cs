@@ -357,12 +357,12 @@ namespace lib_reports
                     dataGridView_usersales.Rows.Add();
                     dataGridView_usersales["col_emp", i].Value = dt.Rows[i]["emp_name"].ToString();
                     // Sums are kept as decimal so large totals keep their cents.
-                    dataGridView_usersales["col_amt", i].Value = dt.Rows[i]["Tot_amt"].ToString(); sum_amt = sum_amt + (decimal)GenConfig.Math.RetrunFloat(dt.Rows[i]["Tot_amt"]);
-                    dataGridView_usersales["col_dis", i].Value = dt.Rows[i]["Dis"].ToString(); sum_dis = sum_dis + (decimal)GenConfig.Math.RetrunFloat(dt.Rows[i]["Dis"]);
-                    dataGridView_usersales["col_round", i].Value = dt.Rows[i]["roundoff"].ToString(); sum_round = sum_round + (decimal)GenConfig.Math.RetrunFloat(dt.Rows[i]["roundoff"]);
-                    dataGridView_usersales["col_totamt", i].Value = dt.Rows[i]["total_amount"].ToString(); sum_total = sum_total + (decimal)GenConfig.Math.RetrunFloat(dt.Rows[i]["total_amount"]);
-                    dataGridView_usersales["col_paidamt", i].Value = dt.Rows[i]["PaidAmt"].ToString(); sum_paid = sum_paid + (decimal)GenConfig.Math.RetrunFloat(dt.Rows[i]["PaidAmt"]);
-                    dataGridView_usersales["col_balance", i].Value = dt.Rows[i]["Bal"].ToString(); sum_bal = sum_bal + (decimal)GenConfig.Math.RetrunFloat(dt.Rows[i]["Bal"]);
+                    dataGridView_usersales["col_amt", i].Value = dt.Rows[i]["Tot_amt"].ToString(); sum_amt = sum_amt + GenConfig.Math.RetrunDecimal(dt.Rows[i]["Tot_amt"]);
+                    dataGridView_usersales["col_dis", i].Value = dt.Rows[i]["Dis"].ToString(); sum_dis = sum_dis + GenConfig.Math.RetrunDecimal(dt.Rows[i]["Dis"]);
+                    dataGridView_usersales["col_round", i].Value = dt.Rows[i]["roundoff"].ToString(); sum_round = sum_round + GenConfig.Math.RetrunDecimal(dt.Rows[i]["roundoff"]);
+                    dataGridView_usersales["col_totamt", i].Value = dt.Rows[i]["total_amount"].ToString(); sum_total = sum_total + GenConfig.Math.RetrunDecimal(dt.Rows[i]["total_amount"]);
+                    dataGridView_usersales["col_paidamt", i].Value = dt.Rows[i]["PaidAmt"].ToString(); sum_paid = sum_paid + GenConfig.Math.RetrunDecimal(dt.Rows[i]["PaidAmt"]);
+                    dataGridView_usersales["col_balance", i].Value = dt.Rows[i]["Bal"].ToString(); sum_bal = sum_bal + GenConfig.Math.RetrunDecimal(dt.Rows[i]["Bal"]);
                 }
                 // The totals row is always appended, even when the query returns no rows, in which
                 // case every sum shows 0.

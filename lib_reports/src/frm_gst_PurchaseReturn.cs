@@ -315,9 +315,9 @@ namespace lib_reports
                                                             date1, date2);
 
 
-            // Sums are kept as double, so large registers do not drift by small amounts compared
+            // Sums are kept as decimal, so large registers do not drift by small amounts compared
             // with the per-row values shown.
-            double _total_taxable = 0, _total_sgst = 0, _total_cgst = 0, cessamnt = 0, cessT = 0, _total_igst = 0, _total_net = 0, _total_taxf = 0;
+            decimal _total_taxable = 0, _total_sgst = 0, _total_cgst = 0, cessamnt = 0, cessT = 0, _total_igst = 0, _total_net = 0, _total_taxf = 0;
             for (int i = 0; i < dt_sales.Rows.Count; i++)
             {
                 dataGridView_purchase.Rows.Add();
@@ -328,24 +328,24 @@ namespace lib_reports
                 dataGridView_purchase["col_name", i].Value = dt_sales.Rows[i]["Name"].ToString() + "  " + dt_sales.Rows[i]["Phone"].ToString();
                 dataGridView_purchase["col_tin", i].Value = dt_sales.Rows[i]["TIN"].ToString();
                 dataGridView_purchase["col_tax", i].Value = dt_sales.Rows[i]["Taxable"].ToString();
-                _total_taxable += Math.RetrunFloat(dt_sales.Rows[i]["Taxable"]);
+                _total_taxable += Math.RetrunDecimal(dt_sales.Rows[i]["Taxable"]);
                 dataGridView_purchase["col_igst", i].Value = dt_sales.Rows[i]["igst_"].ToString();
-                _total_igst += Math.RetrunFloat(dt_sales.Rows[i]["igst_"]);
+                _total_igst += Math.RetrunDecimal(dt_sales.Rows[i]["igst_"]);
                 dataGridView_purchase["col_cgst", i].Value = dt_sales.Rows[i]["cgst_"].ToString();
-                _total_cgst += Math.RetrunFloat(dt_sales.Rows[i]["cgst_"]);
+                _total_cgst += Math.RetrunDecimal(dt_sales.Rows[i]["cgst_"]);
                 dataGridView_purchase["col_sgst", i].Value = dt_sales.Rows[i]["sgst_"].ToString();
-                _total_sgst += Math.RetrunFloat(dt_sales.Rows[i]["sgst_"]);
+                _total_sgst += Math.RetrunDecimal(dt_sales.Rows[i]["sgst_"]);
                 dataGridView_purchase["col_tot", i].Value = dt_sales.Rows[i]["Total"].ToString();
-                _total_net += Math.RetrunFloat(dt_sales.Rows[i]["Total"]);
+                _total_net += Math.RetrunDecimal(dt_sales.Rows[i]["Total"]);
                 dataGridView_purchase["cell_cess", i].Value = dt_sales.Rows[i]["Cess_Amount"].ToString();
                 // The cess and net-amount columns go through the string value before conversion,
                 // while the others pass the raw cell value.
-                cessT += Math.RetrunFloat(dt_sales.Rows[i]["Cess_Amount"].ToString());
+                cessT += Math.RetrunDecimal(dt_sales.Rows[i]["Cess_Amount"].ToString());
                 dataGridView_purchase["cell_cessnet", i].Value = dt_sales.Rows[i]["netamount_"].ToString();
-                cessamnt += Math.RetrunFloat(dt_sales.Rows[i]["netamount_"].ToString());
+                cessamnt += Math.RetrunDecimal(dt_sales.Rows[i]["netamount_"].ToString());
                 dataGridView_purchase["cell_Taxper", i].Value = dt_sales.Rows[i]["TAXPERTOTAL"].ToString();
                 dataGridView_purchase["cell_taxamnt", i].Value = dt_sales.Rows[i]["TAX_TOTAL"].ToString();
-                _total_taxf += Math.RetrunFloat(dt_sales.Rows[i]["TAX_TOTAL"].ToString());
+                _total_taxf += Math.RetrunDecimal(dt_sales.Rows[i]["TAX_TOTAL"].ToString());
             }
 
             // The totals row is appended after the data rows and marked by the text "TOTAL" in the

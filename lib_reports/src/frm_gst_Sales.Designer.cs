@@ -607,14 +607,14 @@ namespace lib_reports
             }
             DateTime enddate = now;
             DataTable table = TaxData(companyid, startdate, enddate);
-            double taxableSum = 0.0;
-            double igstSum = 0.0;
-            double cgstSum = 0.0;
-            double sgstSum = 0.0;
-            double totalSum = 0.0;
-            double cessSum = 0.0;
-            double netSum = 0.0;
-            double vatSum = 0.0;
+            decimal taxableSum = 0;
+            decimal igstSum = 0;
+            decimal cgstSum = 0;
+            decimal sgstSum = 0;
+            decimal totalSum = 0;
+            decimal cessSum = 0;
+            decimal netSum = 0;
+            decimal vatSum = 0;
             for (int i = 0; i < table.Rows.Count; i++)
             {
                 this.dataGridView_usersales.Rows.Add();
@@ -623,22 +623,22 @@ namespace lib_reports
                 this.dataGridView_usersales["col_name", i].Value = table.Rows[i]["Name"].ToString() + "  " + table.Rows[i]["Phone"].ToString();
                 this.dataGridView_usersales["col_tin", i].Value = table.Rows[i]["TIN"].ToString();
                 this.dataGridView_usersales["col_tax", i].Value = table.Rows[i]["Taxable"].ToString();
-                taxableSum += GenConfig.Math.RetrunFloat(table.Rows[i]["Taxable"]);
+                taxableSum += GenConfig.Math.RetrunDecimal(table.Rows[i]["Taxable"]);
                 this.dataGridView_usersales["col_igst", i].Value = table.Rows[i]["igst_"].ToString();
-                igstSum += GenConfig.Math.RetrunFloat(table.Rows[i]["igst_"]);
+                igstSum += GenConfig.Math.RetrunDecimal(table.Rows[i]["igst_"]);
                 this.dataGridView_usersales["col_cgst", i].Value = table.Rows[i]["cgst_"].ToString();
-                cgstSum += GenConfig.Math.RetrunFloat(table.Rows[i]["cgst_"]);
+                cgstSum += GenConfig.Math.RetrunDecimal(table.Rows[i]["cgst_"]);
                 this.dataGridView_usersales["col_sgst", i].Value = table.Rows[i]["sgst_"].ToString();
-                sgstSum += GenConfig.Math.RetrunFloat(table.Rows[i]["sgst_"]);
+                sgstSum += GenConfig.Math.RetrunDecimal(table.Rows[i]["sgst_"]);
                 this.dataGridView_usersales["col_tot", i].Value = table.Rows[i]["Total"].ToString();
-                totalSum += GenConfig.Math.RetrunFloat(table.Rows[i]["Total"]);
+                totalSum += GenConfig.Math.RetrunDecimal(table.Rows[i]["Total"]);
                 this.dataGridView_usersales["cell_cess", i].Value = table.Rows[i]["Cess_Amount"].ToString();
-                cessSum += GenConfig.Math.RetrunFloat(table.Rows[i]["Cess_Amount"].ToString());
+                cessSum += GenConfig.Math.RetrunDecimal(table.Rows[i]["Cess_Amount"].ToString());
                 this.dataGridView_usersales["cell_cessnet", i].Value = table.Rows[i]["netamount_"].ToString();
-                netSum += GenConfig.Math.RetrunFloat(table.Rows[i]["netamount_"].ToString());
+                netSum += GenConfig.Math.RetrunDecimal(table.Rows[i]["netamount_"].ToString());
                 this.dataGridView_usersales["cell_Taxper", i].Value = table.Rows[i]["TAXPERTOTAL"].ToString();
                 this.dataGridView_usersales["cell_taxamnt", i].Value = table.Rows[i]["TAX_TOTAL"].ToString();
-                vatSum += GenConfig.Math.RetrunFloat(table.Rows[i]["TAX_TOTAL"].ToString());
+                vatSum += GenConfig.Math.RetrunDecimal(table.Rows[i]["TAX_TOTAL"].ToString());
             }
             this.dataGridView_usersales.Rows.Add();
             this.dataGridView_usersales["col_tin", this.dataGridView_usersales.Rows.Count - 1].Value = "TOTAL";

@@ -274,9 +274,9 @@ namespace lib_reports
             DateTime date2 = Config.DATEONLYSEARCH != "0" ? this.dtp_todate.Value.Date.AddMilliseconds(86399999) : this.dtp_todate.Value;
 
             DataTable dt = SalesMethod.SalesReturnRegister(compid, date1, date2);
-            // Totals are summed as double from each source value, not from the displayed text.
+            // Totals are summed as decimal from each source value, not from the displayed text.
             // Math.Ruppes formats them only for the totals row.
-            double total = 0; double taxable = 0; double igst = 0; double cgst = 0; double sgst = 0; double cess = 0; double cessnet = 0; double fsttaxamount = 0;
+            decimal total = 0; decimal taxable = 0; decimal igst = 0; decimal cgst = 0; decimal sgst = 0; decimal cess = 0; decimal cessnet = 0; decimal fsttaxamount = 0;
 
             for (int i = 0; i < dt.Rows.Count; i++)
             {
@@ -288,24 +288,24 @@ namespace lib_reports
                 dataGridView_salesreturn["col_name", i].Value = dt.Rows[i]["Name"].ToString() + "  " + dt.Rows[i]["Phone"].ToString();
                 dataGridView_salesreturn["col_tin", i].Value = dt.Rows[i]["TIN"].ToString();
                 dataGridView_salesreturn["col_tax", i].Value = dt.Rows[i]["Taxable"].ToString();
-                taxable += Math.RetrunFloat(dt.Rows[i]["Taxable"]);
+                taxable += Math.RetrunDecimal(dt.Rows[i]["Taxable"]);
                 dataGridView_salesreturn["col_igst", i].Value = dt.Rows[i]["igst_"].ToString();
-                igst += Math.RetrunFloat(dt.Rows[i]["igst_"]);
+                igst += Math.RetrunDecimal(dt.Rows[i]["igst_"]);
                 dataGridView_salesreturn["col_cgst", i].Value = dt.Rows[i]["cgst_"].ToString();
-                cgst += Math.RetrunFloat(dt.Rows[i]["cgst_"]);
+                cgst += Math.RetrunDecimal(dt.Rows[i]["cgst_"]);
                 dataGridView_salesreturn["col_sgst", i].Value = dt.Rows[i]["sgst_"].ToString();
-                sgst += Math.RetrunFloat(dt.Rows[i]["sgst_"]);
+                sgst += Math.RetrunDecimal(dt.Rows[i]["sgst_"]);
                 dataGridView_salesreturn["col_tot", i].Value = dt.Rows[i]["Total"].ToString();
-                total += Math.RetrunFloat(dt.Rows[i]["Total"]);
+                total += Math.RetrunDecimal(dt.Rows[i]["Total"]);
                 dataGridView_salesreturn["cell_cess", i].Value = dt.Rows[i]["Cess_Amount"].ToString();
-                cess += Math.RetrunFloat(dt.Rows[i]["Cess_Amount"].ToString());
+                cess += Math.RetrunDecimal(dt.Rows[i]["Cess_Amount"].ToString());
                 dataGridView_salesreturn["cell_cessnet", i].Value = dt.Rows[i]["netamount_"].ToString();
-                cessnet += Math.RetrunFloat(dt.Rows[i]["netamount_"].ToString());
+                cessnet += Math.RetrunDecimal(dt.Rows[i]["netamount_"].ToString());
                 // The VAT percent and amount are always filled, even when their columns are
                 // hidden, so switching to summary mode needs no second load.
                 dataGridView_salesreturn["cell_Taxper", i].Value = dt.Rows[i]["TAXPERTOTAL"].ToString();
                 dataGridView_salesreturn["cell_taxamnt", i].Value = dt.Rows[i]["TAX_TOTAL"].ToString();
-                fsttaxamount += Math.RetrunFloat(dt.Rows[i]["TAX_TOTAL"].ToString());
+                fsttaxamount += Math.RetrunDecimal(dt.Rows[i]["TAX_TOTAL"].ToString());
             }
             // The totals row goes last and is marked by the text "TOTAL" in the GSTIN column. The
             // styling loop below finds it by that text.

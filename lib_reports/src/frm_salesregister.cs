@@ -587,13 +587,13 @@ namespace lib_reports
                 dataGridView_salesreg["col_group", i].Value = dt.Rows[i]["item_grp_name"].ToString();
                 dataGridView_salesreg["col_name", i].Value = dt.Rows[i]["item_name"].ToString();
                 dataGridView_salesreg["col_sales", i].Value = (dt.Rows[i]["Sales"].ToString());
-                qty_sales = qty_sales + ((decimal)Math.RetrunFloat(dt.Rows[i]["Sales"]));
+                qty_sales = qty_sales + (Math.RetrunDecimal(dt.Rows[i]["Sales"]));
                 dataGridView_salesreg["col_salesreturn", i].Value = (dt.Rows[i]["SalesReturn"].ToString());
-                qty_returns = qty_returns + ((decimal)Math.RetrunFloat(dt.Rows[i]["SalesReturn"]));
+                qty_returns = qty_returns + (Math.RetrunDecimal(dt.Rows[i]["SalesReturn"]));
                 dataGridView_salesreg["col_salesamt", i].Value = (dt.Rows[i]["SalesAmount"].ToString());
-                amount_sales = amount_sales + ((decimal)Math.RetrunFloat(dt.Rows[i]["SalesAmount"]));
+                amount_sales = amount_sales + (Math.RetrunDecimal(dt.Rows[i]["SalesAmount"]));
                 dataGridView_salesreg["col_salesret", i].Value = (dt.Rows[i]["SalesReturnAmount"].ToString());
-                amount_return = amount_return + ((decimal)Math.RetrunFloat(dt.Rows[i]["SalesReturnAmount"]));
+                amount_return = amount_return + (Math.RetrunDecimal(dt.Rows[i]["SalesReturnAmount"]));
 
             }
 
