@@ -298,8 +298,8 @@ namespace Welvetro
         #region obtedex_function
 
         /// <summary>
-        /// Runs on a worker thread from Load_Dues, so it stores its result in the static dval
-        /// rather than returning it. It asks for the due counts of the current company as of now.
+        /// Called by Load_Dues; it stores its result in the static dval rather than returning it.
+        /// It asks for the due counts of the current company as of now.
         /// Any exception is swallowed, so dval keeps whatever table it held before.
         /// </summary>
         public static void Oldvalues()
@@ -318,10 +318,8 @@ namespace Welvetro
         /// </summary>
         private   void Load_Dues()
         {
-            // The query runs on its own thread, and the labels are filled once it has finished.
-            System.Threading.Thread t = new System.Threading.Thread(Oldvalues);
-            t.Start();
-            t.Join();
+            // The query runs first, so the labels below show its result.
+            Oldvalues();
             try
             {
                 // If there is exactly one row, or a column name is missing, the exception is

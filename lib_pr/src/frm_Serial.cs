@@ -145,23 +145,7 @@ namespace lib_pr
                     }
                     else
                     {
-                        // Rebuilds from every row, so edited or deleted rows are reflected. Blank
-                        // cells are skipped. For example, rows "A", "", "B" give "A,B".
-                        serial = "";
-                        for (int i = 0; i < datagrdview_stockbal.Rows.Count; i++)
-                        {
-                            if ((datagrdview_stockbal[0, i].Value != null) && (datagrdview_stockbal[0, i].Value.ToString() != ""))
-                            {
-                                if (serial == "")
-                                {
-                                    serial = datagrdview_stockbal[0, i].Value.ToString();
-                                }
-                                else
-                                {
-                                    serial = serial + "," + datagrdview_stockbal[0, i].Value.ToString();
-                                }
-                            }
-                        }
+                        rebuild_serial();
                         // Appends a blank row and selects the row below the current one so the
                         // next serial can be typed. This relies on the current row being the last
                         // one.
@@ -178,7 +162,7 @@ namespace lib_pr
                     this.datagrdview_stockbal.Rows.RemoveAt(this.datagrdview_stockbal.CurrentRow.Index);
                     if (serial != "")
                     {
-                        serial = string.Join(",", datagrdview_stockbal.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).Where(v => v != null && v.ToString() != "").Select(v => v.ToString()));
+                        rebuild_serial();
                     }
                     if (this.datagrdview_stockbal.Rows.Count == 0)
                     {
@@ -192,6 +176,29 @@ namespace lib_pr
             }
 
 
+        }
+
+        /// <summary>
+        /// Rebuilds the serial text from every row, so edited or deleted rows are reflected. Blank
+        /// cells are skipped. For example, rows "A", "", "B" give "A,B".
+        /// </summary>
+        private void rebuild_serial()
+        {
+            serial = "";
+            for (int i = 0; i < datagrdview_stockbal.Rows.Count; i++)
+            {
+                if ((datagrdview_stockbal[0, i].Value != null) && (datagrdview_stockbal[0, i].Value.ToString() != ""))
+                {
+                    if (serial == "")
+                    {
+                        serial = datagrdview_stockbal[0, i].Value.ToString();
+                    }
+                    else
+                    {
+                        serial = serial + "," + datagrdview_stockbal[0, i].Value.ToString();
+                    }
+                }
+            }
         }
 
         private void frm_product_list_KeyDown(object sender, KeyEventArgs e)
