@@ -90,14 +90,10 @@ namespace lib_sales
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // Any row, the first included, is accepted by Enter.
-                    if (rowIndex >= 0)
-                    {
-                        // Reads the hidden-free batch_ column by its Name, so renaming that column
-                        // breaks this lookup.
-                        this.batch_name = this.datagrdview_stockbal["batch_", rowIndex].Value.ToString();
-                        base.Close();
-                    }
+                    // Any row, the first included, is accepted by Enter. Reads the hidden-free
+                    // batch_ column by its Name, so renaming that column breaks this lookup.
+                    this.batch_name = this.datagrdview_stockbal["batch_", rowIndex].Value.ToString();
+                    base.Close();
                 }
             }
             catch (Exception exception)
