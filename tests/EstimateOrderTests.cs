@@ -21,7 +21,7 @@ namespace Tests
         {
             Sql("DELETE FROM items WHERE company_id='" + c + "'; DELETE FROM tax_group WHERE company_id='" + c + "';" +
                 "DELETE FROM book WHERE company_id='" + c + "'; DELETE FROM sales_group WHERE company_id='" + c + "';" +
-                "INSERT INTO book (book_id, company_id, book_title, status, date_of_creation) VALUES ('" + c + "-B','" + c + "','Book " + c + "','Active',NOW());" +
+                "INSERT INTO book (book_id, company_id, book_title, status, date_of_creation) VALUES ('" + c + "-B','" + c + "','Book " + c + "','Active',NOW()),('" + c + "-A','" + c + "','Old book','Active','2000-01-01');" +
                 "INSERT INTO sales_group (sg_id, company_id, group_name, status, `text`) VALUES ('" + c + "-G','" + c + "','General','Active','INVOICE');" +
                 "INSERT INTO tax_group (tax_grp_id, company_id, taxname, tax_percentage, status, cess) VALUES ('" + c + "-T5','" + c + "','GST 5',5,'Active',0);" +
                 "INSERT INTO items (item_id, company_id, item_name, tax_grp_id, tax_percentage, status, barCode, MRP, opening_stock) VALUES " +
@@ -85,11 +85,15 @@ namespace Tests
                 Assert.Equal("DIARY 2.000 50.00 5.00 100.00", string.Join(" ", new[] { "item_name", "qty", "rate", "taxper", "amount" }.Select(column => lines[column, 0].FormattedValue)));
                 Field<Button>(f, "btn_print").PerformClick();
                 Field<RadioButton>(f, "rdbtn_searchdate").Checked = true;
+                // The by-number inputs, hidden now, name another book and no number.
+                Field<ComboBox>(f, "cmb_estimateno").SelectedValue = c + "-A";
+                Field<TextBox>(f, "txt_estimatebill").Text = "";
                 DataGridView list = Field<DataGridView>(f, "datagrdview_estimatesearch");
                 Assert.Equal(1, list.Rows.Count);
                 list.CurrentCell = list["bill_no", 0];
                 Call(f, "datagrdview_estimatesearch_CellClick", list, new DataGridViewCellEventArgs(1, 0));
                 Assert.Equal("ERASER", lines["item_name", 1].Value);
+                Assert.Equal(no + " Book " + c, Field<TextBox>(f, "txt_estimatebill2").Text + " " + Field<TextBox>(f, "txt_estimateno2").Text);
                 Field<Button>(f, "btn_cancel").PerformClick();
             }, printed);
         }
@@ -276,6 +280,13 @@ namespace Tests
                 Field<TextBox>(f, "txt_billno1").Text = "1";
                 Field<Button>(f, "btn_view").PerformClick();
                 Field<Button>(f, "btn_print").PerformClick();
+                // Picked from the date list, the order shows its own book, not the combo's.
+                Field<ComboBox>(f, "cmb_bookno").SelectedValue = "C12-A";
+                Field<RadioButton>(f, "rdbtn_searchdate").Checked = true;
+                DataGridView list = Field<DataGridView>(f, "datagrdview_billsearch");
+                list.CurrentCell = list["bill_no", 0];
+                Call(f, "datagrdview_billsearch_CellClick", list, new DataGridViewCellEventArgs(1, 0));
+                Assert.Equal("1 Book C12", Field<TextBox>(f, "txt_billno2").Text + " " + Field<TextBox>(f, "txt_bookno2").Text);
                 Field<Button>(f, "btn_Delete").PerformClick();
             }, f =>
             {

@@ -26,7 +26,7 @@ namespace Tests
             Sql("DELETE FROM items WHERE company_id='PUT'; DELETE FROM tax_group WHERE company_id='PUT';" +
                 "DELETE FROM book WHERE company_id='PUT'; DELETE FROM purchase_group WHERE company_id='PUT';" +
                 "DELETE FROM customer_dealer WHERE company_id='PUT';" +
-                "INSERT INTO book (book_id, company_id, book_title, status, date_of_creation) VALUES ('PUT-B','PUT','Book P','Active',NOW());" +
+                "INSERT INTO book (book_id, company_id, book_title, status, date_of_creation) VALUES ('PUT-B','PUT','Book P','Active',NOW()),('PUT-A','PUT','Book A','Active','2000-01-01');" +
                 "INSERT INTO purchase_group (pg_id, company_id, pg_name, status) VALUES ('PUT-G','PUT','Local','Active');" +
                 "INSERT INTO tax_group (tax_grp_id, company_id, taxname, tax_percentage, status, cess) VALUES ('PUT-T5','PUT','GST 5',5,'Active',0);" +
                 "INSERT INTO items (item_id, company_id, item_name, tax_grp_id, tax_percentage, status, barCode, MRP, purchaseAt, opening_stock) VALUES " +
@@ -302,6 +302,7 @@ namespace Tests
             DateTime start = DateTime.UtcNow.AddSeconds(-2);
             boxes = Drive<frm_PurchaseSearch>(f =>
             {
+                Field<ComboBox>(f, "cmb_bookno").SelectedValue = "PUT-A";
                 Field<RadioButton>(f, "rdbtn_searchdate").Checked = true;
                 DataGridView bills = Field<DataGridView>(f, "datagrdview_billsearch");
                 int row = BillRow(bills, id);
@@ -309,6 +310,7 @@ namespace Tests
                 Call(f, "datagrdview_billsearch_CellClick", bills, new DataGridViewCellEventArgs(1, row));
                 Assert.Equal("ZEN WHOLESALE", Field<TextBox>(f, "txt_name").Text);
                 Assert.Equal("525.00", Field<TextBox>(f, "txt_paid").Text);   // 5 x 100 + 5 %
+                Assert.Equal("Book P", Field<TextBox>(f, "txt_bookno2").Text);
                 DataGridView lines = Field<DataGridView>(f, "datagrdview_purchase");
                 Assert.Equal("GREEN TEA 100G", lines[0, 0].Value);
                 Field<Button>(f, "btn_print").PerformClick();

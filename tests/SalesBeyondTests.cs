@@ -20,7 +20,7 @@ namespace Tests
         {
             Sql("DELETE FROM items WHERE company_id='SBT'; DELETE FROM tax_group WHERE company_id='SBT';" +
                 "DELETE FROM book WHERE company_id='SBT'; DELETE FROM sales_group WHERE company_id='SBT';" +
-                "INSERT INTO book (book_id, company_id, book_title, status, date_of_creation) VALUES ('SBT-B','SBT','Book S','Active',NOW());" +
+                "INSERT INTO book (book_id, company_id, book_title, status, date_of_creation) VALUES ('SBT-B','SBT','Book S','Active',NOW()),('SBT-A','SBT','Book A','Active','2000-01-01');" +
                 "INSERT INTO sales_group (sg_id, company_id, group_name, status, `text`) VALUES ('SBT-G','SBT','General','Active','TAX INVOICE');" +
                 "INSERT INTO tax_group (tax_grp_id, company_id, taxname, tax_percentage, status, cess) VALUES ('SBT-T5','SBT','GST 5',5,'Active',0);" +
                 "INSERT INTO items (item_id, company_id, item_name, tax_grp_id, tax_percentage, status, barCode, MRP, opening_stock) VALUES " +
@@ -87,10 +87,12 @@ namespace Tests
             float stock = Stock();
             Assert.Empty(DriveBill<frm_BillSearch>(f =>
             {
+                Field<ComboBox>(f, "cmb_bookno").SelectedValue = "SBT-A";
                 Field<DateTimePicker>(f, "dtp_fromdate").Value = DateTime.Now.AddDays(-1);
                 DataGridView list = Field<DataGridView>(f, "datagrdview_billsearch");
                 list.CurrentCell = list["bill_no", list.Rows.Count - 1];
                 Assert.Equal(no.ToString(), Field<TextBox>(f, "txt_billno2").Text);
+                Assert.Equal("Book S", Field<TextBox>(f, "txt_bookno2").Text);
                 Assert.Equal("105.00", Field<TextBox>(f, "txt_paid").Text);
                 Assert.Equal("STAPLER", Field<DataGridView>(f, "datagrdview_purchase")[0, 0].Value);
             }));
@@ -129,10 +131,12 @@ namespace Tests
             Assert.Empty(DriveBill<frm_BillCancel>(f =>
             {
                 other.Start();
+                Field<ComboBox>(f, "cmb_bookno").SelectedValue = "SBT-A";
                 Field<RadioButton>(f, "rdbtn_searchdate").Checked = true;
                 Field<Button>(f, "button2").PerformClick();
                 Assert.Contains(no.ToString(), ColumnValues(Field<DataGridView>(f, "datagrdview_billsearch"), "bill_no"));
                 Assert.StartsWith("98" + no, Field<TextBox>(f, "txt_phone").Text);
+                Assert.Equal("Book S", Field<TextBox>(f, "txt_bookno2").Text);
             }));
             other.Stop();
         }
@@ -247,12 +251,14 @@ namespace Tests
             Assert.Equal(new List<string> { "Bill Successfully Canceled" }, DriveBill<frm_SRSearch>(f =>
             {
                 PrintCloser(printed);
+                Field<ComboBox>(f, "cmb_bookno").SelectedValue = "SBT-A";
                 Field<RadioButton>(f, "rdbtn_searchdate").Checked = true;
                 Field<DateTimePicker>(f, "dtp_fromdate").Value = DateTime.Now.AddDays(-1);
                 DataGridView list = Field<DataGridView>(f, "datagrdview_billsearch");
                 list.CurrentCell = list[1, ColumnValues(list, "Column1").IndexOf(ret.Rows[0]["sales_ret_info_id"].ToString())];
                 Call(f, "datagrdview_billsearch_CellClick", list, new DataGridViewCellEventArgs(1, list.CurrentCell.RowIndex));
                 Assert.Equal(retNo, Field<TextBox>(f, "txt_billno2").Text);
+                Assert.Equal("Book S", Field<TextBox>(f, "txt_bookno2").Text);
                 Assert.Equal("STAPLER", Field<DataGridView>(f, "datagrdview_purchase")[0, 0].Value);
                 Field<Button>(f, "btn_print").PerformClick();
                 Field<Button>(f, "btn_cancel").PerformClick();

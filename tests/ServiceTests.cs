@@ -84,6 +84,7 @@ namespace Tests
             string tax = null, unit = null;
             List<string> seen = StartTests.Play(new Frm_ServiceMaster(), f =>
             {
+                Field<TextBox>(f, "txt_remark").Text = "Warranty 1 year";
                 foreach (string[] service in new[] { new[] { first, "HRS", "SVM-T18" }, new[] { second, "NOS", "SVM-T5" } })
                 {
                     Field<TextBox>(f, "txt_itemName").Text = service[0];
@@ -95,6 +96,8 @@ namespace Tests
                 Assert.Contains(second, names(f));
                 ClickRow(f, "datagrdview_itemmanagement", "Column1", first);
                 tax = Field<ComboBox>(f, "cmb_taxname").Text;
+                Assert.Equal("Warranty 1 year", Field<TextBox>(f, "txt_remark").Text);
+                Field<TextBox>(f, "txt_remark").Text = "Warranty 2 years";
                 Field<TextBox>(f, "txt_Rate").Text = "300";
                 Field<Button>(f, "btn_save").PerformClick();
                 unit = Field<ComboBox>(f, "cmb_unit").Text;
@@ -105,7 +108,7 @@ namespace Tests
             Assert.Equal(new[] { "New Item Information Saved Successfully", "New Item Information Saved Successfully", "Item Information Updated Successfully", "Delete" }, seen);
             Assert.Equal("GST 18", tax);
             Assert.Equal("HRS", unit);
-            Assert.Equal("HRS SVM-T18 300.00", Scalar("SELECT CONCAT(service_unit, ' ', service_taxgroup_id, ' ', service_rate1) FROM service_master WHERE service_name='" + first + "'"));
+            Assert.Equal("HRS SVM-T18 300.00 Warranty 2 years", Scalar("SELECT CONCAT(service_unit, ' ', service_taxgroup_id, ' ', service_rate1, ' ', service_remarks) FROM service_master WHERE service_name='" + first + "'"));
         }
 
         [Fact]

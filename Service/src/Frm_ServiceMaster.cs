@@ -201,11 +201,11 @@ namespace Service
                         serMaster.service_description2 = "";
                         serMaster.service_description3 = "";
                         serMaster.service_description4 = "";
-                        // Cost, remark and rate are all passed through RetrunStingInt before being
-                        // stored, so whatever that helper does to a non-numeric entry decides what
-                        // is written.
+                        // Cost and rate are passed through RetrunStingInt before being stored, so
+                        // whatever that helper does to a non-numeric entry decides what is written;
+                        // the remark is free text and is stored as typed.
                         serMaster.service_cost = GenConfig.Math.RetrunStingInt(txt_cost.Text);
-                        serMaster.service_remarks = GenConfig.Math.RetrunStingInt(txt_remark.Text);
+                        serMaster.service_remarks = txt_remark.Text;
                         serMaster.service_status = "Active";
                         serMaster.service_rate1 = GenConfig.Math.RetrunStingInt(txt_Rate.Text);
                         // Only the first rate and first description are edited on this screen; the
@@ -258,7 +258,7 @@ namespace Service
                         serMaster.service_description3 = "";
                         serMaster.service_description4 = "";
                         serMaster.service_cost = GenConfig.Math.RetrunStingInt(txt_cost.Text);
-                        serMaster.service_remarks = GenConfig.Math.RetrunStingInt(txt_remark.Text);
+                        serMaster.service_remarks = txt_remark.Text;
                         serMaster.service_status = "Active";
                         serMaster.service_rate1 = GenConfig.Math.RetrunStingInt(txt_Rate.Text);
                         serMaster.service_rate2 = "0";

@@ -5,8 +5,8 @@ CREATE OR REPLACE PROCEDURE sp_purchase_info_select_byBillNo(IN company_id VARCH
 BEGIN
   SELECT p.pur_info_id, p.company_id, p.dealer_id, p.name AS Name, p.phone AS Phone, p.address AS Address, p.tin, p.cst,
          p.pg_id, p.book_no, p.pur_no, p.`date`, p.amt_tot, p.discount, p.roundoff, p.remark, p.status,
-         CAST(IFNULL(p.amt_tot, 0) - IFNULL(p.discount, 0) + IFNULL(p.roundoff, 0) AS DECIMAL(18,2)) AS GrandTotal, p.invno, p.due, p.exp_amt
-  FROM purchase_info p
+         CAST(IFNULL(p.amt_tot, 0) - IFNULL(p.discount, 0) + IFNULL(p.roundoff, 0) AS DECIMAL(18,2)) AS GrandTotal, p.invno, p.due, p.exp_amt, b.book_title
+  FROM purchase_info p LEFT JOIN book b ON b.book_id = p.book_no
   WHERE p.company_id = company_id AND p.book_no = book_no AND p.pg_id = pg_id AND CAST(p.pur_no AS CHAR) = pur_no;
 END$$
 DELIMITER ;

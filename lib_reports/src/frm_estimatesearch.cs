@@ -292,8 +292,8 @@ namespace lib_reports
                 txt_reg_no.Text = dr.Rows[0]["regNo"].ToString();
                 txt_cst.Text = dr.Rows[0]["cst"].ToString();
                 dtp_date.Value = DateTime.Parse(dr.Rows[0]["date"].ToString());
-                txt_estimatebill2.Text = txt_estimatebill.Text;
-                txt_estimateno2.Text = cmb_estimateno.Text;
+                txt_estimatebill2.Text = dr.Rows[0]["bill_no"].ToString();
+                txt_estimateno2.Text = dr.Rows[0]["book_title"].ToString();
                 datagrdview_estimatecancel.DataSource = select_estimate_billsearch_customer_billno(Config.comp_id, sales_info_id);
             }
             catch(Exception exc)

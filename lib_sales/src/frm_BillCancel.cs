@@ -394,9 +394,7 @@ namespace lib_sales
                     txt_paid.Text = dt.Rows[0]["GrandTotal"].ToString();
                     txt_cst.Text = dt.Rows[0]["cst"].ToString();
                     this.dtp_date.Value = DateTime.Parse(dt.Rows[0]["date"].ToString());
-                    // The book shown is whatever cmb_bookno currently displays, not a value taken
-                    // from the fetched bill row.
-                    this.txt_bookno2.Text = this.cmb_bookno.Text;
+                    this.txt_bookno2.Text = dt.Rows[0]["book_title"].ToString();
                     this.datagrdview_purchase.DataSource = MethordLib.Method.SalesInfoMethod.Select_SalesDataMin_(GenConfig.Config.comp_id, lbl_sales_info_id.Text);
                 }
             }

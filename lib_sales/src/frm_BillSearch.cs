@@ -772,8 +772,7 @@ namespace lib_sales
         }
         /// <summary>
         /// The bill id comes from the hidden Column1, which is bound to sales_info_id. If the grid
-        /// has no current row, the lookup throws, and the error is reported here. The book box
-        /// shows the book combo's current text, not a value read from the bill.
+        /// has no current row, the lookup throws, and the error is reported here.
         /// </summary>
         private void load_selected_row()
         {
@@ -794,7 +793,7 @@ namespace lib_sales
                     txt_paid.Text = placewisebilllist.Rows[0]["GrandTotal"].ToString();
                     txt_cst.Text = placewisebilllist.Rows[0]["cst"].ToString();
                     dtp_date.Value = DateTime.Parse(placewisebilllist.Rows[0]["date"].ToString());
-                    txt_bookno2.Text = cmb_bookno.Text;
+                    txt_bookno2.Text = placewisebilllist.Rows[0]["book_title"].ToString();
                     datagrdview_purchase.DataSource = MethordLib.Method.SalesInfoMethod.Select_SalesDataMin_(GenConfig.Config.comp_id, lbl_sales_info_id.Text);
 
                 }

@@ -338,7 +338,7 @@ namespace lib_sales
         }
         /// <summary>
         /// Builds one button per active item group for the touch panel. It does nothing unless
-        /// panel_search is already visible when it runs.
+        /// the touch-screen setting (TUCHONSCREEN) is on.
         /// </summary>
         private void load_groups()
         {

@@ -638,9 +638,7 @@ namespace lib_sales
                     txt_paid.Text = dt.Rows[0]["GrandTotal"].ToString();
                     txt_cst.Text = dt.Rows[0]["cst"].ToString();
                     dtp_date.Value = DateTime.Parse(dt.Rows[0]["date"].ToString());
-                    // The book shown comes from the combo's current text, not from the fetched
-                    // row.
-                    txt_bookno2.Text = cmb_bookno.Text;
+                    txt_bookno2.Text = dt.Rows[0]["book_title"].ToString();
                     datagrdview_purchase.DataSource = MethordLib.Method.OrederMethod.Select_OrderData(Config.comp_id, lbl_sales_info_id.Text);
 
 
@@ -737,11 +735,13 @@ namespace lib_sales
         {
             try
             {
-                if (datagrdview_billsearch.Rows.Count != 0)
+                // Under Mono, rebinding the list raises SelectionChanged before the grid has a
+                // current row; the order is loaded once it has one.
+                if (datagrdview_billsearch.CurrentRow != null)
                 {
                     load_selected_row();
                 }
-                else
+                else if (datagrdview_billsearch.Rows.Count == 0)
                 {
                     datagrdview_purchase.DataSource = null;
                     cleartextbox();

@@ -480,9 +480,7 @@ namespace lib_sales
                     // catch below, leaving the text fields already set on screen and the item grid
                     // not reloaded.
                     this.dtp_date.Value = DateTime.Parse(dt_info.Rows[0]["date"].ToString());
-                    // The book text comes from the combo's current selection, not from the loaded
-                    // return.
-                    this.txt_bookno2.Text = cmb_bookno.Text;
+                    this.txt_bookno2.Text = dt_info.Rows[0]["book_title"].ToString();
 
                     /***************************** DATA LOAD************************/
 

@@ -690,7 +690,7 @@ namespace MethordLib.Method
         public static DataTable selectaccbook_userandcustomeranddealeraccounts(DateTime date, String company_id)
         {
             SqlConnection conn = DataLib.Method.StartConnection();
-            SqlCommand cmd = new SqlCommand("UserandCustomerandDealerAcc_Date", conn);
+            SqlCommand cmd = new SqlCommand("sp_accountBook_UserandCustomerandDealerAcc_Date", conn);
             SqlDataAdapter daP = new SqlDataAdapter();
             DataTable dtP = new DataTable();
             try
